@@ -1,0 +1,48 @@
+using System;
+
+namespace Chilkat
+{
+/// <summary>
+/// m_impl is never assigned in this class, so every property passes a null pointer.
+/// </summary>
+public class Charset : IDisposable
+    {
+    private unsafe ClsCharset *m_impl;
+
+
+    public virtual void Dispose()
+        {
+        }
+
+	/// <summary>
+	/// Returns lhs unchanged; rhs is ignored.
+	/// </summary>
+	public static Charset op_Assign(Charset lhs, Charset rhs)
+		{
+		Charset result = lhs;
+		return result;
+		}
+
+	public unsafe  bool SaveLast
+		{
+		get {
+		    bool retval = Chilkat.Bridge.cs_get_SaveLast(m_impl);
+	        return retval;
+		    }
+		set {
+		    Chilkat.Bridge.cs_put_SaveLast(m_impl,value);
+		    }
+		}
+	public unsafe  int ErrorAction
+		{
+		get {
+		    int retval = Chilkat.Bridge.cs_get_ErrorAction(m_impl);
+	        return retval;
+		    }
+		set {
+		    Chilkat.Bridge.cs_put_ErrorAction(m_impl,value);
+		    }
+		}
+
+    }	
+}

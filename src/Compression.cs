@@ -1,0 +1,107 @@
+using System;
+using System.Threading;
+using System.Collections;
+
+namespace Chilkat
+{
+public class Compression : IDisposable
+    {
+    
+    // Event handling stuff
+    
+    private int m_myHashCode;
+    
+    /// <summary>
+    /// A static registry that maps a hash code to a Compression instance so callbacks can find
+    /// their object. The static constructor re-creates it.
+    /// </summary>
+    private static System.Collections.Hashtable m_objects = new System.Collections.Hashtable();
+    private static Object m_lockObject = new Object();
+    
+    
+    /// <summary>
+    /// Returns null when nothing is registered under the hash code.
+    /// </summary>
+    public static Compression LookupObject(int hashCode)
+        {
+        Compression retval;
+        
+        object key;
+        key = (int)hashCode;
+        retval = null;
+        
+        Monitor.Enter(m_lockObject);
+        retval = (Chilkat.Compression)m_objects[key];
+        Monitor.Exit(m_lockObject);
+
+        return retval;
+        }
+
+
+    public int GetMyHashCode()
+        {
+        int retval = m_myHashCode;
+        return retval;
+        }
+    
+    static Compression()
+        {
+        m_objects = new System.Collections.Hashtable();
+        }
+    
+
+    /// <summary>
+    /// Never assigned here, so it stays false.
+    /// </summary>
+    private bool m_enableEvents;
+    
+
+    public delegate void AbortCheckEventHandler(object sender, AbortCheckEventArgs args);
+    public delegate void PercentDoneEventHandler(object sender, PercentDoneEventArgs args);
+
+    public event PercentDoneEventHandler OnPercentDone;
+    /// <summary>
+    /// Copies the delegate to a local first, so a handler removed on another thread between the
+    /// check and the call cannot cause a null call.
+    /// </summary>
+    public void FirePercentDone(Object sender, PercentDoneEventArgs args)
+        {
+        PercentDoneEventHandler handler = OnPercentDone;
+        if (handler != null) handler(sender,args);
+        }
+
+    public event AbortCheckEventHandler OnAbortCheck;
+    public void FireAbortCheck(Object sender, AbortCheckEventArgs args)
+        {
+        AbortCheckEventHandler handler = OnAbortCheck;
+        if (handler != null) handler(sender,args);
+        }
+
+
+	private unsafe ClsCompression *m_impl;
+	public unsafe Compression(void *impl) {
+	    m_impl = (ClsCompression *)impl;
+	    }
+
+    /// <summary>
+    /// Only removes the registry entry under m_myHashCode; the native object is not released here.
+    /// </summary>
+    public virtual void Dispose()
+        {
+	    object key;
+	    Monitor.Enter(m_lockObject);
+	    key = (int)m_myHashCode;
+	    m_objects.Remove(key);
+	    Monitor.Exit(m_lockObject);
+        }
+
+
+    public bool EnableEvents
+	{
+	get {
+	    return m_enableEvents;
+	}
+    }
+
+    }	
+}

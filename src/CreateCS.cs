@@ -1,0 +1,67 @@
+using System;
+
+
+namespace Chilkat
+{
+public class CreateCS : IDisposable
+    {
+	/// <summary>
+	/// m_ccs is never assigned in this class, so each call passes a null pointer.
+	/// </summary>
+	private unsafe ClsCreateCS *m_ccs;
+
+
+    public virtual void Dispose()
+        {
+        }
+
+
+	public unsafe  bool ReadOnly
+		{
+		get {
+		    bool retval = Chilkat.Bridge.cs_CS_get_ReadOnly(m_ccs);
+	        return retval;
+		    }
+		set {
+		    Chilkat.Bridge.cs_CS_put_ReadOnly(m_ccs,value);
+		    }
+		}
+
+	/// <summary>
+	/// Creates in-memory certificate store.
+	/// </summary>
+	public unsafe CertStore CreateMemoryStore() {
+		// The result is wrapped even when the native call returns null, so a failed open still
+		// yields a CertStore; its GetImplementation() returns null, and its Dispose passes null to
+		// native disposal.
+		ClsCertStore *pvtData = Chilkat.Bridge.cs_CS_CreateMemoryStore(m_ccs);
+		CertStore certStore = new CertStore((void *)pvtData);
+		return certStore;
+	    }
+
+	public unsafe CertStore OpenChilkatStore() {
+		ClsCertStore *pvtData = Chilkat.Bridge.cs_CS_OpenChilkatStore(m_ccs);
+		CertStore certStore = new CertStore((void *)pvtData);
+		return certStore;
+	    }
+
+	public unsafe CertStore OpenOutlookStore() {
+		ClsCertStore *pvtData = Chilkat.Bridge.cs_CS_OpenOutlookStore(m_ccs);
+		CertStore certStore = new CertStore((void *)pvtData);
+		return certStore;
+	    }
+
+	public unsafe CertStore OpenLocalSystemStore() {
+		ClsCertStore *pvtData = Chilkat.Bridge.cs_CS_OpenLocalSystemStore(m_ccs);
+		CertStore certStore = new CertStore((void *)pvtData);
+		return certStore;
+	    }
+
+	public unsafe CertStore OpenCurrentUserStore() {
+		ClsCertStore *pvtData = Chilkat.Bridge.cs_CS_OpenCurrentUserStore(m_ccs);
+		CertStore certStore = new CertStore((void *)pvtData);
+		return certStore;
+	    }
+
+    }	
+}

@@ -1,0 +1,17 @@
+namespace Chilkat {
+/// <summary>
+/// Port is settable so a handler can change it.
+/// </summary>
+public class DataPortEventArgs : System.EventArgs {
+  private int m_port;
+  public int Port { 
+    get {
+      int retval = m_port;
+      return retval;
+    }
+    set {
+      m_port = value;
+    }
+  }
+}
+}

@@ -1,0 +1,21 @@
+namespace Chilkat {
+/// <summary>
+/// Both counts are unsigned and read-only to handlers.
+/// </summary>
+public class DataRateEventArgs : System.EventArgs {
+  private uint m_byteCount;
+  private uint m_bytesPerSec;
+  public uint ByteCount { 
+    get {
+      uint retval = m_byteCount;
+      return retval;
+    }
+  }
+  public uint BytesPerSec { 
+    get {
+      uint retval = m_bytesPerSec;
+      return retval;
+    }
+  }
+}
+}

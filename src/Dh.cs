@@ -1,0 +1,72 @@
+namespace Chilkat {
+/// <summary>
+/// Registered by hash code in a static table so native callbacks can find the wrapper.
+/// </summary>
+public class Dh : System.IDisposable {
+  private static System.Collections.Hashtable m_objects = new System.Collections.Hashtable();
+  private static object m_lockObject = new object();
+  private int m_myHashCode;
+  private bool m_enableEvents;
+  private unsafe ClsDh *m_impl;
+  public int GetMyHashCode()  {
+    int retval = m_myHashCode;
+    return retval;
+  }
+  public static Dh LookupObject(int hashCode)  {
+    Dh retval = null;
+    object hashKey = null;
+    retval = null;
+    hashKey = (object)hashCode;
+    System.Threading.Monitor.Enter(m_lockObject);
+    retval = (Dh)m_objects[hashKey];
+    System.Threading.Monitor.Exit(m_lockObject);
+    return retval;
+  }
+  public void FireAbortCheck(object sender, AbortCheckEventArgs args) {
+    raise_OnAbortCheck(sender, args);
+  }
+  public unsafe Dh(void *impl) {
+    m_impl = (ClsDh *)impl;
+  }
+  public virtual void Dispose() {
+    object hashKey = null;
+    System.Threading.Monitor.Enter(m_lockObject);
+    hashKey = (object)m_myHashCode;
+    m_objects.Remove(hashKey);
+    System.Threading.Monitor.Exit(m_lockObject);
+  }
+  public bool EnableEvents { 
+    get {
+      bool retval = m_enableEvents;
+      return retval;
+    }
+  }
+  /// <summary>
+  /// The index is handed to native code without range checks.
+  /// </summary>
+  public unsafe void UseKnownPrime( int index ) {
+    Module.azo(m_impl,index);
+  }
+  public unsafe int G { 
+    get {
+      int ret = Module.azp(m_impl);
+      return ret;
+    }
+  }
+  /// <summary>
+  /// The trailing 0 is a fixed extra argument to the native call; the result is returned as a
+  /// success flag.
+  /// </summary>
+  public unsafe bool GenPG( int numBits, int g ) {
+    bool retval = (bool)(Module.azu(m_impl,numBits,g, 0));
+    return retval;
+  }
+  public delegate void AbortCheckEventHandler(object sender, AbortCheckEventArgs args);
+  public event AbortCheckEventHandler OnAbortCheck;
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+  protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
+    if (OnAbortCheck != null) OnAbortCheck(i1, i2);
+  }
+}
+}

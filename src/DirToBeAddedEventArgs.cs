@@ -1,0 +1,24 @@
+namespace Chilkat {
+/// <summary>
+/// Setting Exclude lets a handler skip the named directory.
+/// </summary>
+public class DirToBeAddedEventArgs : System.EventArgs {
+  private string m_dirName;
+  private bool m_exclude;
+  public string DirName { 
+    get {
+      string retval = m_dirName;
+      return retval;
+    }
+  }
+  public bool Exclude { 
+    get {
+      bool retval = m_exclude;
+      return retval;
+    }
+    set {
+      m_exclude = value;
+    }
+  }
+}
+}

@@ -1,0 +1,71 @@
+namespace Chilkat {
+/// <summary>
+/// Unlike the other wrappers, Dispose frees the native object.
+/// </summary>
+public class Dkim : System.IDisposable {
+  private static System.Collections.Hashtable m_objects = new System.Collections.Hashtable();
+  private static object m_lockObject = new object();
+  private int m_myHashCode;
+  private bool m_enableEvents;
+  private unsafe ClsDkim *m_impl;
+  public int GetMyHashCode()  {
+    int retval = m_myHashCode;
+    return retval;
+  }
+  public static Dkim LookupObject(int hashCode)  {
+    Dkim retval = null;
+    object hashKey = null;
+    retval = null;
+    hashKey = (object)hashCode;
+    System.Threading.Monitor.Enter(m_lockObject);
+    retval = (Dkim)m_objects[hashKey];
+    System.Threading.Monitor.Exit(m_lockObject);
+    return retval;
+  }
+  public unsafe Dkim(void *impl) {
+    m_impl = (ClsDkim *)impl;
+  }
+  /// <summary>
+  /// The native free runs under the static lock, but m_impl is not cleared, so a second Dispose
+  /// calls it again.
+  /// </summary>
+  public virtual unsafe void Dispose() {
+    object hashKey = null;
+    System.Threading.Monitor.Enter(m_lockObject);
+    if (m_impl != null)
+        Module.ban(m_impl);
+    hashKey = (object)m_myHashCode;
+    m_objects.Remove(hashKey);
+    System.Threading.Monitor.Exit(m_lockObject);
+  }
+  public void FireAbortCheck(object sender, AbortCheckEventArgs args) {
+    raise_OnAbortCheck(sender, args);
+  }
+  public bool EnableEvents { 
+    get {
+      bool retval = m_enableEvents;
+      return retval;
+    }
+  }
+  /// <summary>
+  /// Stored natively as uint; a value above int.MaxValue reads back negative, and a negative value
+  /// set becomes a large uint, e.g. -1 becomes 4294967295.
+  /// </summary>
+  public unsafe int DkimBodyLengthCount { 
+    get {
+      uint ret = (uint)(Module.bbi(m_impl));
+      return (int)ret;
+    }
+    set {
+      Module.bbj(m_impl,(uint)value);
+    }
+  }
+  public delegate void AbortCheckEventHandler(object sender, AbortCheckEventArgs args);
+  public event AbortCheckEventHandler OnAbortCheck;
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+  protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
+    if (OnAbortCheck != null) OnAbortCheck(i1, i2);
+  }
+}
+}

@@ -1,0 +1,76 @@
+namespace Chilkat {
+/// <summary>
+/// Same registry pattern as Dh; Dispose removes the entry but does not free the native object.
+/// </summary>
+public class Dsa : System.IDisposable {
+  private static System.Collections.Hashtable m_objects = new System.Collections.Hashtable();
+  private static object m_lockObject = new object();
+  private int m_myHashCode;
+  private bool m_enableEvents;
+  private unsafe ClsDsa *m_impl;
+  public int GetMyHashCode()  {
+    int retval = m_myHashCode;
+    return retval;
+  }
+  public static Dsa LookupObject(int hashCode)  {
+    Dsa retval = null;
+    object hashKey = null;
+    retval = null;
+    hashKey = (object)hashCode;
+    System.Threading.Monitor.Enter(m_lockObject);
+    retval = (Dsa)m_objects[hashKey];
+    System.Threading.Monitor.Exit(m_lockObject);
+    return retval;
+  }
+  public void FireAbortCheck(object sender, AbortCheckEventArgs args) {
+    raise_OnAbortCheck(sender, args);
+  }
+  public unsafe Dsa(void *impl) {
+    m_impl = (ClsDsa *)impl;
+  }
+  public virtual void Dispose() {
+    object hashKey = null;
+    System.Threading.Monitor.Enter(m_lockObject);
+    hashKey = (object)m_myHashCode;
+    m_objects.Remove(hashKey);
+    System.Threading.Monitor.Exit(m_lockObject);
+  }
+  public bool EnableEvents { 
+    get {
+      bool retval = m_enableEvents;
+      return retval;
+    }
+  }
+  public unsafe int GroupSize { 
+    get {
+      int ret = Module.bcc(m_impl);
+      return ret;
+    }
+    set {
+      Module.bcd(m_impl,value);
+    }
+  }
+  public unsafe bool VerifyKey( ) {
+    bool retval = (bool)(Module.bcm(m_impl));
+    return retval;
+  }
+  /// <summary>
+  /// Operates on state already loaded into the native object and returns only a success flag.
+  /// </summary>
+  public unsafe bool SignHash( ) {
+    bool retval = (bool)(Module.bdi(m_impl));
+    return retval;
+  }
+  public unsafe bool Verify( ) {
+    bool retval = (bool)(Module.bdj(m_impl));
+    return retval;
+  }
+  public delegate void AbortCheckEventHandler(object sender, AbortCheckEventArgs args);
+  public event AbortCheckEventHandler OnAbortCheck;
+
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+  protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
+    if (OnAbortCheck != null) OnAbortCheck(i1, i2);
+  }
+}
+}

@@ -1,0 +1,33 @@
+using System;
+
+namespace Chilkat
+{
+public class PercentDoneEventArgs : EventArgs
+    {
+    private int m_percentDone;
+    public int PercentDone
+        {
+	    get { 
+	    	  int retval;
+	    	  retval = m_percentDone;
+	    	  return retval;
+	    	  }
+        }
+
+    /// <summary>
+    /// A handler sets Abort to request cancellation. Whoever raised the event must read it
+    /// afterwards.
+    /// </summary>
+    private bool m_abort;
+    public bool Abort
+        {
+	    get { 
+	    	  bool retval;
+	    	  retval = m_abort;
+	    	  return retval;
+	    	  }
+	    set { m_abort = value; }
+        }
+        
+    }	
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace Chilkat
+{
+/// <summary>
+/// Dispose here is empty, so the native key is never released through this wrapper.
+/// </summary>
+public class PublicKey : IDisposable
+    {
+
+    private unsafe ClsPublicKey *m_key;
+    public unsafe PublicKey(void *impl) {
+	m_key = (ClsPublicKey *)impl;
+	}
+
+
+    public unsafe void *GetImplementation()
+		{
+		void *retval = (void *)m_key;
+		return retval;
+		}
+
+	public virtual void Dispose()
+		{
+		}
+
+    }	
+}

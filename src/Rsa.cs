@@ -1,0 +1,114 @@
+namespace Chilkat {
+	using System;
+	using System.Reflection;
+	using System.Runtime.InteropServices;
+	using System.Security.Cryptography.X509Certificates;
+
+	public partial class Rsa : IDisposable
+	{
+		private unsafe ClsRsa *m_impl;
+
+		public unsafe Rsa(void *impl)
+		{
+			m_impl = (ClsRsa *)impl;
+		}
+
+		public virtual void Dispose()
+		{
+		}
+
+		// bool get_LittleEndian();
+		public unsafe bool LittleEndian {
+			[return: MarshalAs(UnmanagedType.U1)]
+			get {
+				bool retval = Module.Chilkat_Rsa_get_LittleEndian(m_impl);
+				return retval;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set {
+				Module.Chilkat_Rsa_put_LittleEndian(m_impl, value);
+			}
+		}
+
+		// bool GenerateKey(int numBits);
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool GenerateKey(int numBits)
+		{
+			// Generates a key, then checks it by importing the private key XML into a CSP key. A
+			// key that fails to import is regenerated, but only while native generation keeps
+			// succeeding.
+			bool tryAgain = false;
+			bool success = false;
+			System.Security.Cryptography.RSACryptoServiceProvider rsaKey = null;
+
+			System.Security.Cryptography.CspParameters rsaParams = null;
+			// Provider type 1 is passed to the CSP constructor; every attempt reuses the same
+			// parameters.
+			rsaParams = new System.Security.Cryptography.CspParameters(1);
+			do {
+
+				// Assigns the native result to tryAgain, so a native failure ends the loop even if
+				// the import failed.
+				tryAgain = Module.Chilkat_Rsa_GenerateKey(m_impl,numBits);
+				rsaKey = new System.Security.Cryptography.RSACryptoServiceProvider(rsaParams);
+				try {
+					rsaKey.FromXmlString(ExportPrivateKey());
+					success = true;
+				}
+				catch (System.Security.Cryptography.CryptographicException) {
+					success = false;
+				}
+			} while (!success && tryAgain);
+			// The result is the last native generation result, not whether the import succeeded.
+			bool retval = tryAgain;
+			return retval;
+		}
+
+		// int get_NumBits();
+		public unsafe int NumBits {
+			get {
+				int retval = Module.Chilkat_Rsa_get_NumBits(m_impl);
+				return retval;
+			}
+		}
+
+		// bool get_OaepPadding();
+		public unsafe bool OaepPadding {
+			[return: MarshalAs(UnmanagedType.U1)]
+			get {
+				bool retval = Module.Chilkat_Rsa_get_OaepPadding(m_impl);
+				return retval;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set {
+				Module.Chilkat_Rsa_put_OaepPadding(m_impl, value);
+			}
+		}
+
+		// bool get_VerboseLogging();
+		public unsafe bool VerboseLogging {
+			[return: MarshalAs(UnmanagedType.U1)]
+			get {
+				bool retval = Module.Chilkat_Rsa_get_VerboseLogging(m_impl);
+				return retval;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set {
+				Module.Chilkat_Rsa_put_VerboseLogging(m_impl, value);
+			}
+		}
+
+		// bool get_NoUnpad();
+		public unsafe bool NoUnpad {
+			[return: MarshalAs(UnmanagedType.U1)]
+			get {
+				bool retval = Module.Chilkat_Rsa_get_NoUnpad(m_impl);
+				return retval;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set {
+				Module.Chilkat_Rsa_put_NoUnpad(m_impl, value);
+			}
+		}
+	}
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Chilkat
+{
+	/// <summary>
+	/// WriteZipPercentDoneEventArgs contains the arguments for WriteZip PercentDone callbacks.
+	/// </summary>
+	public class WriteZipPercentDoneEventArgs : EventArgs
+	{
+		private int m_percentDone;
+		private bool m_abort;
+
+
+		/// <summary>
+		/// The percent done.
+		/// </summary>
+		public int PercentDone 
+		{
+			get {
+					int retval;
+					retval = m_percentDone;
+					return retval;
+			}
+		}
+
+		/// <summary>
+		/// If Abort is set to true in this callback, the operation aborts.
+		/// </summary>
+		public bool Abort 
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get {
+					bool retval;
+					retval = m_abort;
+					return retval;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set {
+					// The operation reads this flag after the callback returns; setting it has no
+					// other effect here.
+					m_abort = value;
+			}
+		}
+	}
+}

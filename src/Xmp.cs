@@ -1,0 +1,210 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Security.Permissions;
+
+
+namespace Chilkat {
+	public partial class Xmp : IDisposable
+	{
+		bool m_structInnerDescrip;
+		private string m_errorInfo;
+		private unsafe ClsXmp* m_impl;
+
+		
+		// Must keep a reference to Xml-objects embedded in the parent XMP 
+		// object so they will not get destroyed as long as the parent exists.
+
+		Xml[] m_xml;
+
+        unsafe private void getNamespace(XString * xProperty, 	XString * xNamespace)
+		{
+			// Builds the prefix with a trailing colon. For example, "dc" becomes "dc:".
+			CkApi.XString_Clear(xNamespace);
+			CkApi.XString_appendUtf8(xNamespace, CkApi.XString_getUtf8(xProperty));
+			CkApi.XString_appendUChar(xNamespace,58);  // 58 == ': (colon)'
+		}
+
+        private StringArray buildArray(Xml xml) 
+        {
+            int i;
+            StringArray sa;
+
+            sa = null;
+
+            sa = new StringArray();
+
+            int n;
+            n = xml.NumChildren;           
+
+            // Keeps children in document order; a node with no children gives an empty array.
+            for (i = 0; i < n; i++) 
+            {
+                sa.Append(xml.GetChildContentByIndex(i));
+            }
+
+            return sa;
+        }
+
+		/// <summary>
+		/// Constructor for 'Xmp'.  This constructor is internally by Chilkat.  Do 
+		/// not use.
+		/// </summary>
+		unsafe public Xmp(void * impl)
+		{
+			m_impl = (ClsXmp*)impl;
+		}
+
+
+
+		/// <summary>
+		/// Implements <code>System.IDisposable</code>.
+		/// </summary>
+		public virtual void Dispose()
+		{
+		}
+
+
+
+		/// <summary>
+		/// Provides additional verbose information about the success or failure of a method call.  May or may not
+		/// contain additional information.
+		/// </summary>
+		public string ErrorInfo
+		{
+			get {
+				return m_errorInfo;
+			}
+		}
+
+
+
+
+
+		/// <summary>
+		/// The number of embedded xml documents.
+		/// </summary>
+		unsafe public int NumEmbedded
+		{
+			get {
+				int retval = CkApi.xmpGetNumEmbedded(m_impl);
+				return retval;
+			}
+		}
+
+        /// <summary>
+        /// Adds a new simple date property to xml.
+        /// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool AddSimpleDate(Xml xml, string propName, System.DateTime propVal)
+		{
+		    string s;
+			s = DateToString(propVal);
+			bool retval;
+		    retval = AddSimpleStr(xml, propName, s);
+		    return retval;
+		}
+
+
+		/// <summary>
+		/// Appends the specified xml to the end of this list of embedded xml objects.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		unsafe public bool Append(Xml xml)
+        {
+            int n;
+            // The native append returns the starting index, and the search moves forward to the
+            // first free managed slot.
+            n = CkApi.xmpAppend(m_impl);
+
+            // Find an empty slot..
+            while ((m_xml[n] != null) && (n < 256)) {
+                n = n + 1;
+            }
+
+            // All slots up to 256 are taken, so the managed reference cannot be stored.
+            if (n == 256)
+            {
+                return false;
+            }
+
+            // Keeps the Xml object alive for as long as this Xmp instance exists.
+            m_xml[n] = xml;
+            return true;
+        }
+
+
+
+
+
+		/// <summary>
+		/// Removes all embedded xml documents.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		unsafe public bool RemoveAllEmbedded()
+		{
+			CkApi.xmpRemoveAllEmbedded(m_impl);
+			bool retval = true;
+			return retval;
+		}
+
+        /// <summary>
+        /// Removes the embedded xml at a given index.  The index can range from 0 to NumEmbedded-1.
+        /// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		unsafe public bool RemoveEmbedded(int index)
+		{
+			CkApi.xmpRemoveEmbedded(m_impl,index);
+			bool retval = true;
+			return retval;
+		}
+
+
+
+
+
+		/// <summary>
+		/// Controls whether the struct property appears as a simple string as a child of the parent
+		/// XML rdf:Description tag, or whether the inner description is formatted as a sub-rdf:Description.
+		/// </summary>
+		public bool StructInnerDescrip
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get {
+					bool retval;
+					retval = m_structInnerDescrip;
+					return retval;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set {
+					m_structInnerDescrip = value;
+			}
+		}
+
+
+		/// <summary>
+		/// Removes an array property from xml.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool RemoveArray(Xml xml, string propName)
+        {
+			bool retval;
+            // Array and struct properties are removed the same way as simple properties, by name.
+            retval = RemoveSimple(xml, propName);
+            return retval;
+        }
+
+
+
+
+		/// <summary>
+		/// Removes a struct property from xml.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool RemoveStruct(Xml xml, string structName)
+        {
+			bool retval;
+            retval = RemoveSimple(xml, structName);
+            return retval;
+        }
+	}
+}
