@@ -8,6 +8,9 @@ namespace Chilkat {
     public unsafe class Bounce : IDisposable
     {
 	private IntPtr m_impl;
+	public unsafe Bounce() {
+		m_impl = Chilkat.ChilkatNative.Bounce_create();
+	}
 
 	//  Dispose is guaranteed to be called.
 	public virtual void Dispose()

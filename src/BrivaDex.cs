@@ -21,6 +21,10 @@ namespace Chilkat {
 			m_impl = (ClsRar *)impl;
 		}
 
+		public unsafe Rar() {
+			m_impl = Module.Rar_Create();
+		}
+
 		public virtual void Dispose()
 		{
 		}

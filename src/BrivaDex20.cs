@@ -68,4 +68,116 @@ using System.Runtime.InteropServices;
 }
 [StructLayout(LayoutKind.Sequential)] public struct ClsFileSys {
 }
- }
+ [StructLayout(LayoutKind.Sequential)] public struct ClsAtom {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsBlackList {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsCertStore {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsCharset {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsCompression {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsCreateCS {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsCsv {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsDh {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsDirTree {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsDkim {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsDsa {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsFtp {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsGzip {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsHtmlToText {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsHtmlToXml {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsHtmlUtil {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsHttpRequest {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsHttpResponse {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsIcon {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsImap {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsKeyContainer {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsMailMan {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsMailboxes {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsMessageSet {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsNtlm {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsOmaDrm {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsPfx {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsRar {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsRarEntry {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsRsa {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsRss {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsService {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsSocksProxy {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsSpider {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsSsh {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsSshKey {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsSshTunnel {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsTar {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsUpload {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsXml {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsXmp {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsZ {
+}
+[StructLayout(LayoutKind.Sequential)] public struct SpamDef {
+}
+[StructLayout(LayoutKind.Sequential)] public struct XString {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ZipCRC {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ZipDn {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ZipEntryDn {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsBase {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsBgTask {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsSocksClient {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsHttpProxyClient {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ClsMailbox {
+}
+[StructLayout(LayoutKind.Sequential)] public struct DataBuffer {
+}
+[StructLayout(LayoutKind.Sequential)] public struct ProgressEvent {
+}
+}
+namespace chilkat {
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)] public struct StringBuffer {
+}
+}

@@ -12,6 +12,8 @@ public class Mime : IDisposable {
   /// Dispose does nothing here, so this wrapper never frees its native object.
   /// </summary>
   public virtual void Dispose( ) { }
+  public unsafe Mime( ) { m_impl = Module.Mime_Create(); }
+  public unsafe Mime(void *impl) { m_impl = (ClsMime *)impl; }
   public unsafe void *GetImplementation( ) { return m_impl; }
   public unsafe int NumHeaderFields {
     get {if (m_impl == null) return 0;return Module.dai(m_impl);}
@@ -263,6 +265,9 @@ public class Mime : IDisposable {
 /// </summary>
 public class EmailBundle : IDisposable {
   volatile unsafe ClsEmailBundle *m_impl;
+  public unsafe EmailBundle() {
+  	m_impl = Module.EmailBundle_Create();
+  }
   public unsafe void *GetImplementation( ) { return m_impl; }
   public virtual unsafe void Dispose( )
   {
@@ -335,6 +340,15 @@ public class EmailEventArgs : EventArgs {
   string m_date;
   string m_returnPath;
   int m_size;
+  public unsafe EmailEventArgs(sbyte* subject, sbyte* fromAddr, sbyte* fromName, sbyte* returnPath, sbyte* date, sbyte* uidl, int size) {
+    m_subject = CkMarshal.p2s(subject);
+    m_fromAddr = CkMarshal.p2s(fromAddr);
+    m_fromName = CkMarshal.p2s(fromName);
+    m_returnPath = CkMarshal.p2s(returnPath);
+    m_date = CkMarshal.p2s(date);
+    m_uidl = CkMarshal.p2s(uidl);
+    m_size = size;
+  }
   public string Subject {
     get { return m_subject; }
   }
@@ -365,6 +379,10 @@ public class FileAddedEventArgs : EventArgs {
   /// event.
   /// </summary>
   bool m_abort;
+  public unsafe FileAddedEventArgs(sbyte* fileName, uint fileSize) {
+    m_fileName = CkMarshal.p2s(fileName);
+    m_fileSize = fileSize;
+  }
   public string FileName {
     get { return m_fileName; }
   }
@@ -389,6 +407,12 @@ public class FileUnzippedEventArgs : EventArgs {
   uint m_fileSize;
   bool m_isDirectory;
   bool m_abort;
+  public unsafe FileUnzippedEventArgs(sbyte* fileName, uint compressedSize, uint fileSize, bool isDirectory) {
+    m_fileName = CkMarshal.p2s(fileName);
+    m_compressedSize = compressedSize;
+    m_fileSize = fileSize;
+    m_isDirectory = isDirectory;
+  }
   public string FileName {
     get { return m_fileName; }
   }
@@ -414,6 +438,11 @@ public class FileZippedEventArgs : EventArgs {
   uint m_compressedSize;
   uint m_fileSize;
   bool m_abort;
+  public unsafe FileZippedEventArgs(sbyte* fileName, uint fileSize, uint compressedSize) {
+    m_fileName = CkMarshal.p2s(fileName);
+    m_fileSize = fileSize;
+    m_compressedSize = compressedSize;
+  }
   public string FileName {
     get { return m_fileName; }
   }
@@ -437,6 +466,9 @@ public class FtpPercentDoneEventArgs : EventArgs {
   /// </summary>
   int m_percentDone;
   bool m_abort;
+  public FtpPercentDoneEventArgs(int percentDone) {
+    m_percentDone = percentDone;
+  }
   public int PercentDone {
     get { return m_percentDone; }
   }
@@ -452,6 +484,12 @@ public class FtpTreeEventArgs : EventArgs {
   /// </summary>
   bool m_skip;
   uint m_numBytes;
+  public unsafe FtpTreeEventArgs(sbyte* path) {
+    m_path = CkMarshal.p2s(path);
+  }
+  public unsafe FtpTreeEventArgs(sbyte* path, uint numBytes) : this(path) {
+    m_numBytes = numBytes;
+  }
   public string Path {
     get { return m_path; }
   }

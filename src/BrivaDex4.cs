@@ -1,5 +1,6 @@
 namespace Chilkat {
 	using System;
+	using static Chilkat.Module;
 	using System.Runtime.InteropServices;
 	using System.Runtime.CompilerServices;
 	using System.Collections;
@@ -50,6 +51,11 @@ namespace Chilkat {
 
 		unsafe public Ssh(void *impl) {
 			m_impl = (ClsSsh*)impl;
+		}
+
+		public unsafe Ssh() {
+			m_impl = Ssh_C_Create();
+			m_lockImpl = new object();
 		}
 
 		// Deterministic finalization.
@@ -431,6 +437,10 @@ namespace Chilkat {
 			m_impl = (ClsSshTunnel*)impl;
 		}
 
+		public unsafe SshTunnel() {
+			m_impl = SshTunnel_C_Create();
+		}
+
 		// Deterministic finalization.
 		unsafe public virtual void Dispose() {
 			// Only the native object is released. SshTunnel keeps no registry, so there is no
@@ -684,6 +694,10 @@ namespace Chilkat {
 
 		unsafe public Tar(void *impl) {
 			m_impl = (ClsTar*)impl;
+		}
+
+		public unsafe Tar() {
+			m_impl = Tar_C_Create();
 		}
 
 		// Deterministic finalization.
@@ -1006,6 +1020,10 @@ namespace Chilkat {
 		private uint m_fileSize;
 		private bool m_exclude;
 
+		public unsafe ToBeAddedEventArgs(sbyte* fileName, uint fileSize) {
+			m_fileName = CkMarshal.p2s(fileName);
+			m_fileSize = fileSize;
+		}
 		public string FileName {
 			get { return m_fileName; }
 		}
@@ -1033,6 +1051,12 @@ namespace Chilkat {
 		private bool m_isDirectory;
 		private bool m_exclude;
 
+		public unsafe ToBeUnzippedEventArgs(sbyte* fileName, uint compressedSize, uint fileSize, bool isDirectory) {
+			m_fileName = CkMarshal.p2s(fileName);
+			m_compressedSize = compressedSize;
+			m_fileSize = fileSize;
+			m_isDirectory = isDirectory;
+		}
 		public string FileName {
 			get { return m_fileName; }
 		}
@@ -1061,6 +1085,11 @@ namespace Chilkat {
 		private string m_fileName;
 		private uint m_fileSize;
 		private bool m_exclude;
+
+		public unsafe ToBeZippedEventArgs(sbyte* fileName, uint fileSize) {
+			m_fileName = CkMarshal.p2s(fileName);
+			m_fileSize = fileSize;
+		}
 
 		public string FileName {
 			get { return m_fileName; }
@@ -1111,6 +1140,10 @@ namespace Chilkat {
 
 		unsafe public UnixCompress(void *impl) {
 			m_impl = (ClsZ*)impl;
+		}
+
+		public unsafe UnixCompress() {
+			m_impl = Z_Create();
 		}
 
 		// Deterministic finalization.
@@ -1180,6 +1213,10 @@ namespace Chilkat {
 	public class UnzipPercentDoneEventArgs : EventArgs {
 		private int m_percentDone;
 		private bool m_abort;
+
+		public UnzipPercentDoneEventArgs(int percentDone) {
+			m_percentDone = percentDone;
+		}
 
 		/// <summary>
 		/// PercentDone is read-only and is filled in by the code that raises the event.

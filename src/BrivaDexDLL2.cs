@@ -7,6 +7,9 @@ namespace Chilkat {
     public class ZipCrc : System.IDisposable
     {
         private unsafe ZipCRC *m_impl;
+        public unsafe ZipCrc() {
+        	m_impl = Module.ZipCrc_Create();
+        }
   
         /// <summary>
         /// This method is called automatically when the class is disposed,

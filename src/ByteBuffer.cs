@@ -34,7 +34,7 @@ namespace Chilkat {
 		// The pointer and the length come from two separate native calls. The length is cast to
 		// int and bounds how many bytes are copied from the pointer.
 		uint length = Chilkat.ChilkatNative.ByteBuffer_length(m_impl);
-		tmp = Chilkat.CkMarshal.UnmanagedToManaged(retPtr,(int) length);
+		tmp = Chilkat.CkMarshal.UnmanagedToManaged((byte*)retPtr,(int) length);
 
 		return tmp;
 	}

@@ -58,6 +58,10 @@ namespace Chilkat {
 	  m_impl = (IntPtr)impl;
       }
 
+      public unsafe Bz2() {
+      	m_impl = Module.Bz2_Create();
+      }
+
       //  Dispose is guaranteed to be called.
       public virtual void Dispose()
       {

@@ -12,6 +12,9 @@ namespace Chilkat {
 	/// Every member passes m_cache straight to the native side without any locking.
 	/// </summary>
 	private IntPtr m_cache;
+	public unsafe Cache() {
+		m_cache = Chilkat.ChilkatNative.Cache2_create();
+	}
 
 	//! <summary>
         //! Sets the level of caching.

@@ -10,6 +10,10 @@ public class CertChain : IDisposable
 	m_chain = (ClsCertChain *)impl;
 	}
 
+    public unsafe CertChain() {
+    	m_chain = Chilkat.Bridge.cs_CreateCertChain();
+    }
+
 
     public virtual void Dispose()
         {

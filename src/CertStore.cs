@@ -10,6 +10,10 @@ public class CertStore : IDisposable
 	m_impl = (ClsCertStore *)impl;
 	}
 
+    public unsafe CertStore() {
+    	m_impl = Chilkat.Bridge.cs_CreateCertStore();
+    }
+
 
     /// <summary>
     /// Passes the pointer to native disposal on each call, so nothing may use the store afterwards.

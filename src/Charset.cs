@@ -8,6 +8,9 @@ namespace Chilkat
 public class Charset : IDisposable
     {
     private unsafe ClsCharset *m_impl;
+    public unsafe Charset() {
+    	m_impl = Chilkat.Bridge.cs_CreateCharset();
+    }
 
 
     public virtual void Dispose()

@@ -13,6 +13,9 @@ namespace Chilkat
 		/// lifetime is governed elsewhere.
 		/// </summary>
 		private unsafe ClsCharset* m_conv;
+		public unsafe CharsetConvert() {
+			m_conv = Module.CharsetConvert_Create();
+		}
 
 		/// <summary>
 		/// Marked as a special-name assignment operator. It returns lhs unchanged, so no state is

@@ -83,6 +83,10 @@ public class Compression : IDisposable
 	    m_impl = (ClsCompression *)impl;
 	    }
 
+	public unsafe Compression() {
+		m_impl = Module.Compression_Create();
+	}
+
     /// <summary>
     /// Only removes the registry entry under m_myHashCode; the native object is not released here.
     /// </summary>

@@ -8,6 +8,10 @@ public class Crypt : System.IDisposable {
   public unsafe Crypt(void *impl) {
     m_crypt = (ClsCrypt *)impl;
   }
+
+  public unsafe Crypt() {
+  	m_crypt = Module.Crypt_Create();
+  }
   public virtual void Dispose() {
   }
   /// <summary>

@@ -37,6 +37,10 @@ public class Crypt2 : System.IDisposable {
   public unsafe Crypt2(void *impl) {
     m_impl = (ClsCrypt *)impl;
   }
+
+  public unsafe Crypt2() {
+  	m_impl = Module.Crypt2_Create();
+  }
   /// <summary>
   /// Only removes the table entry; the native handle is not released by this method.
   /// </summary>

@@ -4,6 +4,9 @@ namespace Chilkat {
 /// </summary>
 public class Csp : System.IDisposable {
   private unsafe ClsCSP *m_impl;
+  public unsafe Csp() {
+  	m_impl = Module.Csp_Create();
+  }
   public virtual void Dispose() {
   }
   public unsafe void * GetImplementation() {

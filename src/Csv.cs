@@ -7,6 +7,10 @@ public class Csv : System.IDisposable {
   public unsafe Csv(void *impl) {
     m_impl = (ClsCsv *)impl;
   }
+
+  public unsafe Csv() {
+  	m_impl = Module.Csv_Create();
+  }
   public virtual void Dispose() {
   }
   public unsafe int NumRows { 

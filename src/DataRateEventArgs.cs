@@ -5,6 +5,10 @@ namespace Chilkat {
 public class DataRateEventArgs : System.EventArgs {
   private uint m_byteCount;
   private uint m_bytesPerSec;
+  public DataRateEventArgs(uint byteCount, uint bytesPerSec) {
+    m_byteCount = byteCount;
+    m_bytesPerSec = bytesPerSec;
+  }
   public uint ByteCount { 
     get {
       uint retval = m_byteCount;

@@ -28,6 +28,10 @@ public class Dh : System.IDisposable {
   public unsafe Dh(void *impl) {
     m_impl = (ClsDh *)impl;
   }
+
+  public unsafe Dh() {
+  	m_impl = Module.Dh_Create();
+  }
   public virtual void Dispose() {
     object hashKey = null;
     System.Threading.Monitor.Enter(m_lockObject);

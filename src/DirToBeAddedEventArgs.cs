@@ -5,6 +5,9 @@ namespace Chilkat {
 public class DirToBeAddedEventArgs : System.EventArgs {
   private string m_dirName;
   private bool m_exclude;
+  public unsafe DirToBeAddedEventArgs(sbyte* dirName) {
+    m_dirName = CkMarshal.p2s(dirName);
+  }
   public string DirName { 
     get {
       string retval = m_dirName;

@@ -8,6 +8,10 @@ public class DirTree : System.IDisposable {
   public unsafe DirTree(void *impl) {
     m_impl = (ClsDirTree *)impl;
   }
+
+  public unsafe DirTree() {
+  	m_impl = Module.DirTree_Create();
+  }
   public virtual void Dispose() {
   }
   public unsafe bool Recurse { 

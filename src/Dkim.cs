@@ -25,6 +25,10 @@ public class Dkim : System.IDisposable {
   public unsafe Dkim(void *impl) {
     m_impl = (ClsDkim *)impl;
   }
+
+  public unsafe Dkim() {
+  	m_impl = Module.Dkim_Create();
+  }
   /// <summary>
   /// The native free runs under the static lock, but m_impl is not cleared, so a second Dispose
   /// calls it again.

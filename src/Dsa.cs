@@ -28,6 +28,10 @@ public class Dsa : System.IDisposable {
   public unsafe Dsa(void *impl) {
     m_impl = (ClsDsa *)impl;
   }
+
+  public unsafe Dsa() {
+  	m_impl = Module.Dsa_Create();
+  }
   public virtual void Dispose() {
     object hashKey = null;
     System.Threading.Monitor.Enter(m_lockObject);

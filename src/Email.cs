@@ -58,6 +58,33 @@ namespace Chilkat {
 	    System.Threading.Monitor.Exit(m_lockImpl);
 	}
 
+	public Email()
+	{
+	    m_lockImpl = new object();
+	    m_impl = Chilkat.ChilkatNative.Email_create();
+	}
+
+	// Wraps a native email handed out by another call; this object owns it from now on.
+	public Email(void* impl)
+	{
+	    m_lockImpl = new object();
+	    m_impl = (IntPtr)impl;
+	}
+
+	// The serialized form of an email is its MIME text.
+	protected Email(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : this()
+	{
+	    Chilkat.ChilkatNative.Email_setMime(m_impl, info.GetString("mime"));
+	}
+
+	void System.Runtime.Serialization.ISerializable.GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+	{
+	    System.Threading.Monitor.Enter(m_lockImpl);
+	    string mime = Chilkat.ChilkatNative.Email_getMime(m_impl);
+	    System.Threading.Monitor.Exit(m_lockImpl);
+	    info.AddValue("mime", mime);
+	}
+
 	    
         //! <summary>
         //! Creates a copy of an Email instance.

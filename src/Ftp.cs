@@ -10,6 +10,9 @@ namespace Chilkat
         /// assigns it, so members run against whatever value it holds.
         /// </summary>
         unsafe private ClsFtp* m_ftp;
+        public unsafe Ftp() {
+        	m_ftp = Module.Ftp_Create();
+        }
 
         /// <summary>
         /// Dispose does nothing here, so calling it leaves m_ftp untouched and does not release the

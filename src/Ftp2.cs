@@ -44,6 +44,10 @@ namespace Chilkat {
     /// </summary>
     private Object m_lockImpl;
     unsafe private Chilkat.ClsFtp2 *m_impl;
+    public unsafe Ftp2() {
+    	m_impl = Chilkat.ChilkatNative.ClsFtp2_create();
+    	m_lockImpl = new object();
+    }
 
     /// <summary>
     /// Creates the registry and its lock once, before any instance or static member can use them.

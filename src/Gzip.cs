@@ -70,6 +70,10 @@ namespace Chilkat
 			m_impl = (ClsGzip*)impl;
 		}
 
+	public unsafe Gzip() {
+		m_impl = Module.Gzip_Create();
+	}
+
 		/// <summary>
 		/// Only drops the table entry so the object can be collected; the native object is not
 		/// released here.

@@ -15,6 +15,11 @@ namespace Chilkat
 			m_impl = (ClsHtmlToText*)impl;
 		}
 
+		public unsafe HtmlToText() {
+			m_impl = Module.HtmlToText_Create();
+			m_lockImpl = new object();
+		}
+
 		/// <summary>
 		/// Does nothing; the native object behind m_impl is not freed here.
 		/// </summary>

@@ -6,6 +6,9 @@ namespace Chilkat
 	public class HtmlToXml
 	{
 		private unsafe ClsHtmlToXml* m_impl;
+		public unsafe HtmlToXml() {
+			m_impl = Module.HtmlToXml_Create();
+		}
 		/// <summary>
 		/// Static, so one lock serializes these calls across all HtmlToXml instances.
 		/// </summary>

@@ -103,6 +103,9 @@ public class Http : IDisposable
 	/// it.
 	/// </summary>
 	unsafe internal ClsHttp *m_impl;
+	public unsafe Http() {
+		m_impl = Module.ChilkatHttp_create();
+	}
 	
 
 	#region Dispose

@@ -29,6 +29,11 @@ namespace Chilkat
 		private string m_originalUrl;
 		private string m_redirectUrl;
 		private bool m_abort;
+		public unsafe HttpRedirectEventArgs(sbyte* originalUrl, sbyte* redirectUrl)
+		{
+			m_originalUrl = CkMarshal.p2s(originalUrl);
+			m_redirectUrl = CkMarshal.p2s(redirectUrl);
+		}
 
 	}
 }

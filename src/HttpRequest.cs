@@ -5,6 +5,9 @@ public class HttpRequest
 	/// Raw pointer to the native request; every member passes it straight to the engine.
 	/// </summary>
 	unsafe internal ClsHttpRequest *m_impl;
+	public unsafe HttpRequest() {
+		m_impl = Module.ChilkatHttpRequest_create();
+	}
 
 	/// <summary>
 	/// The returned pointer is the one this wrapper uses, not a copy, so it is valid only while the

@@ -25,6 +25,9 @@ namespace Chilkat {
 		/// through unchecked, so it must stay valid until Dispose.
 		/// </summary>
 		private Chilkat.ClsImap *m_impl;
+		public unsafe Imap() {
+			m_impl = Module.Imap_Create();
+		}
 
 		// END CLP2NET_NOTE: Fields are specific for .NET
 

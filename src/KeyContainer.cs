@@ -13,6 +13,10 @@ namespace Chilkat {
 			// The pointer is borrowed, and Dispose does not release it.
 			this.m_impl = (Chilkat.ClsKeyContainer*)impl;
 		}
+
+		public unsafe KeyContainer() {
+			m_impl = Module.KeyContainer_Create();
+		}
 		/// <summary>
 		/// Releases all resources that were allocated for this object
 		/// </summary>

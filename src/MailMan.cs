@@ -1,3 +1,4 @@
+using brivaDex4 = Chilkat;
 using System;
 using System.Runtime.InteropServices;
 using System.Collections;
@@ -13,6 +14,10 @@ namespace Chilkat {
 		/// Pointer to the native object; every property and method passes it to the native module.
 		/// </summary>
 		private unsafe ClsMailMan* m_impl;
+		public unsafe MailMan() {
+			m_impl = Module.MailMan_Create();
+			m_lockImpl = new object();
+		}
 		/// <summary>
 		/// Per-instance lock that serializes the native calls which take it; most simple property
 		/// accessors do not take it.

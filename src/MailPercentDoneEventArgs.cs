@@ -12,6 +12,10 @@ namespace Chilkat {
 		/// an abort request back to the caller.
 		/// </summary>
 		private bool m_abort;
+		public MailPercentDoneEventArgs(int percentDone)
+		{
+			this.m_percentDone = percentDone;
+		}
 
 		/// <summary>
 		/// The current progress being made in % done.

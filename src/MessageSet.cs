@@ -14,6 +14,10 @@ namespace Chilkat {
 			// this wrapper's job.
 			m_impl = (Chilkat.ClsMessageSet*)mset;
 		}
+
+		public unsafe MessageSet() {
+			m_impl = Module.MessageSet_Create();
+		}
 		/// <summary>
 		/// Releases all resources that were allocated for this object
 		/// </summary>

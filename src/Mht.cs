@@ -1,3 +1,4 @@
+using brivaDex4 = Chilkat;
 using System;
 using System.Runtime.InteropServices;
 using System.Collections;
@@ -58,6 +59,11 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe Mht(void* impl)
 		{this.m_impl = (ClsMht*)impl; this.m_lockImpl = new object(); }
+
+		public unsafe Mht() {
+			m_impl = Module.Mht_Create();
+			m_lockImpl = new object();
+		}
 		/// <summary>
 		/// The native release is skipped when the pointer is null. The registry entry for
 		/// m_myHashCode is removed either way, under the static lock.

@@ -28,11 +28,153 @@ public unsafe struct _ZipCallback
 	public Int32 m_objectId;
 	public void* m_ExtraPtr;
 }
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _AtomCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _Bz2Callback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _CompressCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _Crypt2Callback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _DkimCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _DsaCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _FtpCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _GzipCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _HttpCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _ImapCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _MailManCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _MhtCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _RssCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _SFtpCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _SocketCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _SocksProxyCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
+}
+
+[StructLayout(LayoutKind.Sequential, Pack=8)]
+public unsafe struct _SshCallback
+{
+	public Int32 m_structType;
+	public Int32 m_objectId;
+	public void* m_ExtraPtr;
 }
 
 
 internal partial class Module
 {
+// Counter that gives each Zip its hash code; guarded by Zip's static lock.
+internal static int intialHashCounter;
+// The step an FTP callback last reached.
+internal static volatile int ckProgressMonGcp;
+// Set by RarEntry's constructor.
+internal static int Chilkat_RarEntry_X_refCount;
+
 public static unsafe void abk(Chilkat._TarCallback *a, SByte* fileName, Int64 fileSize, [MarshalAs(UnmanagedType.U1)] Boolean isDirectory, Boolean* skip)
 {
         Chilkat.Tar tObj = null;
@@ -498,8 +640,6 @@ public static unsafe void ack(Chilkat._ZipCallback *a)
 
 }
 
-namespace Chilkat
-{
 ////////////////////////////////////////////////////////////////////////////////////
 // Class: AbortCheckEventArgs
 ////////////////////////////////////////////////////////////////////////////////////
@@ -644,6 +784,10 @@ public class Atom : System.IDisposable
 	// table or set the hash code.
 	m_impl = (ClsAtom  *)impl;
 }
+
+    public unsafe Atom() {
+    	m_impl = Module.Atom_Create();
+    }
     // IDisposable method
     public  virtual void Dispose()
     {
@@ -782,6 +926,36 @@ public class CkMarshal
         return System.Runtime.InteropServices.Marshal.PtrToStringUni(p);
     }
 
+
+    // ----------------------------------------------------
+    // Marshal a System.String to a zero-terminated UTF-8
+    // string in memory that free releases.
+    // ----------------------------------------------------
+    unsafe public static sbyte* s2p(String s)
+    {
+        byte[] b = System.Text.Encoding.UTF8.GetBytes(s ?? System.String.Empty);
+        System.IntPtr m = System.Runtime.InteropServices.Marshal.AllocHGlobal(b.Length + 1);
+        System.Runtime.InteropServices.Marshal.Copy(b, 0, m, b.Length);
+        ((byte*)m)[b.Length] = 0;
+        return (sbyte*)m;
+    }
+
+    // ----------------------------------------------------
+    // Marshal a zero-terminated UTF-8 string to a System.String.
+    // ----------------------------------------------------
+    unsafe public static String p2s(sbyte* p)
+    {
+        if (p == null)
+        {
+            return null;
+        }
+        int n = 0;
+        while (p[n] != 0)
+        {
+            n++;
+        }
+        return new String(p, 0, n, System.Text.Encoding.UTF8);
+    }
 
     // ----------------------------------------------------
     // Free unmanaged memory allocated with AllocHGlobal.
@@ -949,6 +1123,9 @@ public class BlackList : System.IDisposable
     unsafe
     // ---
     private ClsBlackList *m_bl;
+    public unsafe BlackList() {
+    	m_bl = Module.BlackList_Create();
+    }
 }
 
 ////////////////////////////////////////////////////////////////////////////////////
@@ -976,6 +1153,25 @@ public class StringArray : System.IDisposable
     unsafe public StringArray(void* impl)
     {
 	m_impl = (ClsStringArray  *)impl;
+    }
+
+    // Creates an empty list.
+    unsafe public StringArray()
+    {
+	m_impl = Module.StringArray_Create();
+    }
+
+    // Adds a string to the end of the list.
+    [return: MarshalAs(UnmanagedType.U1)]
+    public Boolean Append(String str)
+    {
+	unsafe
+	{
+	sbyte* s = CkMarshal.s2p(str);
+	Boolean retVal = Module.StringArray_Append(m_impl, s);
+	CkMarshal.free(s);
+	return retVal;
+	}
     }
     
 

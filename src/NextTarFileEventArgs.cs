@@ -13,6 +13,12 @@ namespace Chilkat {
         /// Defaults to false, so an entry is not skipped unless a handler sets this.
         /// </summary>
         private bool m_skip;
+        public unsafe NextTarFileEventArgs(sbyte* fileName, long fileSize, bool isDirectory)
+        {
+            m_fileName = CkMarshal.p2s(fileName);
+            m_fileSize = fileSize;
+            m_isDirectory = isDirectory;
+        }
 
       public string FileName
       {

@@ -1,3 +1,4 @@
+using brivaDex4 = Chilkat;
 using System;
 
 namespace Chilkat {
@@ -12,6 +13,10 @@ namespace Chilkat {
 
 		public unsafe Ntlm(void* impl)
 		{this.m_impl = (ClsNtlm*)impl; }
+
+		public unsafe Ntlm() {
+			m_impl = Module.Ntlm_Create();
+		}
 		public unsafe virtual void Dispose()
 		{
 			// A null pointer skips the native release.

@@ -1,3 +1,4 @@
+using brivaDex4 = Chilkat;
 using System;
 
 namespace Chilkat {
@@ -12,6 +13,10 @@ namespace Chilkat {
 
 		public unsafe OmaDrm(void* impl)
 		{this.m_impl = (ClsOmaDrm*)impl; }
+
+		public unsafe OmaDrm() {
+			m_impl = Module.OmaDrm_Create();
+		}
 		/// <summary>
 		/// Releases nothing; the native object is not freed by this call.
 		/// </summary>

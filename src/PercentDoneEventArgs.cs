@@ -4,6 +4,10 @@ namespace Chilkat
 {
 public class PercentDoneEventArgs : EventArgs
     {
+    public PercentDoneEventArgs(int percentDone)
+        {
+	    m_percentDone = percentDone;
+        }
     private int m_percentDone;
     public int PercentDone
         {

@@ -19,5 +19,10 @@ namespace Chilkat
 		// Additional impl members
 		private string m_name;
 		private string m_value;
+		public unsafe ProgressInfoEventArgs(sbyte* name, sbyte* value)
+		{
+			m_name = CkMarshal.p2s(name);
+			m_value = CkMarshal.p2s(value);
+		}
 	}
 }

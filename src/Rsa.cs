@@ -13,6 +13,10 @@ namespace Chilkat {
 			m_impl = (ClsRsa *)impl;
 		}
 
+		public unsafe Rsa() {
+			m_impl = Module.Chilkat_Rsa_Create();
+		}
+
 		public virtual void Dispose()
 		{
 		}
@@ -61,6 +65,15 @@ namespace Chilkat {
 			} while (!success && tryAgain);
 			// The result is the last native generation result, not whether the import succeeded.
 			bool retval = tryAgain;
+			return retval;
+		}
+
+		// The private key as the XML that RSACryptoServiceProvider.FromXmlString reads.
+		public unsafe string ExportPrivateKey()
+		{
+			sbyte* p = Module.Chilkat_Rsa_ExportPrivateKey(m_impl);
+			string retval = CkMarshal.p2s(p);
+			CkMarshal.free(p);
 			return retval;
 		}
 

@@ -54,6 +54,10 @@ namespace Chilkat {
 			m_impl = (ClsRss *)impl;
 		}
 
+		public unsafe Rss() {
+			m_impl = Module.Rss_Create();
+		}
+
 		public virtual void Dispose()
 		{
 			object key = null;

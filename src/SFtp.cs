@@ -47,6 +47,10 @@ namespace Chilkat {
 			m_impl = (ClsSFtp *)impl;
 		}
 
+		public unsafe SFtp() {
+			m_impl = Module.Chilkat_SFtp_X_create();
+		}
+
 		public virtual unsafe void Dispose()
 		{
 			object key = null;

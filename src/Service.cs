@@ -13,6 +13,10 @@ namespace Chilkat {
 			m_impl = (ClsService *)impl;
 		}
 
+		public unsafe Service() {
+			m_impl = Module.Service_Create();
+		}
+
 		public virtual void Dispose()
 		{
 		}

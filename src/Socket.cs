@@ -99,6 +99,10 @@ public class Socket : IDisposable
         m_impl = (ClsSocket *)impl;
     }
 
+    public unsafe Socket() {
+    	m_impl = Module.ChilkatCreate_HCkSocket();
+    }
+
     /// <summary>
     /// Safe to call twice: the pointer is nulled after the first delete and removing a missing key
     /// is a no-op.

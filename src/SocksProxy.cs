@@ -72,6 +72,10 @@ public class SocksProxy : IDisposable
         m_impl = (ClsSocksProxy *)impl;
     }
 
+    public unsafe SocksProxy() {
+    	m_impl = Module.ChilkatCreate_HCkSocksProxy();
+    }
+
     /// <summary>
     /// Idempotent: the pointer is nulled after deletion, and removing an absent key does nothing.
     /// </summary>

@@ -8,6 +8,9 @@ namespace Chilkat
 	public class SpamDefs : IDisposable
 	{
 		private unsafe SpamDef* m_defs;
+		public unsafe SpamDefs() {
+			m_defs = Module.SpamDefs_Create();
+		}
 
 		public virtual void Dispose()
 		{

@@ -27,6 +27,11 @@ public class Spider : IDisposable
         m_lockImpl = new object();
     }
 
+    public unsafe Spider() {
+    	m_impl = Module.ChilkatCreate_HCkSpider();
+    	m_lockImpl = new object();
+    }
+
     /// <summary>
     /// Not locked; calling it while a locked method runs on another thread would free the native
     /// object in use.

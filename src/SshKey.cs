@@ -66,6 +66,10 @@ namespace Chilkat {
 			// LookupObject cannot find instances created here.
 			this.m_impl = (Chilkat.ClsSshKey*)impl;
 		}
+
+		public unsafe SshKey() {
+			m_impl = Module.SshKey_Create();
+		}
 		/// <summary>
 		/// Releases all resources that were allocated for this object
 		/// </summary>

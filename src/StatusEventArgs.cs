@@ -14,6 +14,10 @@ namespace Chilkat
 
 		// Member Data
 		private bool m_success;
+		public StatusEventArgs(bool success)
+		{
+			m_success = success;
+		}
 
 	}
 }

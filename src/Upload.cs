@@ -89,6 +89,10 @@ namespace Chilkat
 			m_impl = (ClsUpload*)impl;
 		}
 
+		public unsafe Upload() {
+			m_impl = Chilkat.CkApi.uploadCreate();
+		}
+
 
 
 		/// <summary>

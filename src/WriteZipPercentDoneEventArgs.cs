@@ -10,6 +10,10 @@ namespace Chilkat
 	{
 		private int m_percentDone;
 		private bool m_abort;
+		public WriteZipPercentDoneEventArgs(int percentDone)
+		{
+			m_percentDone = percentDone;
+		}
 
 
 		/// <summary>

@@ -45,6 +45,18 @@ public class Xml : IDisposable
 		}
 
 
+	/// <summary>
+	/// The content of the child at index, or null when there is no such child.
+	/// </summary>
+	public unsafe  string GetChildContentByIndex(int index)
+		{
+		Monitor.Enter(m_lockImpl);
+		string retval = Chilkat.Bridge.cs_GetChildContentByIndex(m_impl,index);
+		Monitor.Exit(m_lockImpl);
+		return retval;
+		}
+
+
 	public unsafe  int NumChildren
 		{
 		get {

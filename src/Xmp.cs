@@ -52,6 +52,39 @@ namespace Chilkat {
 		unsafe public Xmp(void * impl)
 		{
 			m_impl = (ClsXmp*)impl;
+			m_xml = new Xml[256];
+		}
+
+		unsafe public Xmp()
+		{
+			m_impl = CkApi.xmpCreate();
+			m_xml = new Xml[256];
+		}
+
+		/// <summary>
+		/// Adds a simple string property, such as xmp:CreateDate, to the rdf:Description of xml.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		unsafe public bool AddSimpleStr(Xml xml, string propName, string propVal)
+		{
+			return Chilkat.Bridge.cs_XmpAddSimpleStr((ClsXml*)xml.GetImplementation(), propName, propVal);
+		}
+
+		/// <summary>
+		/// Removes the named property from xml; false when it was not there.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		unsafe public bool RemoveSimple(Xml xml, string propName)
+		{
+			return Chilkat.Bridge.cs_XmpRemoveSimple((ClsXml*)xml.GetImplementation(), propName);
+		}
+
+		/// <summary>
+		/// An ISO 8601 date-time, such as 2026-12-14T10:30:00Z.
+		/// </summary>
+		public string DateToString(System.DateTime dt)
+		{
+			return System.Xml.XmlConvert.ToString(dt, System.Xml.XmlDateTimeSerializationMode.RoundtripKind);
 		}
 
 

@@ -1,3 +1,4 @@
+namespace Chilkat {
 internal partial class Module
 {
 
@@ -1456,4 +1457,5 @@ internal partial class Module
 
 
     #endregion  // Chilkat.Tar
+}
 }

@@ -1,0 +1,402 @@
+// Stands in for the native core of the library, which is not available: the netclients entry points
+// that src/ calls, with the caller's types, over the object state of Native.cs.
+using System;
+
+namespace Chilkat
+{
+    internal static unsafe partial class ChilkatNative
+    {
+        public static int Cache2_level(IntPtr a0) => Native.Prop<int>(a0, "Level");
+        public static void Cache2_setLevel(IntPtr a0, int a1) => Native.Set(a0, "Level", a1);
+        public static int Cache2_numRoots(IntPtr a0) => Native.Prop<int>(a0, "NumRoots"); // TODO Cache.NumRoots
+        public static int Cache2_DeleteAllExpired(IntPtr a0) { return 0; } // TODO Cache.DeleteAllExpired
+        public static int Cache2_DeleteAll(IntPtr a0) { return 0; } // TODO Cache.DeleteAll
+        public static bool Cache2_lastHitExpired(IntPtr a0) => Native.Prop<bool>(a0, "LastHitExpired"); // TODO Cache.LastHitExpired
+        public static void ClsFtp2_dispose(ClsFtp2* a0) { } // TODO Ftp2.Dispose
+        public static void ClsFtp2_ClearSessionLog(ClsFtp2* a0) { } // TODO Ftp2.ClearSessionLog
+        public static bool ClsFtp2_get_KeepSessionLog(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "KeepSessionLog");
+        public static void ClsFtp2_put_KeepSessionLog(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "KeepSessionLog", a1);
+        public static void ClsFtp2_ClearDirCache(ClsFtp2* a0) { } // TODO Ftp2.ClearDirCache
+        public static bool ClsFtp2_get_PassiveUseHostAddr(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "PassiveUseHostAddr");
+        public static void ClsFtp2_put_PassiveUseHostAddr(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "PassiveUseHostAddr", a1);
+        public static bool ClsFtp2_get_Ssl(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "Ssl");
+        public static void ClsFtp2_put_Ssl(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "Ssl", a1);
+        public static bool ClsFtp2_get_AuthTls(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "AuthTls");
+        public static void ClsFtp2_put_AuthTls(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "AuthTls", a1);
+        public static bool ClsFtp2_get_RestartNext(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "RestartNext");
+        public static void ClsFtp2_put_RestartNext(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "RestartNext", a1);
+        public static bool ClsFtp2_get_AutoFeat(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "AutoFeat");
+        public static void ClsFtp2_put_AutoFeat(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "AutoFeat", a1);
+        public static bool ClsFtp2_get_AutoXcrc(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "AutoXcrc");
+        public static void ClsFtp2_put_AutoXcrc(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "AutoXcrc", a1);
+        public static bool ClsFtp2_get_AutoSyst(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "AutoSyst");
+        public static void ClsFtp2_put_AutoSyst(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "AutoSyst", a1);
+        public static int ClsFtp2_get_Port(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "Port", 21);
+        public static void ClsFtp2_put_Port(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "Port", a1);
+        public static int ClsFtp2_get_ProxyPort(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "ProxyPort");
+        public static void ClsFtp2_put_ProxyPort(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "ProxyPort", a1);
+        public static int ClsFtp2_get_ActivePortRangeStart(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "ActivePortRangeStart");
+        public static void ClsFtp2_put_ActivePortRangeStart(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "ActivePortRangeStart", a1);
+        public static int ClsFtp2_get_ActivePortRangeEnd(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "ActivePortRangeEnd");
+        public static void ClsFtp2_put_ActivePortRangeEnd(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "ActivePortRangeEnd", a1);
+        public static uint ClsFtp2_get_AllocateSize(ClsFtp2* a0) => Native.Prop<uint>((void*)a0, "AllocateSize");
+        public static void ClsFtp2_put_AllocateSize(ClsFtp2* a0, uint a1) => Native.Set((void*)a0, "AllocateSize", a1);
+        public static bool ClsFtp2_get_Passive(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "Passive");
+        public static void ClsFtp2_put_Passive(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "Passive", a1);
+        public static bool ClsFtp2_get_SkipFinalReply(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "SkipFinalReply");
+        public static void ClsFtp2_put_SkipFinalReply(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "SkipFinalReply", a1);
+        public static bool ClsFtp2_get_LoginVerified(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "LoginVerified"); // TODO Ftp2.LoginVerified
+        public static bool ClsFtp2_get_ConnectVerified(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "ConnectVerified"); // TODO Ftp2.ConnectVerified
+        public static bool ClsFtp2_get_HasModeZ(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "HasModeZ"); // TODO Ftp2.HasModeZ
+        public static bool ClsFtp2_SetModeZ(ClsFtp2* a0, int a1) { return false; } // TODO Ftp2.SetModeZ
+        public static long ClsFtp2_get_AsyncBytesReceived64(ClsFtp2* a0) => Native.Prop<long>((void*)a0, "AsyncBytesReceived64"); // TODO Ftp2.AsyncBytesReceived64
+        public static long ClsFtp2_get_AsyncBytesSent64(ClsFtp2* a0) => Native.Prop<long>((void*)a0, "AsyncBytesSent64"); // TODO Ftp2.AsyncBytesSent64
+        public static long ClsFtp2_get_ProgressMonSize64(ClsFtp2* a0) => Native.Prop<long>((void*)a0, "ProgressMonSize64");
+        public static void ClsFtp2_put_ProgressMonSize64(ClsFtp2* a0, long a1) => Native.Set((void*)a0, "ProgressMonSize64", a1);
+        public static int ClsFtp2_get_BandwidthThrottleUp(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "BandwidthThrottleUp");
+        public static void ClsFtp2_put_BandwidthThrottleUp(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "BandwidthThrottleUp", a1);
+        public static int ClsFtp2_get_BandwidthThrottleDown(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "BandwidthThrottleDown");
+        public static void ClsFtp2_put_BandwidthThrottleDown(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "BandwidthThrottleDown", a1);
+        public static int ClsFtp2_get_ProgressMonSize(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "ProgressMonSize");
+        public static void ClsFtp2_put_ProgressMonSize(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "ProgressMonSize", a1);
+        public static int ClsFtp2_get_CrlfMode(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "CrlfMode");
+        public static void ClsFtp2_put_CrlfMode(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "CrlfMode", a1);
+        public static int ClsFtp2_get_ReadTimeout(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "ReadTimeout");
+        public static void ClsFtp2_put_ReadTimeout(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "ReadTimeout", a1);
+        public static int ClsFtp2_get_ConnectTimeout(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "ConnectTimeout");
+        public static void ClsFtp2_put_ConnectTimeout(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "ConnectTimeout", a1);
+        public static int ClsFtp2_get_HeartbeatMs(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "HeartbeatMs");
+        public static void ClsFtp2_put_HeartbeatMs(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "HeartbeatMs", a1);
+        public static int ClsFtp2_get_IdleTimeoutMs(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "IdleTimeoutMs");
+        public static void ClsFtp2_put_IdleTimeoutMs(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "IdleTimeoutMs", a1);
+        public static int ClsFtp2_get_DownloadRate(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "DownloadRate"); // TODO Ftp2.DownloadRate
+        public static int ClsFtp2_get_UploadRate(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "UploadRate"); // TODO Ftp2.UploadRate
+        public static int ClsFtp2_get_ProxyMethod(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "ProxyMethod");
+        public static void ClsFtp2_put_ProxyMethod(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "ProxyMethod", a1);
+        public static bool ClsFtp2_get_SslServerCertVerified(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "SslServerCertVerified"); // TODO Ftp2.SslServerCertVerified
+        public static ClsCert* ClsFtp2_GetSslServerCert(ClsFtp2* a0) { return null; } // TODO Ftp2.GetSslServerCert
+        public static bool ClsFtp2_get_RequireSslCertVerify(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "RequireSslCertVerify");
+        public static void ClsFtp2_put_RequireSslCertVerify(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "RequireSslCertVerify", a1);
+        public static bool ClsFtp2_get_AuthSsl(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "AuthSsl");
+        public static void ClsFtp2_put_AuthSsl(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "AuthSsl", a1);
+        public static int ClsFtp2_DetermineProxyMethod(ClsFtp2* a0) { return 0; } // TODO Ftp2.DetermineProxyMethod
+        public static void ClsFtp2_AsyncAbort(ClsFtp2* a0) { } // TODO Ftp2.AsyncAbort
+        public static void ClsFtp2_SleepMs(ClsFtp2* a0, int a1) { } // TODO Ftp2.SleepMs
+        public static bool ClsFtp2_get_PartialTransfer(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "PartialTransfer"); // TODO Ftp2.PartialTransfer
+        public static bool ClsFtp2_get_AsyncFinished(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "AsyncFinished"); // TODO Ftp2.AsyncFinished
+        public static bool ClsFtp2_get_AsyncSuccess(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "AsyncSuccess"); // TODO Ftp2.AsyncSuccess
+        public static uint ClsFtp2_get_AsyncBytesReceived(ClsFtp2* a0) => Native.Prop<uint>((void*)a0, "AsyncBytesReceived"); // TODO Ftp2.AsyncBytesReceived
+        public static uint ClsFtp2_get_AsyncBytesSent(ClsFtp2* a0) => Native.Prop<uint>((void*)a0, "AsyncBytesSent"); // TODO Ftp2.AsyncBytesSent
+        public static int ClsFtp2_get_SendBufferSize(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "SendBufferSize");
+        public static void ClsFtp2_put_SendBufferSize(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "SendBufferSize", a1);
+        public static bool ClsFtp2_get_UseEpsv(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "UseEpsv");
+        public static void ClsFtp2_put_UseEpsv(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "UseEpsv", a1);
+        public static int ClsSocksClient_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
+        public static void ClsSocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
+        public static int ClsSocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort");
+        public static void ClsSocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
+        public static bool ClsFtp2_get_VerboseLogging(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
+        public static void ClsFtp2_put_VerboseLogging(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
+        public static bool ClsFtp2_get_AutoGetSizeForProgress(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "AutoGetSizeForProgress");
+        public static void ClsFtp2_put_AutoGetSizeForProgress(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "AutoGetSizeForProgress", a1);
+        public static bool ClsFtp2_get_AutoFix(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "AutoFix");
+        public static void ClsFtp2_put_AutoFix(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "AutoFix", a1);
+        public static bool ClsFtp2_get_PreferNlst(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "PreferNlst");
+        public static void ClsFtp2_put_PreferNlst(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "PreferNlst", a1);
+    }
+    internal unsafe partial class Module
+    {
+        public static bool bdi(ClsFtp* a0) => Native.Prop<bool>((void*)a0, "UseIEProxy");
+        public static void bdj(ClsFtp* a0, bool a1) => Native.Set((void*)a0, "UseIEProxy", a1);
+        public static bool bbu(ClsFtp* a0) => Native.Prop<bool>((void*)a0, "IsConnected"); // TODO Ftp.IsConnected
+        public static bool bcg(ClsFtp* a0) { return false; } // TODO Ftp.Disconnect
+        public static bool bch(ClsFtp* a0) { return false; } // TODO Ftp.Connect
+        public static int bcu(ClsFtp* a0) => Native.Prop<int>((void*)a0, "Port", 21);
+        public static void bcv(ClsFtp* a0, int a1) => Native.Set((void*)a0, "Port", a1);
+        public static bool bcy(ClsFtp* a0) => Native.Prop<bool>((void*)a0, "Passive");
+        public static void bcz(ClsFtp* a0, bool a1) => Native.Set((void*)a0, "Passive", a1);
+        public static int bda(ClsFtp* a0, int a1) { return 0; } // TODO Ftp.GetSize
+        public static bool bdc(ClsFtp* a0, int a1) { return false; } // TODO Ftp.GetIsDirectory
+        public static int bdg(ClsFtp* a0) { return 0; } // TODO Ftp.get_NumFilesAndDirs
+        public static void ChilkatHttp_dispose(ClsHttp* a0) { } // TODO Http.Dispose
+        public static int ChilkatHttp_maxConnections_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "MaxConnections");
+        public static void ChilkatHttp_maxConnections_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "MaxConnections", a1);
+        public static bool ChilkatHttp_ntlmAuth_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "NtlmAuth");
+        public static void ChilkatHttp_ntlmAuth_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "NtlmAuth", a1);
+        public static int ChilkatHttp_lastStatus_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "LastStatus"); // TODO Http.LastStatus
+        public static bool ChilkatHttp_saveCookies_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "SaveCookies");
+        public static void ChilkatHttp_saveCookies_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "SaveCookies", a1);
+        public static bool ChilkatHttp_sendCookies_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "SendCookies");
+        public static void ChilkatHttp_sendCookies_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "SendCookies", a1);
+        public static bool ChilkatHttp_useIEProxy_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "UseIEProxy");
+        public static void ChilkatHttp_useIEProxy_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "UseIEProxy", a1);
+        public static int ChilkatHttp_heartbeatMs_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "HeartbeatMs");
+        public static void ChilkatHttp_heartbeatMs_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "HeartbeatMs", a1);
+        public static int ChilkatHttp_proxyPort_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "ProxyPort");
+        public static void ChilkatHttp_proxyPort_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "ProxyPort", a1);
+        public static int ChilkatHttp_maxUrlLen_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "MaxUrlLen");
+        public static void ChilkatHttp_maxUrlLen_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "MaxUrlLen", a1);
+        public static uint ChilkatHttp_maxResponseSize_Get(ClsHttp* a0) => Native.Prop<uint>((void*)a0, "MaxResponseSize");
+        public static void ChilkatHttp_maxResponseSize_Set(ClsHttp* a0, uint a1) => Native.Set((void*)a0, "MaxResponseSize", a1);
+        public static bool ChilkatHttp_mimicIE_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "MimicIE");
+        public static void ChilkatHttp_mimicIE_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "MimicIE", a1);
+        public static bool ChilkatHttp_mimicFireFox_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "MimicFireFox");
+        public static void ChilkatHttp_mimicFireFox_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "MimicFireFox", a1);
+        public static bool ChilkatHttp_autoAddHostHeader_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "AutoAddHostHeader");
+        public static void ChilkatHttp_autoAddHostHeader_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "AutoAddHostHeader", a1);
+        public static int ChilkatHttp_connectTimeout_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "ConnectTimeout");
+        public static void ChilkatHttp_connectTimeout_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "ConnectTimeout", a1);
+        public static int ChilkatHttp_readTimeout_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "ReadTimeout");
+        public static void ChilkatHttp_readTimeout_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "ReadTimeout", a1);
+        public static bool ChilkatHttp_wasRedirected_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "WasRedirected"); // TODO Http.WasRedirected
+        public static bool ChilkatHttp_getFollowRedirects(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "FollowRedirects");
+        public static void ChilkatHttp_setFollowRedirects(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "FollowRedirects", a1);
+        public static int ChilkatHttp_numCacheLevels_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "NumCacheLevels");
+        public static void ChilkatHttp_numCacheLevels_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "NumCacheLevels", a1);
+        public static int ChilkatHttp_numCacheRoots_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "NumCacheRoots"); // TODO Http.NumCacheRoots
+        public static bool ChilkatHttp_updateCache_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "UpdateCache");
+        public static void ChilkatHttp_updateCache_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "UpdateCache", a1);
+        public static bool ChilkatHttp_fetchFromCache_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "FetchFromCache");
+        public static void ChilkatHttp_fetchFromCache_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "FetchFromCache", a1);
+        public static bool ChilkatHttp_ignoreNoCache_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "IgnoreNoCache");
+        public static void ChilkatHttp_ignoreNoCache_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "IgnoreNoCache", a1);
+        public static bool ChilkatHttp_ignoreMustRevalidate_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "IgnoreMustRevalidate");
+        public static void ChilkatHttp_ignoreMustRevalidate_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "IgnoreMustRevalidate", a1);
+        public static int ChilkatHttp_defaultFreshPeriod_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "DefaultFreshPeriod");
+        public static void ChilkatHttp_defaultFreshPeriod_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "DefaultFreshPeriod", a1);
+        public static int ChilkatHttp_freshnessAlgorithm_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "FreshnessAlgorithm");
+        public static void ChilkatHttp_freshnessAlgorithm_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "FreshnessAlgorithm", a1);
+        public static int ChilkatHttp_lmFactor_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "LMFactor");
+        public static void ChilkatHttp_lmFactor_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "LMFactor", a1);
+        public static int ChilkatHttp_maxFreshPeriod_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "MaxFreshPeriod");
+        public static void ChilkatHttp_maxFreshPeriod_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "MaxFreshPeriod", a1);
+        public static int ChilkatHttp_minFreshPeriod_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "MinFreshPeriod");
+        public static void ChilkatHttp_minFreshPeriod_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "MinFreshPeriod", a1);
+        public static int ChilkatHttp_sendBufferSize_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "SendBufferSize");
+        public static void ChilkatHttp_sendBufferSize_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "SendBufferSize", a1);
+        public static bool ChilkatHttp_negotiateAuth_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "NegotiateAuth");
+        public static void ChilkatHttp_negotiateAuth_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "NegotiateAuth", a1);
+        public static int ChilkatHttp_socksVersion_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
+        public static void ChilkatHttp_socksVersion_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
+        public static int ChilkatHttp_socksPort_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "SocksPort");
+        public static void ChilkatHttp_socksPort_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
+        public static bool ChilkatHttp_proxyPartialUrl_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "ProxyPartialUrl");
+        public static void ChilkatHttp_proxyPartialUrl_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "ProxyPartialUrl", a1);
+        public static bool ChilkatHttp_digestAuth_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "DigestAuth");
+        public static void ChilkatHttp_digestAuth_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "DigestAuth", a1);
+        public static bool ChilkatHttp_getVerboseLogging(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
+        public static void ChilkatHttp_setVerboseLogging(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
+        public static void ChilkatHttp_ClearInMemoryCookies(ClsHttp* a0) { } // TODO Http.ClearInMemoryCookies
+        public static int ChilkatBgTask_getResultInt(ClsBgTask* a0) => Native.Prop<int>((void*)a0, "BgResultInt"); // TODO Http.BgResultInt
+        public static bool ChilkatBgTask_getFinished(ClsBgTask* a0) => Native.Prop<bool>((void*)a0, "BgTaskFinished"); // TODO Http.BgTaskFinished
+        public static bool ChilkatBgTask_getRunning(ClsBgTask* a0) => Native.Prop<bool>((void*)a0, "BgTaskRunning"); // TODO Http.BgTaskRunning
+        public static bool ChilkatBgTask_getSuccess(ClsBgTask* a0) => Native.Prop<bool>((void*)a0, "BgTaskSuccess"); // TODO Http.BgTaskSuccess
+        public static int ChilkatBgTask_getEventLogCount(ClsBgTask* a0) => Native.Prop<int>((void*)a0, "EventLogCount"); // TODO Http.EventLogCount
+        public static bool ChilkatBgTask_getKeepEventLog(ClsBgTask* a0) => Native.Prop<bool>((void*)a0, "KeepEventLog");
+        public static void ChilkatBgTask_setKeepEventLog(ClsBgTask* a0, bool a1) => Native.Set((void*)a0, "KeepEventLog", a1);
+        public static bool ChilkatBgTask_getUseBgThread(ClsBgTask* a0) => Native.Prop<bool>((void*)a0, "UseBgThread");
+        public static void ChilkatBgTask_setUseBgThread(ClsBgTask* a0, bool a1) => Native.Set((void*)a0, "UseBgThread", a1);
+        public static ClsHttpResponse* ChilkatBgTask_responseObject(ClsHttp* a0) { return null; } // TODO Http.BgResponseObject
+        public static void ChilkatBgTask_abort(ClsBgTask* a0) { } // TODO Http.BgTaskAbort
+        public static void ChilkatBgTask_clearBgEventLog(ClsBgTask* a0) { } // TODO Http.ClearBgEventLog
+        public static void ChilkatHttp_SleepMs(ClsHttp* a0, int a1) { } // TODO Http.SleepMs
+        public static bool ChilkatHttp_allowGzip_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "AllowGzip");
+        public static void ChilkatHttp_allowGzip_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "AllowGzip", a1);
+        public static int ChilkatBgTask_getBgPercentDone(ClsBgTask* a0) => Native.Prop<int>((void*)a0, "BgPercentDone"); // TODO Http.BgPercentDone
+        public static void ChilkatHttpRequest_UsePost(ClsHttpRequest* a0) { } // TODO HttpRequest.UsePost
+        public static void ChilkatHttpRequest_UseGet(ClsHttpRequest* a0) { } // TODO HttpRequest.UseGet
+        public static void ChilkatHttpRequest_UseHead(ClsHttpRequest* a0) { } // TODO HttpRequest.UseHead
+        public static void ChilkatHttpRequest_UseUpload(ClsHttpRequest* a0) { } // TODO HttpRequest.UseUpload
+        public static bool ChilkatHttpRequest_sendCharset_Get(ClsHttpRequest* a0) => Native.Prop<bool>((void*)a0, "SendCharset");
+        public static void ChilkatHttpRequest_sendCharset_Set(ClsHttpRequest* a0, bool a1) => Native.Set((void*)a0, "SendCharset", a1);
+        public static int ChilkatHttpRequest_numHeaderFields_Get(ClsHttpRequest* a0) => Native.Prop<int>((void*)a0, "NumHeaderFields"); // TODO HttpRequest.NumHeaderFields
+        public static int ChilkatHttpRequest_numParams_Get(ClsHttpRequest* a0) => Native.Prop<int>((void*)a0, "NumParams"); // TODO HttpRequest.NumParams
+        public static void ChilkatHttpRequest_RemoveAllParams(ClsHttpRequest* a0) { } // TODO HttpRequest.RemoveAllParams
+        public static void ChilkatHttpRequest_UsePut(ClsHttpRequest* a0) { } // TODO HttpRequest.UsePut
+        public static void ChilkatHttpRequest_UsePostMultipartForm(ClsHttpRequest* a0) { } // TODO HttpRequest.UsePostMultipartForm
+        public static void ChilkatHttpRequest_UseUploadPut(ClsHttpRequest* a0) { } // TODO HttpRequest.UseUploadPut
+        public static int ChilkatHttpResponse_statusCode_Get(ClsHttpResponse* a0) => Native.Prop<int>((void*)a0, "StatusCode"); // TODO HttpResponse.StatusCode
+        public static uint ChilkatHttpResponse_contentLength_Get(ClsHttpResponse* a0) => Native.Prop<uint>((void*)a0, "ContentLength"); // TODO HttpResponse.ContentLength
+        public static int ChilkatHttpResponse_numHeaderFields_Get(ClsHttpResponse* a0) => Native.Prop<int>((void*)a0, "NumHeaderFields"); // TODO HttpResponse.NumHeaderFields
+        public static int ChilkatHttpResponse_numCookies_Get(ClsHttpResponse* a0) => Native.Prop<int>((void*)a0, "NumCookies"); // TODO HttpResponse.NumCookies
+        public static int cvc(ClsMht* a0) => Native.Prop<int>((void*)a0, "HeartbeatMs");
+        public static void cvd(ClsMht* a0, int a1) => Native.Set((void*)a0, "HeartbeatMs", a1);
+        public static bool cvs(ClsMht* a0) => Native.Prop<bool>((void*)a0, "NoScripts");
+        public static void cvt(ClsMht* a0, bool a1) => Native.Set((void*)a0, "NoScripts", a1);
+        public static bool cvw(ClsMht* a0) => Native.Prop<bool>((void*)a0, "NtlmAuth");
+        public static void cvx(ClsMht* a0, bool a1) => Native.Set((void*)a0, "NtlmAuth", a1);
+        public static bool cvu(ClsMht* a0) => Native.Prop<bool>((void*)a0, "EmbedImages");
+        public static void cvv(ClsMht* a0, bool a1) => Native.Set((void*)a0, "EmbedImages", a1);
+        public static bool cvy(ClsMht* a0) => Native.Prop<bool>((void*)a0, "DebugTagCleaning");
+        public static void cvz(ClsMht* a0, bool a1) => Native.Set((void*)a0, "DebugTagCleaning", a1);
+        public static int cus(ClsMht* a0) => Native.Prop<int>((void*)a0, "ReadTimeout");
+        public static void cut(ClsMht* a0, int a1) => Native.Set((void*)a0, "ReadTimeout", a1);
+        public static int cuu(ClsMht* a0) => Native.Prop<int>((void*)a0, "ConnectTimeout");
+        public static void cuv(ClsMht* a0, int a1) => Native.Set((void*)a0, "ConnectTimeout", a1);
+        public static void cup(ClsMht* a0) { } // TODO Mht.ClearCustomHeaders
+        public static bool cuq(ClsMht* a0) => Native.Prop<bool>((void*)a0, "UseCids");
+        public static void cur(ClsMht* a0, bool a1) => Native.Set((void*)a0, "UseCids", a1);
+        public static int cws(ClsMht* a0) => Native.Prop<int>((void*)a0, "NumCacheLevels");
+        public static void cwr(ClsMht* a0, int a1) => Native.Set((void*)a0, "NumCacheLevels", a1);
+        public static int cwt(ClsMht* a0) => Native.Prop<int>((void*)a0, "NumCacheRoots"); // TODO Mht.NumCacheRoots
+        public static bool cww(ClsMht* a0) => Native.Prop<bool>((void*)a0, "UpdateCache");
+        public static void cwx(ClsMht* a0, bool a1) => Native.Set((void*)a0, "UpdateCache", a1);
+        public static bool cwy(ClsMht* a0) => Native.Prop<bool>((void*)a0, "FetchFromCache");
+        public static void cwz(ClsMht* a0, bool a1) => Native.Set((void*)a0, "FetchFromCache", a1);
+        public static bool cxa(ClsMht* a0) => Native.Prop<bool>((void*)a0, "IgnoreNoCache");
+        public static void cxb(ClsMht* a0, bool a1) => Native.Set((void*)a0, "IgnoreNoCache", a1);
+        public static bool cxc(ClsMht* a0) => Native.Prop<bool>((void*)a0, "IgnoreMustRevalidate");
+        public static void cxd(ClsMht* a0, bool a1) => Native.Set((void*)a0, "IgnoreMustRevalidate", a1);
+        public static bool cxe(ClsMht* a0) => Native.Prop<bool>((void*)a0, "UseIEProxy");
+        public static void cxf(ClsMht* a0, bool a1) => Native.Set((void*)a0, "UseIEProxy", a1);
+        public static bool cxg(ClsMht* a0) => Native.Prop<bool>((void*)a0, "UseFilename");
+        public static void cxh(ClsMht* a0, bool a1) => Native.Set((void*)a0, "UseFilename", a1);
+        public static bool cxi(ClsMht* a0) => Native.Prop<bool>((void*)a0, "UseInline");
+        public static void cxj(ClsMht* a0, bool a1) => Native.Set((void*)a0, "UseInline", a1);
+        public static bool cxn(ClsMht* a0) => Native.Prop<bool>((void*)a0, "EmbedLocalOnly");
+        public static void cxo(ClsMht* a0, bool a1) => Native.Set((void*)a0, "EmbedLocalOnly", a1);
+        public static int cxv(ClsMht* a0) => Native.Prop<int>((void*)a0, "SocksPort");
+        public static void cxw(ClsMht* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
+        public static int cxx(ClsMht* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
+        public static void cxy(ClsMht* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
+        public static bool cxz(ClsMht* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
+        public static void cya(ClsMht* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
+        public static bool cyb(ClsMht* a0) => Native.Prop<bool>((void*)a0, "UnpackUseRelPaths");
+        public static void cyc(ClsMht* a0, bool a1) => Native.Set((void*)a0, "UnpackUseRelPaths", a1);
+        public static void cum(ClsMht* a0) { } // TODO Mht.Dispose
+        public static void cvp(ClsMht* a0) { } // TODO Mht.RestoreDefaults
+        public static bool cvq(ClsMht* a0) => Native.Prop<bool>((void*)a0, "PreferMHTScripts");
+        public static void cvr(ClsMht* a0, bool a1) => Native.Set((void*)a0, "PreferMHTScripts", a1);
+        public static void dct(ClsNtlm* a0) { } // TODO Ntlm.Dispose
+        public static int ddj(ClsNtlm* a0) => Native.Prop<int>((void*)a0, "NtlmVersion");
+        public static void ddk(ClsNtlm* a0, int a1) => Native.Set((void*)a0, "NtlmVersion", a1);
+        public static int ddl(ClsNtlm* a0) => Native.Prop<int>((void*)a0, "OemCodePage");
+        public static void ddm(ClsNtlm* a0, int a1) => Native.Set((void*)a0, "OemCodePage", a1);
+        public static void Chilkat_SFtp_put_ConnectTimeoutMs(ClsSFtp* a0, int a1) => Native.Set((void*)a0, "ConnectTimeoutMs", a1);
+        public static int Chilkat_SFtp_get_DisconnectCode(ClsSFtp* a0) => Native.Prop<int>((void*)a0, "DisconnectCode"); // TODO SFtp.DisconnectCode
+        public static int Chilkat_SFtp_get_InitializeFailCode(ClsSFtp* a0) => Native.Prop<int>((void*)a0, "InitializeFailCode"); // TODO SFtp.InitializeFailCode
+        public static int Chilkat_SFtp_get_MaxPacketSize(ClsSFtp* a0) => Native.Prop<int>((void*)a0, "MaxPacketSize");
+        public static void Chilkat_SFtp_put_MaxPacketSize(ClsSFtp* a0, int a1) => Native.Set((void*)a0, "MaxPacketSize", a1);
+        public static int Chilkat_SFtp_get_IdleTimeoutMs(ClsSFtp* a0) => Native.Prop<int>((void*)a0, "IdleTimeoutMs");
+        public static void Chilkat_SFtp_put_IdleTimeoutMs(ClsSFtp* a0, int a1) => Native.Set((void*)a0, "IdleTimeoutMs", a1);
+        public static bool Chilkat_SFtp_get_IsConnected(ClsSFtp* a0) => Native.Prop<bool>((void*)a0, "IsConnected"); // TODO SFtp.IsConnected
+        public static bool Chilkat_SFtp_get_KeepSessionLog(ClsSFtp* a0) => Native.Prop<bool>((void*)a0, "KeepSessionLog");
+        public static void Chilkat_SFtp_put_KeepSessionLog(ClsSFtp* a0, bool a1) => Native.Set((void*)a0, "KeepSessionLog", a1);
+        public static void Chilkat_SFtp_Disconnect(ClsSFtp* a0) { } // TODO SFtp.Disconnect
+        public static int Chilkat_SFtp_get_ProtocolVersion(ClsSFtp* a0) => Native.Prop<int>((void*)a0, "ProtocolVersion"); // TODO SFtp.ProtocolVersion
+        public static bool Chilkat_SFtp_get_EnableCache(ClsSFtp* a0) => Native.Prop<bool>((void*)a0, "EnableCache");
+        public static void Chilkat_SFtp_put_EnableCache(ClsSFtp* a0, bool a1) => Native.Set((void*)a0, "EnableCache", a1);
+        public static void Chilkat_SFtp_ClearCache(ClsSFtp* a0) { } // TODO SFtp.ClearCache
+        public static int Chilkat_SFtp_get_HeartbeatMs(ClsSFtp* a0) => Native.Prop<int>((void*)a0, "HeartbeatMs");
+        public static void Chilkat_SFtp_put_HeartbeatMs(ClsSFtp* a0, int a1) => Native.Set((void*)a0, "HeartbeatMs", a1);
+        public static bool Chilkat_SFtp_get_VerboseLogging(ClsSFtp* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
+        public static void Chilkat_SFtp_put_VerboseLogging(ClsSFtp* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
+        public static void Chilkat_SFtp_ClearSessionLog(ClsSFtp* a0) { } // TODO SFtp.ClearSessionLog
+        public static bool Chilkat_SFtp_get_ForceV3(ClsSFtp* a0) => Native.Prop<bool>((void*)a0, "ForceV3");
+        public static void Chilkat_SFtp_put_ForceV3(ClsSFtp* a0, bool a1) => Native.Set((void*)a0, "ForceV3", a1);
+        public static bool Chilkat_SFtp_get_UtcMode(ClsSFtp* a0) => Native.Prop<bool>((void*)a0, "UtcMode");
+        public static void Chilkat_SFtp_put_UtcMode(ClsSFtp* a0, bool a1) => Native.Set((void*)a0, "UtcMode", a1);
+        public static bool Chilkat_SFtp_get_PreserveDate(ClsSFtp* a0) => Native.Prop<bool>((void*)a0, "PreserveDate");
+        public static void Chilkat_SFtp_put_PreserveDate(ClsSFtp* a0, bool a1) => Native.Set((void*)a0, "PreserveDate", a1);
+        public static int Chilkat_SFtp_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort");
+        public static void Chilkat_SFtp_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
+        public static int Chilkat_SFtp_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
+        public static void Chilkat_SFtp_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
+        public static int Chilkat_SFtp_get_HttpProxyPort(ClsHttpProxyClient* a0) => Native.Prop<int>((void*)a0, "HttpProxyPort");
+        public static void Chilkat_SFtp_put_HttpProxyPort(ClsHttpProxyClient* a0, int a1) => Native.Set((void*)a0, "HttpProxyPort", a1);
+        public static bool Chilkat_SFtp_get_TcpNoDelay(ClsSFtp* a0) => Native.Prop<bool>((void*)a0, "TcpNoDelay");
+        public static void Chilkat_SFtp_put_TcpNoDelay(ClsSFtp* a0, bool a1) => Native.Set((void*)a0, "TcpNoDelay", a1);
+        public static void Chilkat_SFtp_ClearAccumulateBuffer(ClsSFtp* a0) { } // TODO SFtp.ClearAccumulateBuffer
+        public static bool Chilkat_SFtp_get_PasswordChangeRequested(ClsSFtp* a0) => Native.Prop<bool>((void*)a0, "PasswordChangeRequested"); // TODO SFtp.PasswordChangeRequested
+        public static void Chilkat_SFtp_X_cancelCallbacks(ClsSFtp* a0) { } // TODO SFtp.Dispose
+        public static int Chilkat_SFtp_get_ConnectTimeoutMs(ClsSFtp* a0) => Native.Prop<int>((void*)a0, "ConnectTimeoutMs");
+        public static int Chilkat_SFtpDir_get_NumFilesAndDirs(ClsSFtpDir* a0) => Native.Prop<int>((void*)a0, "NumFilesAndDirs"); // TODO SFtpDir.NumFilesAndDirs
+        public static ClsSFtpFile* Chilkat_SFtpDir_GetFileObject(ClsSFtpDir* a0, int a1) { return null; } // TODO SFtpDir.GetFileObject
+        public static bool Chilkat_SFtpFile_get_IsCompressed(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsCompressed"); // TODO SFtpFile.IsCompressed
+        public static bool Chilkat_SFtpFile_get_IsSparse(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsSparse"); // TODO SFtpFile.IsSparse
+        public static bool Chilkat_SFtpFile_get_IsAppendOnly(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsAppendOnly"); // TODO SFtpFile.IsAppendOnly
+        public static bool Chilkat_SFtpFile_get_IsImmutable(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsImmutable"); // TODO SFtpFile.IsImmutable
+        public static bool Chilkat_SFtpFile_get_IsSync(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsSync"); // TODO SFtpFile.IsSync
+        public static uint Chilkat_SFtpFile_get_Permissions(ClsSFtpFile* a0) => Native.Prop<uint>((void*)a0, "Permissions"); // TODO SFtpFile.Permissions
+        public static uint Chilkat_SFtpFile_get_Size32(ClsSFtpFile* a0) => Native.Prop<uint>((void*)a0, "Size32"); // TODO SFtpFile.Size32
+        public static long Chilkat_SFtpFile_get_Size64(ClsSFtpFile* a0) => Native.Prop<long>((void*)a0, "Size64"); // TODO SFtpFile.Size64
+        public static uint Chilkat_SFtpFile_get_Uid(ClsSFtpFile* a0) => Native.Prop<uint>((void*)a0, "Uid"); // TODO SFtpFile.Uid
+        public static uint Chilkat_SFtpFile_get_Gid(ClsSFtpFile* a0) => Native.Prop<uint>((void*)a0, "Gid"); // TODO SFtpFile.Gid
+        public static bool Chilkat_SFtpFile_get_IsRegular(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsRegular"); // TODO SFtpFile.IsRegular
+        public static bool Chilkat_SFtpFile_get_IsDirectory(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsDirectory"); // TODO SFtpFile.IsDirectory
+        public static bool Chilkat_SFtpFile_get_IsSymLink(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsSymLink"); // TODO SFtpFile.IsSymLink
+        public static bool Chilkat_SFtpFile_get_IsReadOnly(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsReadOnly"); // TODO SFtpFile.IsReadOnly
+        public static bool Chilkat_SFtpFile_get_IsSystem(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsSystem"); // TODO SFtpFile.IsSystem
+        public static bool Chilkat_SFtpFile_get_IsHidden(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsHidden"); // TODO SFtpFile.IsHidden
+        public static bool Chilkat_SFtpFile_get_IsCaseInsensitive(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsCaseInsensitive"); // TODO SFtpFile.IsCaseInsensitive
+        public static bool Chilkat_SFtpFile_get_IsArchive(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsArchive"); // TODO SFtpFile.IsArchive
+        public static bool Chilkat_SFtpFile_get_IsEncrypted(ClsSFtpFile* a0) => Native.Prop<bool>((void*)a0, "IsEncrypted"); // TODO SFtpFile.IsEncrypted
+        public static int ChilkatSpider_get_WindDownCount(ClsSpider* a0) => Native.Prop<int>((void*)a0, "WindDownCount");
+        public static void ChilkatSpider_put_WindDownCount(ClsSpider* a0, int a1) => Native.Set((void*)a0, "WindDownCount", a1);
+        public static int ChilkatSpider_get_HeartbeatMs(ClsSpider* a0) => Native.Prop<int>((void*)a0, "HeartbeatMs");
+        public static void ChilkatSpider_put_HeartbeatMs(ClsSpider* a0, int a1) => Native.Set((void*)a0, "HeartbeatMs", a1);
+        public static int ChilkatSpider_get_NumAvoidPatterns(ClsSpider* a0) => Native.Prop<int>((void*)a0, "NumAvoidPatterns"); // TODO Spider.NumAvoidPatterns
+        public static int ChilkatSpider_get_NumOutboundLinks(ClsSpider* a0) => Native.Prop<int>((void*)a0, "NumOutboundLinks"); // TODO Spider.NumOutboundLinks
+        public static int ChilkatSpider_get_NumFailed(ClsSpider* a0) => Native.Prop<int>((void*)a0, "NumFailed"); // TODO Spider.NumFailed
+        public static int ChilkatSpider_get_NumSpidered(ClsSpider* a0) => Native.Prop<int>((void*)a0, "NumSpidered"); // TODO Spider.NumSpidered
+        public static int ChilkatSpider_get_NumUnspidered(ClsSpider* a0) => Native.Prop<int>((void*)a0, "NumUnspidered"); // TODO Spider.NumUnspidered
+        public static bool ChilkatSpider_get_ChopAtQuery(ClsSpider* a0) => Native.Prop<bool>((void*)a0, "ChopAtQuery");
+        public static void ChilkatSpider_put_ChopAtQuery(ClsSpider* a0, bool a1) => Native.Set((void*)a0, "ChopAtQuery", a1);
+        public static bool ChilkatSpider_get_AvoidHttps(ClsSpider* a0) => Native.Prop<bool>((void*)a0, "AvoidHttps");
+        public static void ChilkatSpider_put_AvoidHttps(ClsSpider* a0, bool a1) => Native.Set((void*)a0, "AvoidHttps", a1);
+        public static int ChilkatSpider_get_MaxResponseSize(ClsSpider* a0) => Native.Prop<int>((void*)a0, "MaxResponseSize");
+        public static void ChilkatSpider_put_MaxResponseSize(ClsSpider* a0, int a1) => Native.Set((void*)a0, "MaxResponseSize", a1);
+        public static int ChilkatSpider_get_MaxUrlLen(ClsSpider* a0) => Native.Prop<int>((void*)a0, "MaxUrlLen");
+        public static void ChilkatSpider_put_MaxUrlLen(ClsSpider* a0, int a1) => Native.Set((void*)a0, "MaxUrlLen", a1);
+        public static bool ChilkatSpider_get_UpdateCache(ClsSpider* a0) => Native.Prop<bool>((void*)a0, "UpdateCache");
+        public static void ChilkatSpider_put_UpdateCache(ClsSpider* a0, bool a1) => Native.Set((void*)a0, "UpdateCache", a1);
+        public static bool ChilkatSpider_get_FetchFromCache(ClsSpider* a0) => Native.Prop<bool>((void*)a0, "FetchFromCache");
+        public static void ChilkatSpider_put_FetchFromCache(ClsSpider* a0, bool a1) => Native.Set((void*)a0, "FetchFromCache", a1);
+        public static int ChilkatSpider_get_ConnectTimeout(ClsSpider* a0) => Native.Prop<int>((void*)a0, "ConnectTimeout");
+        public static void ChilkatSpider_put_ConnectTimeout(ClsSpider* a0, int a1) => Native.Set((void*)a0, "ConnectTimeout", a1);
+        public static int ChilkatSpider_get_ReadTimeout(ClsSpider* a0) => Native.Prop<int>((void*)a0, "ReadTimeout");
+        public static void ChilkatSpider_put_ReadTimeout(ClsSpider* a0, int a1) => Native.Set((void*)a0, "ReadTimeout", a1);
+        public static int ChilkatSpider_get_ProxyPort(ClsSpider* a0) => Native.Prop<int>((void*)a0, "ProxyPort");
+        public static void ChilkatSpider_put_ProxyPort(ClsSpider* a0, int a1) => Native.Set((void*)a0, "ProxyPort", a1);
+        public static bool ChilkatSpider_get_VerboseLogging(ClsSpider* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
+        public static void ChilkatSpider_put_VerboseLogging(ClsSpider* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
+        public static void ChilkatDelete_HCkSpider(ClsSpider* a0) { } // TODO Spider.Dispose
+        public static bool ChilkatSpider_get_LastFromCache(ClsSpider* a0) => Native.Prop<bool>((void*)a0, "LastFromCache"); // TODO Spider.LastFromCache
+        public static void ChilkatSpider_SkipUnspidered(ClsSpider* a0, int a1) { } // TODO Spider.SkipUnspidered
+        public static void ChilkatSpider_SleepMs(ClsSpider* a0, int a1) { } // TODO Spider.SleepMs
+        public static bool ChilkatSpider_RecrawlLast(ClsSpider* a0, int a1) { return false; } // TODO Spider.RecrawlLast
+        public static void ChilkatSpider_ClearOutboundLinks(ClsSpider* a0) { } // TODO Spider.ClearOutboundLinks
+        public static void ChilkatSpider_ClearFailedUrls(ClsSpider* a0) { } // TODO Spider.ClearFailedUrls
+        public static void ChilkatSpider_ClearSpideredUrls(ClsSpider* a0) { } // TODO Spider.ClearSpideredUrls
+    }
+    internal static unsafe partial class CkApi
+    {
+        public static int uploadGetChunkSize(ClsUpload* a0) => Native.Prop<int>((void*)a0, "ChunkSize");
+        public static void uploadSetChunkSize(ClsUpload* a0, int a1) => Native.Set((void*)a0, "ChunkSize", a1);
+        public static int uploadGetProxyPort(ClsUpload* a0) => Native.Prop<int>((void*)a0, "ProxyPort");
+        public static void uploadSetProxyPort(ClsUpload* a0, int a1) => Native.Set((void*)a0, "ProxyPort", a1);
+        public static bool uploadBeginUpload(ClsUpload* a0) { return false; } // TODO Upload.BeginUpload
+        public static void uploadAbortUpload(ClsUpload* a0) { } // TODO Upload.AbortUpload
+        public static void uploadClearFileReferences(ClsUpload* a0) { } // TODO Upload.ClearFileReferences
+        public static void uploadClearParams(ClsUpload* a0) { } // TODO Upload.ClearParams
+    }
+    internal static unsafe partial class ChilkatNative
+    {
+        public static IntPtr Cache2_create() { return Native.CreatePtr(new NativeObject()); } // TODO Cache()
+        public static ClsFtp2* ClsFtp2_create() { return (ClsFtp2*)Native.Create(new NativeObject()); } // TODO Ftp2()
+    }
+    internal unsafe partial class Module
+    {
+        public static ClsFtp* Ftp_Create() { return (ClsFtp*)Native.Create(new NativeObject()); } // TODO Ftp()
+        public static ClsHttp* ChilkatHttp_create() { return (ClsHttp*)Native.Create(new NativeObject()); } // TODO Http()
+        public static ClsHttpRequest* ChilkatHttpRequest_create() { return (ClsHttpRequest*)Native.Create(new NativeObject()); } // TODO HttpRequest()
+        public static ClsMht* Mht_Create() { return (ClsMht*)Native.Create(new NativeObject()); } // TODO Mht()
+        public static ClsNtlm* Ntlm_Create() { return (ClsNtlm*)Native.Create(new NativeObject()); } // TODO Ntlm()
+        public static ClsSFtp* Chilkat_SFtp_X_create() { return (ClsSFtp*)Native.Create(new NativeObject()); } // TODO SFtp()
+        public static ClsSpider* ChilkatCreate_HCkSpider() { return (ClsSpider*)Native.Create(new NativeObject()); } // TODO Spider()
+    }
+    internal static unsafe partial class CkApi
+    {
+        public static ClsUpload* uploadCreate() { return (ClsUpload*)Native.Create(new NativeObject()); } // TODO Upload()
+    }
+}
