@@ -16,6 +16,29 @@ namespace Chilkat
         public string LastError = "";
     }
 
+    // States shared between areas: a list of strings, a certificate (with its private key when
+    // it has one), an email, and an SSH key.
+    internal class StringArrayObj : NativeObject
+    {
+        public List<string> Items = new List<string>();
+    }
+
+    internal class CertObj : NativeObject
+    {
+        public System.Security.Cryptography.X509Certificates.X509Certificate2 Cert;
+    }
+
+    internal class EmailObj : NativeObject
+    {
+        public MimeKit.MimeMessage Msg = new MimeKit.MimeMessage();
+    }
+
+    internal class SshKeyObj : NativeObject
+    {
+        public System.Security.Cryptography.AsymmetricAlgorithm Key;
+        public bool IsPrivate;
+    }
+
     // State of an XString sub-object: its text, and the buffers last handed out for it.
     internal class XStr
     {
