@@ -3,7 +3,7 @@ using System;
 namespace Chilkat
 {
 /// <summary>
-/// m_impl is never assigned in this class, so every property passes a null pointer.
+/// The constructor assigns m_impl; Dispose does nothing with it.
 /// </summary>
 public class Charset : IDisposable
     {

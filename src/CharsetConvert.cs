@@ -9,8 +9,8 @@ namespace Chilkat
 	public class CharsetConvert : IDisposable
 	{
 		/// <summary>
-		/// No code in this class assigns this pointer, and Dispose does nothing with it, so its
-		/// lifetime is governed elsewhere.
+		/// The constructor assigns this pointer; Dispose does nothing with it, so nothing in this
+		/// class frees the native object.
 		/// </summary>
 		private unsafe ClsCharset* m_conv;
 		public unsafe CharsetConvert() {
