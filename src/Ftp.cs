@@ -6,8 +6,8 @@ namespace Chilkat
     public class Ftp : System.IDisposable
     {
         /// <summary>
-        /// Every member passes this pointer straight to a native call. Nothing in this class
-        /// assigns it, so members run against whatever value it holds.
+        /// Every member passes this pointer straight to a native call. Only the constructor
+        /// assigns it.
         /// </summary>
         unsafe private ClsFtp* m_ftp;
         public unsafe Ftp() {
