@@ -1,0 +1,25 @@
+// Stands in for the native core of the library, which is not available. MailMan.SendQ hands an
+// email to the SMTPQ queue service, a host that is not here: this plain stand-in writes the
+// email's MIME as a .eml file into the queue folder named by the SMTPQ_DIR environment variable,
+// else into the folder SMTPQ under the temp directory.
+using System;
+using System.IO;
+
+namespace Chilkat
+{
+    internal unsafe partial class Module
+    {
+        public static bool csb(ClsMailMan* a0, ClsEmail* a1)
+        {
+            string dir = Environment.GetEnvironmentVariable("SMTPQ_DIR");
+            if (string.IsNullOrEmpty(dir)) dir = Path.Combine(Path.GetTempPath(), "SMTPQ");
+            try
+            {
+                Directory.CreateDirectory(dir);
+                File.WriteAllBytes(Path.Combine(dir, Guid.NewGuid().ToString("N") + ".eml"), MailCore.Bytes(Native.Get<EmailObj>(a1).Msg));
+                return true;
+            }
+            catch (Exception) { return false; }
+        }
+    }
+}
