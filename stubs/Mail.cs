@@ -478,7 +478,8 @@ namespace Chilkat
             if (m.Subject != null) m.Subject = MailCore.SpamTag.Replace(m.Subject, "");
             foreach (Header h in m.Headers.Where(h => h.Field.StartsWith("X-Spam", StringComparison.OrdinalIgnoreCase)).ToList()) m.Headers.Remove(h);
         }
-        public static int Email_numHeaderFields(IntPtr a0) => MailCore.M(a0).Headers.Count;
+        // The message's own fields and its body's Content-* fields, which MimeKit keeps on the body.
+        public static int Email_numHeaderFields(IntPtr a0) => MailCore.M(a0).Headers.Count + (MailCore.M(a0).Body?.Headers.Count ?? 0);
         public static void Email_RemoveAttachedMessage(IntPtr a0, int a1)
         {
             MessagePart p = MailCore.At(MailCore.Attached(MailCore.M(a0)), a1);
