@@ -692,8 +692,8 @@ namespace Chilkat {
 	}
 
         //! <summary>
-        //! Removes spamification of HTML.  Spamification is when HTML is intentionally
-        //! spelled wrong or malformed to fool spam detectors.
+        //! Removes the marks a spam filter adds: a spam tag at the start of the subject and
+        //! the X-Spam header fields.
         //! </summary>
         public void UnSpamify()
         {

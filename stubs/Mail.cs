@@ -81,7 +81,7 @@ namespace Chilkat
         public static void aet(ClsBlackList* a0, bool a1) => Native.Set((void*)a0, "BanDotInfo", a1);
         public static bool aeu(ClsBlackList* a0) => Native.Prop<bool>((void*)a0, "BanDotBiz");
         public static void aev(ClsBlackList* a0, bool a1) => Native.Set((void*)a0, "BanDotBiz", a1);
-        public static bool ael(ClsBlackList* a0, ClsEmail* a1, ClsStringArray* a2) => MailCore.AddAll(Native.Get<StringArrayObj>(a2), MailCore.Everyone(Native.Get<EmailObj>(a1).Msg).Select(b => b.Domain.ToLowerInvariant()));
+        public static bool ael(ClsBlackList* a0, ClsEmail* a1, ClsStringArray* a2) => MailCore.AddAll(Native.Get<StringArrayObj>(a2), MailCore.Everyone(Native.Get<EmailObj>(a1).Msg).Select(b => b.Domain.ToLowerInvariant()).Where(d => d.Length > 0));
         public static bool aem(ClsBlackList* a0, ClsEmail* a1, ClsStringArray* a2) => MailCore.AddAll(Native.Get<StringArrayObj>(a2), MailCore.ReceivedIps(Native.Get<EmailObj>(a1).Msg));
         public static void bmk(ClsEmailBundle* a0) => Native.Free(a0);
         public static ClsStringArray* bmn(ClsEmailBundle* a0) => (ClsStringArray*)(void*)MailCore.NewList(MailCore.Bundle(a0).Select(e => e.Msg.Headers["X-UIDL"]).Where(u => u != null).Select(u => u.Trim()));
@@ -492,6 +492,7 @@ namespace Chilkat
             return Native.CreatePtr(c);
         }
         public static void Email_RemoveAttachedMessages(IntPtr a0) => MailCore.Attached(MailCore.M(a0)).ForEach(p => MailCore.Drop(MailCore.M(a0), p));
+        // An email carries its POP3 UIDL in an X-UIDL field and its IMAP UID in an X-UID field.
         public static bool Email_UidlEquals(IntPtr a0, IntPtr a1)
         {
             string u = MailCore.M(a0).Headers["X-UIDL"];
@@ -590,7 +591,8 @@ namespace Chilkat
 
         public static IntPtr NewEmail(MimeMessage m) => Native.CreatePtr(new EmailObj { Msg = m });
 
-        public static IntPtr NewCert(X509Certificate2 c) => c == null ? IntPtr.Zero : Native.CreatePtr(new CertObj { Cert = c });
+        // Certificates are copied in and out, so a Cert the caller disposes leaves what is kept intact.
+        public static IntPtr NewCert(X509Certificate2 c) => c == null ? IntPtr.Zero : Native.CreatePtr(new CertObj { Cert = new X509Certificate2(c) });
 
         public static IntPtr NewList(IEnumerable<string> items)
         {
@@ -758,7 +760,11 @@ namespace Chilkat
             return NotBounce;
         }
 
-        public static X509Certificate2 Cert(void* c) => Native.Get<CertObj>(c)?.Cert;
+        public static X509Certificate2 Cert(void* c)
+        {
+            X509Certificate2 x = Native.Get<CertObj>(c)?.Cert;
+            return x == null ? null : new X509Certificate2(x);
+        }
 
         // The private key that a key's state holds (whichever area made it), as BouncyCastle's.
         static AsymmetricKeyParameter Key(void* k)
