@@ -909,31 +909,20 @@ namespace Chilkat
             o.Props["EncryptedBy"] = f.Decryptors.FirstOrDefault();
         }
 
-        // The files in a zip archive, read from its central directory (stored or deflated
-        // entries). Null when it is not an archive of that kind.
+        // The files in a zip archive; null when it is not one.
         public static List<KeyValuePair<string, byte[]>> Unzip(byte[] z)
         {
-            int e = z.Length - 22;
-            while (e >= 0 && BitConverter.ToUInt32(z, e) != 0x06054b50) e--;
-            if (e < 0) return null;
-            var r = new List<KeyValuePair<string, byte[]>>();
-            for (int i = 0, n = BitConverter.ToUInt16(z, e + 10), c = BitConverter.ToInt32(z, e + 16); i < n; i++)
+            try
             {
-                if (BitConverter.ToUInt32(z, c) != 0x02014b50) return null;
-                int method = BitConverter.ToUInt16(z, c + 10), csize = BitConverter.ToInt32(z, c + 20), size = BitConverter.ToInt32(z, c + 24);
-                int nl = BitConverter.ToUInt16(z, c + 28), lo = BitConverter.ToInt32(z, c + 42);
-                string name = Encoding.UTF8.GetString(z, c + 46, nl);
-                c += 46 + nl + BitConverter.ToUInt16(z, c + 30) + BitConverter.ToUInt16(z, c + 32);
-                int d = lo + 30 + BitConverter.ToUInt16(z, lo + 26) + BitConverter.ToUInt16(z, lo + 28);
-                if (name.EndsWith("/")) continue;
-                if (method != 0 && method != 8) return null;
-                var data = new byte[size];
-                Stream s = new MemoryStream(z, d, csize);
-                if (method == 8) s = new DeflateStream(s, CompressionMode.Decompress);
-                for (int got = 0, k; got < size && (k = s.Read(data, got, size - got)) > 0; got += k) { }
-                r.Add(new KeyValuePair<string, byte[]>(name, data));
+                using (var a = new ZipArchive(new MemoryStream(z), ZipArchiveMode.Read))
+                    return a.Entries.Where(x => !x.FullName.EndsWith("/")).Select(x =>
+                    {
+                        var m = new MemoryStream();
+                        using (Stream st = x.Open()) st.CopyTo(m);
+                        return new KeyValuePair<string, byte[]>(x.FullName, m.ToArray());
+                    }).ToList();
             }
-            return r;
+            catch (InvalidDataException) { return null; }
         }
     }
 }
