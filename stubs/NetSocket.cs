@@ -125,7 +125,7 @@ namespace Chilkat
                     var ssl = new SslStream(a.Stream);
                     ssl.AuthenticateAsServer(a.ServerCert);
                     a.Stream = ssl;
-                } catch (Exception e) { FailReason = 103; LastError = e.Message; c.Close(); return; }
+                } catch (Exception e) { FailReason = 103; /* TLS handshake failed */ LastError = e.Message; c.Close(); return; }
             lock (Accepted) Accepted.Enqueue(a);
             AcceptSuccess = true;
         }
@@ -164,9 +164,9 @@ namespace Chilkat
     // The SOCKS4, SOCKS4a and SOCKS5 proxy, and what it knows of its latest client.
     internal class SocksProxyObj : TcpServerObj
     {
-        public volatile bool Pending;
+        public volatile bool ClientPending;
         public volatile int ClientPort, ServerPort, Version;
-        public bool Auth;
+        public bool Auth; // no login can be set, so no client authenticates
         public volatile bool AllowUnauth;
         public volatile int BindPort;
 
@@ -202,8 +202,7 @@ namespace Chilkat
         public void Serve(Sock c)
         {
             Track(c);
-            Pending = true;
-            Auth = false;
+            ClientPending = true;
             ClientPort = Port(c.RemoteEndPoint);
             Sock d = null;
             try {
@@ -240,7 +239,7 @@ namespace Chilkat
                 if (d != null) Relay(c, d);
             } catch (Exception e) { LastError = e.Message; }
             Close(c);
-            Pending = false;
+            ClientPending = false;
         }
     }
 
@@ -455,7 +454,7 @@ namespace Chilkat
         public static int ChilkatSocket_get_ReceivePacketSize(ClsSocket* a0) => Native.Prop<int>((void*)a0, "ReceivePacketSize");
         public static void ChilkatSocket_put_ReceivePacketSize(ClsSocket* a0, int a1) => Native.Set((void*)a0, "ReceivePacketSize", a1);
         public static bool ChilkatSocksProxy_get_AuthenticatedSocks5(ClsSocksProxy* a0) => P(a0).Auth;
-        public static bool ChilkatSocksProxy_get_ConnectionPending(ClsSocksProxy* a0) => P(a0).Pending;
+        public static bool ChilkatSocksProxy_get_ConnectionPending(ClsSocksProxy* a0) => P(a0).ClientPending;
         public static int ChilkatSocksProxy_get_ClientPort(ClsSocksProxy* a0) => P(a0).ClientPort;
         public static int ChilkatSocksProxy_get_ServerPort(ClsSocksProxy* a0) => P(a0).ServerPort;
         public static bool ChilkatSocksProxy_Initialize(ClsSocksProxy* a0, int a1) { SocksProxyObj s = P(a0); return s.Listen(a1, (int)SocketOptionName.MaxConnections, s.Serve); }
