@@ -13,11 +13,15 @@ public class Xml : IDisposable
 
     private unsafe ClsXml *m_impl;
     /// <summary>
-    /// Private: new wrappers come only from navigation methods, which wrap a pointer the native
-    /// side returned.
+    /// Private: wrappers of existing nodes come only from navigation methods, which wrap a pointer
+    /// the native side returned.
     /// </summary>
     private unsafe Xml(void *impl) {
 	m_impl = (ClsXml *)impl;
+	}
+
+    public unsafe Xml() {
+	m_impl = Chilkat.Bridge.cs_CreateXml();
 	}
 
     

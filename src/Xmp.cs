@@ -150,7 +150,7 @@ namespace Chilkat {
             n = CkApi.xmpAppend(m_impl);
 
             // Find an empty slot..
-            while ((m_xml[n] != null) && (n < 256)) {
+            while ((n < 256) && (m_xml[n] != null)) {
                 n = n + 1;
             }
 
