@@ -6,7 +6,7 @@ namespace Chilkat
 	{
 	    private unsafe ClsHtmlToText* m_impl;
 		/// <summary>
-		/// Never assigned in the shown code, so it stays null.
+		/// Assigned only by the parameterless constructor; the pointer constructor leaves it null.
 		/// </summary>
 		private object m_lockImpl;
 

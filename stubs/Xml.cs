@@ -210,7 +210,7 @@ namespace Chilkat
         public static void aze(ClsCsv* a0, bool a1) => Native.Set((void*)a0, "Crlf", a1);
         public static bool azf(ClsCsv* a0) => Native.Prop<bool>((void*)a0, "HasColumnNames");
         public static void azg(ClsCsv* a0, bool a1) => Native.Set((void*)a0, "HasColumnNames", a1);
-        public static int azh(ClsCsv* a0) => aza(a0, 0) < 0 ? 0 : aza(a0, 0);
+        public static int azh(ClsCsv* a0) => Math.Max(0, aza(a0, 0));
         public static int HtmlToText_get_RightMargin(ClsHtmlToText* a0) => Native.Prop<int>((void*)a0, "RightMargin");
         public static void HtmlToText_put_RightMargin(ClsHtmlToText* a0, int a1) => Native.Set((void*)a0, "RightMargin", a1);
         public static void HtmlToXml_DropTextFormattingTags(ClsHtmlToXml* a0) => Native.Get<HtmlToXmlObj>(a0).Dropped.UnionWith(XT.FormatTags);

@@ -178,29 +178,28 @@ public class XmlTests
     public void RssBuildsChannelsItemsAndImage()
     {
         Rss rss = new Rss();
+        rss.AddNewChannel();
         rss.NewRss();
+        Assert.Equal(0, rss.NumChannels);
         Rss ch = rss.AddNewChannel();
-        ch.AddNewItem();
-        ch.AddNewItem();
         Assert.Null(ch.GetImage());
         ch.AddNewImage();
+        ch.AddNewItem();
+        ch.AddNewItem();
         Assert.Equal(1, rss.NumChannels);
         Assert.Equal(2, rss.GetChannel(0).NumItems);
         Assert.NotNull(rss.GetChannel(0).GetImage());
         Assert.Equal(0, rss.GetChannel(0).GetItem(1).NumItems);
-        rss.NewRss();
-        Assert.Equal(0, rss.NumChannels);
     }
 
     [Fact]
     public void AtomBuildsEntries()
     {
         Atom feed = new Atom();
-        feed.NewFeed();
         feed.NewEntry();
+        Assert.Equal(0, feed.GetEntry(0).NumEntries);
         feed.NewEntry();
         Assert.Equal(2, feed.NumEntries);
-        Assert.Equal(0, feed.GetEntry(1).NumEntries);
         feed.NewFeed();
         Assert.Equal(0, feed.NumEntries);
     }
