@@ -144,7 +144,7 @@ namespace Chilkat
         public static int cla(ClsImap* a0) => Native.Get<ImapObj>(a0).AppendUid;
         public static int cld(ClsImap* a0) => Native.Prop<int>((void*)a0, "SendBufferSize");
         public static void cle(ClsImap* a0, int a1) => Native.Set((void*)a0, "SendBufferSize", a1);
-        public static int btu(ClsSocksClient* a0) => Native.Prop<int>(MailCore.Sub(a0), "SocksPort");
+        public static int btu(ClsSocksClient* a0) => Native.Prop<int>(MailCore.Sub(a0), "SocksPort", 1080);
         public static void btv(ClsSocksClient* a0, int a1) => Native.Set(MailCore.Sub(a0), "SocksPort", a1);
         public static int bts(ClsSocksClient* a0) => Native.Prop<int>(MailCore.Sub(a0), "SocksVersion");
         public static void btt(ClsSocksClient* a0, int a1) => Native.Set(MailCore.Sub(a0), "SocksVersion", a1);
