@@ -144,14 +144,14 @@ namespace Chilkat
         public static int cla(ClsImap* a0) => Native.Get<ImapObj>(a0).AppendUid;
         public static int cld(ClsImap* a0) => Native.Prop<int>((void*)a0, "SendBufferSize");
         public static void cle(ClsImap* a0, int a1) => Native.Set((void*)a0, "SendBufferSize", a1);
-        public static int btu(ClsSocksClient* a0) => Native.Prop<int>(MailCore.Sub(a0), "SocksPort", 1080);
-        public static void btv(ClsSocksClient* a0, int a1) => Native.Set(MailCore.Sub(a0), "SocksPort", a1);
-        public static int bts(ClsSocksClient* a0) => Native.Prop<int>(MailCore.Sub(a0), "SocksVersion");
-        public static void btt(ClsSocksClient* a0, int a1) => Native.Set(MailCore.Sub(a0), "SocksVersion", a1);
+        public static int btu(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
+        public static void btv(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
+        public static int bts(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
+        public static void btt(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
         public static bool clk(ClsImap* a0) => Native.Prop<bool>((void*)a0, "StartTls");
         public static void cll(ClsImap* a0, bool a1) => Native.Set((void*)a0, "StartTls", a1);
-        public static int clw(ClsHttpProxyClient* a0) => Native.Prop<int>(MailCore.Sub(a0), "HttpProxyPort");
-        public static void clx(ClsHttpProxyClient* a0, int a1) => Native.Set(MailCore.Sub(a0), "HttpProxyPort", a1);
+        public static int clw(ClsHttpProxyClient* a0) => Native.Prop<int>((void*)a0, "HttpProxyPort");
+        public static void clx(ClsHttpProxyClient* a0, int a1) => Native.Set((void*)a0, "HttpProxyPort", a1);
         public static int cly(ClsImap* a0) => Native.Get<ImapObj>(a0).UidNext;
         public static bool clz(ClsImap* a0) => Native.Prop<bool>((void*)a0, "AutoFix");
         public static void cma(ClsImap* a0, bool a1) => Native.Set((void*)a0, "AutoFix", a1);
@@ -620,13 +620,6 @@ namespace Chilkat
             if (replace) l.Clear();
             l.Add(x);
             return true;
-        }
-
-        // Makes the sub-object at p (a SOCKS or HTTP proxy client inside a block) hold settings.
-        public static void* Sub(void* p)
-        {
-            Native.Slot<NativeObject>(p);
-            return p;
         }
 
         // Keeps v as the setting n; false when there is nothing to keep.

@@ -112,18 +112,18 @@ namespace Chilkat
         // A setting of the object: what was stored, else its default.
         public static T Prop<T>(void* p, string name, T def = default(T))
         {
-            NativeObject o = Get<NativeObject>(p);
             object v;
-            if (o != null && o.Props.TryGetValue(name, out v)) return (T)v;
-            return def;
+            return p != null && Obj(p).Props.TryGetValue(name, out v) ? (T)v : def;
         }
+
+        // The state of p; a sub-object's is made on first use.
+        static NativeObject Obj(void* p) { return Get<NativeObject>(p) ?? Slot<NativeObject>(p); }
 
         public static T Prop<T>(IntPtr p, string name, T def = default(T)) { return Prop<T>((void*)p, name, def); }
 
         public static void Set(void* p, string name, object value)
         {
-            NativeObject o = Get<NativeObject>(p);
-            if (o != null) o.Props[name] = value;
+            if (p != null) Obj(p).Props[name] = value;
         }
 
         public static void Set(IntPtr p, string name, object value) { Set((void*)p, name, value); }

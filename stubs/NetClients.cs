@@ -245,10 +245,10 @@ namespace Chilkat
         public static void ClsFtp2_put_SendBufferSize(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "SendBufferSize", a1);
         public static bool ClsFtp2_get_UseEpsv(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "UseEpsv");
         public static void ClsFtp2_put_UseEpsv(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "UseEpsv", a1);
-        public static int ClsSocksClient_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>(Net.Sub<NativeObject>(a0), "SocksVersion");
-        public static void ClsSocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set(Net.Sub<NativeObject>(a0), "SocksVersion", a1);
-        public static int ClsSocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>(Net.Sub<NativeObject>(a0), "SocksPort", 1080);
-        public static void ClsSocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set(Net.Sub<NativeObject>(a0), "SocksPort", a1);
+        public static int ClsSocksClient_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
+        public static void ClsSocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
+        public static int ClsSocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
+        public static void ClsSocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
         public static bool ClsFtp2_get_VerboseLogging(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
         public static void ClsFtp2_put_VerboseLogging(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
         public static bool ClsFtp2_get_AutoGetSizeForProgress(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "AutoGetSizeForProgress");
@@ -452,12 +452,12 @@ namespace Chilkat
         public static void Chilkat_SFtp_put_UtcMode(ClsSFtp* a0, bool a1) => Native.Set((void*)a0, "UtcMode", a1);
         public static bool Chilkat_SFtp_get_PreserveDate(ClsSFtp* a0) => Native.Prop<bool>((void*)a0, "PreserveDate");
         public static void Chilkat_SFtp_put_PreserveDate(ClsSFtp* a0, bool a1) => Native.Set((void*)a0, "PreserveDate", a1);
-        public static int Chilkat_SFtp_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>(Net.Sub<NativeObject>(a0), "SocksPort", 1080);
-        public static void Chilkat_SFtp_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set(Net.Sub<NativeObject>(a0), "SocksPort", a1);
-        public static int Chilkat_SFtp_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>(Net.Sub<NativeObject>(a0), "SocksVersion");
-        public static void Chilkat_SFtp_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set(Net.Sub<NativeObject>(a0), "SocksVersion", a1);
-        public static int Chilkat_SFtp_get_HttpProxyPort(ClsHttpProxyClient* a0) => Native.Prop<int>(Net.Sub<NativeObject>(a0), "HttpProxyPort");
-        public static void Chilkat_SFtp_put_HttpProxyPort(ClsHttpProxyClient* a0, int a1) => Native.Set(Net.Sub<NativeObject>(a0), "HttpProxyPort", a1);
+        public static int Chilkat_SFtp_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
+        public static void Chilkat_SFtp_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
+        public static int Chilkat_SFtp_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
+        public static void Chilkat_SFtp_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
+        public static int Chilkat_SFtp_get_HttpProxyPort(ClsHttpProxyClient* a0) => Native.Prop<int>((void*)a0, "HttpProxyPort");
+        public static void Chilkat_SFtp_put_HttpProxyPort(ClsHttpProxyClient* a0, int a1) => Native.Set((void*)a0, "HttpProxyPort", a1);
         public static bool Chilkat_SFtp_get_TcpNoDelay(ClsSFtp* a0) => Native.Prop<bool>((void*)a0, "TcpNoDelay");
         public static void Chilkat_SFtp_put_TcpNoDelay(ClsSFtp* a0, bool a1) => Native.Set((void*)a0, "TcpNoDelay", a1);
         public static void Chilkat_SFtp_ClearAccumulateBuffer(ClsSFtp* a0) { Net.S(a0).Accumulated.Clear(); }

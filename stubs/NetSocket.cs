@@ -282,11 +282,6 @@ namespace Chilkat
 
         static SshClientObj H(ClsSsh* p) { return Native.Get<SshClientObj>(p); }
 
-        // A setting of a sub-object (SOCKS or HTTP proxy client) inside a block.
-        static T Sub<T>(void* p, string n, T def = default(T)) { object v; return Native.Slot<NativeObject>(p).Props.TryGetValue(n, out v) ? (T)v : def; }
-
-        static void Sub(void* p, string n, object v) { Native.Slot<NativeObject>(p).Props[n] = v; }
-
         static SshChannel Ch(ClsSsh* p, int n) { return H(p).Channels.Find(c => c.Num == n); }
 
         static ClsCert* NewCert(X509Certificate c) { return c == null ? null : (ClsCert*)Native.Create(new CertObj { Cert = new X509Certificate2(c) }); }
@@ -344,10 +339,10 @@ namespace Chilkat
         public static void ChilkatSocket_put_ClientPort(ClsSocket* a0, int a1) => Native.Set((void*)a0, "ClientPort", a1);
         public static int ChilkatSocket_get_LocalPort(ClsSocket* a0) => TcpServerObj.Port((S(a0).Conn ?? S(a0).Listener)?.LocalEndPoint);
         // SOCKS is conventionally served on port 1080 (RFC 1928).
-        public static int ChilkatSocksClient_get_SocksPort(ClsSocksClient* a0) => Sub((void*)a0, "SocksPort", 1080);
-        public static void ChilkatSocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Sub((void*)a0, "SocksPort", a1);
-        public static int ChilkatSocksClient_get_SocksVersion(ClsSocksClient* a0) => Sub<int>((void*)a0, "SocksVersion");
-        public static void ChilkatSocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Sub((void*)a0, "SocksVersion", a1);
+        public static int ChilkatSocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
+        public static void ChilkatSocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
+        public static int ChilkatSocksClient_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
+        public static void ChilkatSocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
         public static bool ChilkatSocket_get_TcpNoDelay(ClsSocket* a0) => Native.Prop<bool>((void*)a0, "TcpNoDelay");
         public static void ChilkatSocket_put_TcpNoDelay(ClsSocket* a0, bool a1) { Native.Set((void*)a0, "TcpNoDelay", a1); Apply(a0); }
         public static bool ChilkatSocket_get_BigEndian(ClsSocket* a0) => Native.Prop<bool>((void*)a0, "BigEndian");
@@ -382,8 +377,8 @@ namespace Chilkat
         public static int ChilkatSocket_get_NumSocketsInSet(ClsSocket* a0) => 0;
         public static void ChilkatSocket_StartTiming(ClsSocket* a0) { S(a0).Timer = Stopwatch.StartNew(); }
         public static uint ChilkatSocket_get_ElapsedSeconds(ClsSocket* a0) => (uint)(S(a0).Timer?.Elapsed.TotalSeconds ?? 0);
-        public static int ChilkatHttpProxyClient_get_HttpProxyPort(ClsHttpProxyClient* a0) => Sub<int>((void*)a0, "HttpProxyPort");
-        public static void ChilkatHttpProxyClient_put_HttpProxyPort(ClsHttpProxyClient* a0, int a1) => Sub((void*)a0, "HttpProxyPort", a1);
+        public static int ChilkatHttpProxyClient_get_HttpProxyPort(ClsHttpProxyClient* a0) => Native.Prop<int>((void*)a0, "HttpProxyPort");
+        public static void ChilkatHttpProxyClient_put_HttpProxyPort(ClsHttpProxyClient* a0, int a1) => Native.Set((void*)a0, "HttpProxyPort", a1);
         // No member of this surface adds an acceptable client CA.
         public static int ChilkatSocket_get_NumSslAcceptableClientCAs(ClsSocket* a0) => 0;
         public static int ChilkatSocket_get_ReceivedCount(ClsSocket* a0) => S(a0).Received;
@@ -494,12 +489,12 @@ namespace Chilkat
         public static void Ssh_put_TcpNoDelay(ClsSsh* a0, bool a1) => Native.Set((void*)a0, "TcpNoDelay", a1);
         public static bool Ssh_get_VerboseLogging(ClsSsh* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
         public static void Ssh_put_VerboseLogging(ClsSsh* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
-        public static int SocksClient_get_SocksVersion(ClsSocksClient* a0) => Sub<int>((void*)a0, "SocksVersion");
-        public static void SocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Sub((void*)a0, "SocksVersion", a1);
-        public static int SocksClient_get_SocksPort(ClsSocksClient* a0) => Sub((void*)a0, "SocksPort", 1080);
-        public static void SocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Sub((void*)a0, "SocksPort", a1);
-        public static int HttpProxyClient_get_HttpProxyPort(ClsHttpProxyClient* a0) => Sub<int>((void*)a0, "HttpProxyPort");
-        public static void HttpProxyClient_put_HttpProxyPort(ClsHttpProxyClient* a0, int a1) => Sub((void*)a0, "HttpProxyPort", a1);
+        public static int SocksClient_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
+        public static void SocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
+        public static int SocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
+        public static void SocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
+        public static int HttpProxyClient_get_HttpProxyPort(ClsHttpProxyClient* a0) => Native.Prop<int>((void*)a0, "HttpProxyPort");
+        public static void HttpProxyClient_put_HttpProxyPort(ClsHttpProxyClient* a0, int a1) => Native.Set((void*)a0, "HttpProxyPort", a1);
         public static bool Ssh_get_PasswordChangeRequested(ClsSsh* a0) => Native.Prop<bool>((void*)a0, "PasswordChangeRequested");
         public static void Ssh_C_Dispose(ClsSsh* a0) { Native.Free(a0); }
         public static void SshTunnel_C_Dispose(ClsSshTunnel* a0) { T(a0).StopListening(); T(a0).StopAll(0); Native.Free(a0); }
