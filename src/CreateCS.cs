@@ -5,9 +5,6 @@ namespace Chilkat
 {
 public class CreateCS : IDisposable
     {
-	/// <summary>
-	/// m_ccs is never assigned in this class, so each call passes a null pointer.
-	/// </summary>
 	private unsafe ClsCreateCS *m_ccs;
 	public unsafe CreateCS() {
 		m_ccs = Chilkat.Bridge.cs_CS_Create();

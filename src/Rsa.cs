@@ -59,7 +59,8 @@ namespace Chilkat {
 					rsaKey.FromXmlString(ExportPrivateKey());
 					success = true;
 				}
-				catch (System.Security.Cryptography.CryptographicException) {
+				// Before any key was made there is none to export, and importing none throws too.
+				catch (System.Exception) {
 					success = false;
 				}
 			} while (!success && tryAgain);
