@@ -107,12 +107,13 @@ namespace Chilkat
             catch (NotSupportedException) { return null; }
         }
 
-        public static bool Exportable(AsymmetricAlgorithm k) => Try(() => { k.ToXmlString(true); return true; });
+        public static bool Exportable(X509Certificate2 c) => c.HasPrivateKey && Try(() => { c.PrivateKey.ToXmlString(true); return true; });
 
         public static bool Eku(ClsCert* p, string oid) =>
             Fact(p, c => c.Extensions.OfType<X509EnhancedKeyUsageExtension>().Any(e => e.EnhancedKeyUsages.Cast<Oid>().Any(o => o.Value == oid)));
 
-        // The certificates of one of this machine's stores; none when that store does not exist.
+        // A copy of the certificates of one of this machine's stores (Mono empties the store's own
+        // list on Close); none when that store does not exist.
         public static X509Certificate2Collection Stored(StoreName n, StoreLocation l)
         {
             X509Store s = new X509Store(n, l);
@@ -257,7 +258,7 @@ namespace Chilkat
 
         public static ClsCert* cs_CertFindIssuer(ClsCert* a0) { X509Certificate2 c = Pki.Cert(a0); return c == null ? null : Pki.NewCert(Pki.Issuer(c)); }
         public static bool cs_get_SelfSigned(ClsCert* a0) => Pki.Fact(a0, c => Pki.SignedBy(c, c));
-        public static bool cs_get_PrivateKeyExportable(ClsCert* a0) => Pki.Fact(a0, c => c.HasPrivateKey && Pki.Exportable(c.PrivateKey));
+        public static bool cs_get_PrivateKeyExportable(ClsCert* a0) => Pki.Fact(a0, Pki.Exportable);
         public static bool cs_get_AvoidWindowsPkAccess(ClsCert* a0) => Native.Prop<bool>((void*)a0, "AvoidWindowsPkAccess");
         public static void cs_put_AvoidWindowsPkAccess(ClsCert* a0, bool a1) => Native.Set((void*)a0, "AvoidWindowsPkAccess", a1);
         public static void cs_DisposeCert(ClsCert* a0) { Native.Free(a0); }

@@ -33,12 +33,13 @@ public unsafe class CryptoTests
 
     static CertStore MachineRoots() => new CreateCS { ReadOnly = true }.OpenLocalSystemStore();
 
-    // An RSA root of this machine that has not expired.
+    // An RSA root of this machine that has not expired and names its key usages.
     static Cert Root()
     {
         CertStore s = MachineRoots();
         return Enumerable.Range(0, s.NumCertificates).Select(s.GetCertificate)
-            .First(c => X(c).PublicKey.Oid.Value == "1.2.840.113549.1.1.1" && X(c).NotAfter > DateTime.Now);
+            .First(c => X(c).PublicKey.Oid.Value == "1.2.840.113549.1.1.1" && X(c).NotAfter > DateTime.Now
+                && X(c).Extensions.OfType<X509KeyUsageExtension>().Any());
     }
 
     // A server certificate for leaf@example.com with the key given, issued by a CA nobody has.
@@ -189,6 +190,32 @@ public unsafe class CryptoTests
         Assert.True(key.GenerateDsaKey(512));
         Assert.True(key.IsDsaKey && key.IsPrivateKey && !key.IsRsaKey);
         Assert.Equal(512, K(key.GetImplementation()).KeySize);
+    }
+
+    [Fact]
+    public void DsaWorksOnTheKeyAndHashItHolds()
+    {
+        var dsa = new Dsa();
+        Assert.False(dsa.VerifyKey() || dsa.SignHash() || dsa.Verify());
+        // Nothing in this surface loads a key or a hash: give it those.
+        DsaObj o = State<DsaObj>(dsa);
+        var key = new DSACryptoServiceProvider(512);
+        o.Key = key;
+        o.IsPrivate = true;
+        Assert.True(dsa.VerifyKey());
+        Assert.False(dsa.SignHash());
+        o.Hash = SHA1.Create().ComputeHash(new byte[] { 1, 2, 3 });
+        Assert.True(dsa.SignHash());
+        Assert.True(dsa.Verify());
+        o.Hash[0] ^= 1;
+        Assert.False(dsa.Verify());
+
+        DSAParameters p = key.ExportParameters(true);
+        p.Y[p.Y.Length - 1] ^= 1;
+        var broken = new DSACryptoServiceProvider();
+        broken.ImportParameters(p);
+        o.Key = broken;
+        Assert.False(dsa.VerifyKey());
     }
 
     [Fact]
