@@ -239,7 +239,8 @@ namespace Chilkat
         public static bool cs_get_HasKeyContainer(ClsCert* a0) => false;
         public static bool cs_get_MachineKeyset(ClsCert* a0) => false;
         public static bool cs_get_Silent(ClsCert* a0) => false;
-        // A root is a self-signed certificate that may act as a CA (a version 1 one has no say).
+        // A root is a self-signed certificate that may act as a CA (one without basic constraints,
+        // such as a version 1 certificate, may).
         public static bool cs_get_IsRoot(ClsCert* a0) => Pki.Fact(a0, c => Pki.SignedBy(c, c) && c.Extensions.OfType<X509BasicConstraintsExtension>().All(b => b.CertificateAuthority));
         public static bool cs_get_VerboseLogging(ClsCert* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
         public static void cs_put_VerboseLogging(ClsCert* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
