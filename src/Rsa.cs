@@ -59,8 +59,7 @@ namespace Chilkat {
 					rsaKey.FromXmlString(ExportPrivateKey());
 					success = true;
 				}
-				// Before any key was made there is none to export, and importing none throws too.
-				catch (System.Exception) {
+				catch (System.Security.Cryptography.CryptographicException) {
 					success = false;
 				}
 			} while (!success && tryAgain);

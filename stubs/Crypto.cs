@@ -454,7 +454,8 @@ namespace Chilkat
         }
 
         // The private key as the XML that RSACryptoServiceProvider.FromXmlString reads; null without one.
-        public static sbyte* Chilkat_Rsa_ExportPrivateKey(ClsRsa* a0) { AsymmetricAlgorithm k = Pki.Key(a0).Key; return k == null ? null : CkMarshal.s2p(k.ToXmlString(true)); }
+        // Without a key the key value is empty.
+        public static sbyte* Chilkat_Rsa_ExportPrivateKey(ClsRsa* a0) { AsymmetricAlgorithm k = Pki.Key(a0).Key; return CkMarshal.s2p(k == null ? "<RSAKeyValue/>" : k.ToXmlString(true)); }
     }
     internal static unsafe partial class Bridge
     {

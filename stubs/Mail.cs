@@ -759,14 +759,11 @@ namespace Chilkat
             return x == null ? null : new X509Certificate2(x);
         }
 
-        // The private key that a key's state holds (whichever area made it), as BouncyCastle's.
+        // The private key that a PrivateKey's state holds, as BouncyCastle's.
         static AsymmetricKeyParameter Key(void* k)
         {
-            object s = Native.Get<NativeObject>(k);
-            foreach (object v in s?.GetType().GetFields().Select(f => f.GetValue(s)) ?? Enumerable.Empty<object>())
-                if ((v as AsymmetricKeyParameter)?.IsPrivate == true) return (AsymmetricKeyParameter)v;
-                else if (v is AsymmetricAlgorithm) return DotNetUtilities.GetKeyPair((AsymmetricAlgorithm)v).Private;
-            return null;
+            SshKeyObj o = Native.Get<SshKeyObj>(k);
+            return o != null && o.IsPrivate && o.Key != null ? DotNetUtilities.GetKeyPair(o.Key).Private : null;
         }
 
         // A signer for the certificate with the key given, else the certificate's own private key.

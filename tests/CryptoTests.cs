@@ -153,7 +153,7 @@ public unsafe class CryptoTests
     {
         var rsa = new Rsa();
         Assert.Equal(0, rsa.NumBits);
-        Assert.Null(rsa.ExportPrivateKey());
+        Assert.Equal("<RSAKeyValue/>", rsa.ExportPrivateKey());
         Assert.True(rsa.GenerateKey(1024));
         Assert.Equal(1024, rsa.NumBits);
         var k = new RSACryptoServiceProvider();

@@ -263,7 +263,7 @@ Status: " + status + @"
         Assert.Equal(1, m.NumEncryptCerts);
         Assert.Equal(TestCert.Value.Thumbprint, Thumb(m.GetEncryptCert(0)));
 
-        Assert.True(m.AddDetachedSignaturePk2(cert, null, true));
+        Assert.True(m.AddDetachedSignaturePk2(cert, cert.ExportPrivateKey(), true));
         Assert.True(m.IsSigned() && m.IsMultipart());
         Assert.True(m.UnwrapSecurity());
         Assert.Equal(1, m.NumSignerCerts);
