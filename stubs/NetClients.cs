@@ -332,7 +332,7 @@ namespace Chilkat
         public static void ChilkatHttp_negotiateAuth_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "NegotiateAuth", a1);
         public static int ChilkatHttp_socksVersion_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
         public static void ChilkatHttp_socksVersion_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
-        public static int ChilkatHttp_socksPort_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "SocksPort");
+        public static int ChilkatHttp_socksPort_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
         public static void ChilkatHttp_socksPort_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
         public static bool ChilkatHttp_proxyPartialUrl_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "ProxyPartialUrl");
         public static void ChilkatHttp_proxyPartialUrl_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "ProxyPartialUrl", a1);
@@ -409,7 +409,7 @@ namespace Chilkat
         public static void cxj(ClsMht* a0, bool a1) => Native.Set((void*)a0, "UseInline", a1);
         public static bool cxn(ClsMht* a0) => Native.Prop<bool>((void*)a0, "EmbedLocalOnly");
         public static void cxo(ClsMht* a0, bool a1) => Native.Set((void*)a0, "EmbedLocalOnly", a1);
-        public static int cxv(ClsMht* a0) => Native.Prop<int>((void*)a0, "SocksPort");
+        public static int cxv(ClsMht* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
         public static void cxw(ClsMht* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
         public static int cxx(ClsMht* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
         public static void cxy(ClsMht* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);

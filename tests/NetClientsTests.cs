@@ -30,12 +30,12 @@ public class NetClientsTests
         m.NoScripts = true;
         m.ReadTimeout = 30;
         m.HeartbeatMs = 500;
-        m.SocksPort = 1080;
+        m.SocksPort = 1081;
         m.RestoreDefaults();
         Assert.False(m.NoScripts);
         Assert.Equal(0, m.ReadTimeout);
         Assert.Equal(0, m.HeartbeatMs);
-        Assert.Equal(0, m.SocksPort);
+        Assert.Equal(1080, m.SocksPort);
     }
 
     [Fact]
