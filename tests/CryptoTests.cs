@@ -28,9 +28,6 @@ public unsafe class CryptoTests
         return Native.Get<T>((IntPtr)dm.Invoke(null, new[] { o }));
     }
 
-    // A certificate that another part of the library hands out.
-    static Cert Wrap(X509Certificate2 x) => new Cert(Native.Create(new CertObj { Cert = x }));
-
     static CertStore MachineRoots() => new CreateCS { ReadOnly = true }.OpenLocalSystemStore();
 
     // An RSA root of this machine that has not expired and names its key usages.
@@ -54,7 +51,7 @@ public unsafe class CryptoTests
         g.SetPublicKey(DotNetUtilities.GetRsaPublicKey(key));
         g.AddExtension(X509Extensions.ExtendedKeyUsage, false, new ExtendedKeyUsage(KeyPurposeID.id_kp_serverAuth));
         var ca = DotNetUtilities.GetRsaKeyPair(new RSACryptoServiceProvider(1024)).Private;
-        return Wrap(new X509Certificate2(g.Generate(new Asn1SignatureFactory("SHA256WITHRSA", ca)).GetEncoded()));
+        return TestCerts.Wrap(new X509Certificate2(g.Generate(new Asn1SignatureFactory("SHA256WITHRSA", ca)).GetEncoded()));
     }
 
     static PrivateKey NewKey(KeyContainer kc) { Assert.True(kc.GenerateKeyPair(true, 1024)); return kc.GetPrivateKey(true); }

@@ -145,29 +145,9 @@ Status: " + status + @"
 
     static Mime Part(string type, string more = "") => Mail("From: a@example.com\nContent-Type: " + type + "\n" + more + "\nx\n").GetMimeObject();
 
-    // A self-signed certificate with its private key, made as a PFX would be.
-    static readonly Lazy<X509Certificate2> TestCert = new Lazy<X509Certificate2>(() =>
-    {
-        var g = new RsaKeyPairGenerator();
-        g.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
-        AsymmetricCipherKeyPair kp = g.GenerateKeyPair();
-        var gen = new X509V3CertificateGenerator();
-        var name = new X509Name("CN=Mail Test");
-        gen.SetSerialNumber(BigInteger.One);
-        gen.SetIssuerDN(name);
-        gen.SetSubjectDN(name);
-        gen.SetNotBefore(DateTime.UtcNow.AddDays(-1));
-        gen.SetNotAfter(DateTime.UtcNow.AddDays(1));
-        gen.SetPublicKey(kp.Public);
-        Org.BouncyCastle.X509.X509Certificate bc = gen.Generate(new Asn1SignatureFactory("SHA256WITHRSA", kp.Private));
-        Pkcs12Store st = new Pkcs12StoreBuilder().Build();
-        st.SetKeyEntry("k", new AsymmetricKeyEntry(kp.Private), new[] { new X509CertificateEntry(bc) });
-        var s = new MemoryStream();
-        st.Save(s, "p".ToCharArray(), new SecureRandom());
-        return new X509Certificate2(s.ToArray(), "p", X509KeyStorageFlags.Exportable);
-    });
+    static readonly Lazy<X509Certificate2> TestCert = new Lazy<X509Certificate2>(() => TestCerts.SelfSigned("Mail Test", true));
 
-    static unsafe Cert NewCert() => new Cert(Native.Create(new CertObj { Cert = TestCert.Value }));
+    static Cert NewCert() => TestCerts.Wrap(TestCert.Value);
 
     static unsafe string Thumb(Cert c) => Native.Get<CertObj>(c.GetImplementation()).Cert.Thumbprint;
 

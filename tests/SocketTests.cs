@@ -83,31 +83,7 @@ public class SocketTests
         return c;
     }
 
-    // A self-signed certificate as a Cert, with its private key or without it.
-    static unsafe Cert MakeCert(bool withKey)
-    {
-        var keys = new RsaKeyPairGenerator();
-        keys.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
-        AsymmetricCipherKeyPair pair = keys.GenerateKeyPair();
-        var gen = new X509V3CertificateGenerator();
-        var name = new X509Name("CN=localhost");
-        gen.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.One);
-        gen.SetIssuerDN(name);
-        gen.SetSubjectDN(name);
-        gen.SetNotBefore(DateTime.UtcNow.AddDays(-1));
-        gen.SetNotAfter(DateTime.UtcNow.AddDays(1));
-        gen.SetPublicKey(pair.Public);
-        var bc = gen.Generate(new Asn1SignatureFactory("SHA256WITHRSA", pair.Private));
-        var x = new X509Certificate2(bc.GetEncoded());
-        if (withKey) {
-            Pkcs12Store store = new Pkcs12StoreBuilder().Build();
-            store.SetKeyEntry("k", new AsymmetricKeyEntry(pair.Private), new[] { new X509CertificateEntry(bc) });
-            var pfx = new MemoryStream();
-            store.Save(pfx, "pw".ToCharArray(), new SecureRandom());
-            x = new X509Certificate2(pfx.ToArray(), "pw", X509KeyStorageFlags.Exportable);
-        }
-        return new Cert(Native.Create(new CertObj { Cert = x }));
-    }
+    static Cert MakeCert(bool withKey) => TestCerts.Wrap(TestCerts.SelfSigned("localhost", withKey));
 
     [Fact]
     public void SocketServerAcceptsAndReadsALoopbackClient()
