@@ -330,7 +330,7 @@ public class EmailBundle : IDisposable {
   }
 }
 /// <summary>
-/// Event data for downloaded mail. It is read-only and nothing in this class sets its fields.
+/// Event data for downloaded mail. It is read-only: only its constructor sets its fields.
 /// </summary>
 public class EmailEventArgs : EventArgs {
   string m_subject;
