@@ -57,6 +57,8 @@ namespace Chilkat
     {
         public const int BlockSize = 8192;
         static readonly List<KeyValuePair<IntPtr, GCHandle>> subHandles = new List<KeyValuePair<IntPtr, GCHandle>>();
+        // The blocks not yet freed: the wrappers' Dispose may pass the same pointer again.
+        static readonly HashSet<IntPtr> live = new HashSet<IntPtr>();
 
         public static void* Create(object state)
         {
@@ -64,6 +66,7 @@ namespace Chilkat
             byte* b = (byte*)block;
             for (int i = 0; i < BlockSize; i++) b[i] = 0;
             *(IntPtr*)b = GCHandle.ToIntPtr(GCHandle.Alloc(state));
+            lock (live) live.Add(block);
             return b;
         }
 
@@ -71,7 +74,8 @@ namespace Chilkat
 
         public static void Free(void* p)
         {
-            if (p == null) return;
+            lock (live)
+                if (!live.Remove((IntPtr)p)) return;
             IntPtr h = *(IntPtr*)p;
             if (h != IntPtr.Zero) GCHandle.FromIntPtr(h).Free();
             long lo = (long)p, hi = lo + BlockSize;
