@@ -172,8 +172,10 @@ namespace Chilkat
         {
             return Run(o, html ? "ConvertHtmlFile" : "ConvertFile", () => {
                 if (o.From == null || o.To == null) return "no source or target charset was picked";
-                byte[] b = File.ReadAllBytes(inFile);
-                string s = Enc(o.From, false).GetString(Kr(o.From) ? Unshift(b) : b);
+                Encoding from = Enc(o.From, false);
+                byte[] b = File.ReadAllBytes(inFile), bom = from.GetPreamble();
+                if (b.Take(bom.Length).SequenceEqual(bom)) b = b.Skip(bom.Length).ToArray();
+                string s = from.GetString(Kr(o.From) ? Unshift(b) : b);
                 if (html) s = Regex.Replace(s, @"(<meta\b[^>]*?charset\s*=\s*[""']?)[\w.:-]+", "${1}" + o.To, RegexOptions.IgnoreCase);
                 b = Enc(o.To, false).GetBytes(s);
                 File.WriteAllBytes(outFile, Kr(o.To) ? Shift(b) : b);
@@ -181,9 +183,11 @@ namespace Chilkat
             });
         }
 
-        // Strict: the decoder's own exceptions, then what Mono's decoders let through instead:
-        // replacement and private-use characters, C1 controls, a lone 8-bit byte passed through
-        // by a multibyte charset, and any byte sequence that does not encode back the same.
+        // Strict: the decoder's own exceptions (all that UTF-8 needs), then what Mono's other decoders
+        // let through instead: replacement and private-use characters; C1 controls from windows-125x
+        // (their undefined bytes) and the CJK multibyte charsets, with a lone 8-bit byte passed
+        // through by these; any bytes that do not encode back the same (a '?' for an undefined
+        // byte), save in ISO-2022-JP, whose escape sequences may come back in another form.
         public static bool Verify(CharsetObj o, string cs, string file)
         {
             return Run(o, "VerifyFile", () => {
@@ -192,8 +196,11 @@ namespace Chilkat
                 if (Kr(cs)) b = Unshift(b);
                 string why = "the bytes are not valid " + cs, s;
                 try { s = e.GetString(b); } catch (ArgumentException) { return why; }
+                if (e.CodePage == 65001) return null;
+                bool cjk = !e.IsSingleByte, c1 = cjk || e.CodePage / 10 == 125;
                 foreach (char c in s)
-                    if (c == 0xFFFD || c >= 0xE000 && c < 0xF900 || c >= 0x80 && (c < 0xA0 || c < 0x100 && !e.IsSingleByte && e.GetByteCount(c.ToString()) == 1)) return why;
+                    if (c == 0xFFFD || c >= 0xE000 && c < 0xF900 || c >= 0x80 && (c < 0xA0 ? c1 : c < 0x100 && cjk && e.GetByteCount(c.ToString()) == 1)) return why;
+                if (e.CodePage / 10 == 5022) return null;
                 try { return e.GetBytes(s).SequenceEqual(b) ? null : why; } catch (ArgumentException) { return why; }
             });
         }

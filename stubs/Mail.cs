@@ -411,8 +411,8 @@ namespace Chilkat
         public static void Email_ClearBcc(IntPtr a0) => MailCore.M(a0).Bcc.Clear();
         public static void Email_ClearCC(IntPtr a0) => MailCore.M(a0).Cc.Clear();
         public static void Email_ClearTo(IntPtr a0) => MailCore.M(a0).To.Clear();
-        // Nothing in this surface adds a replace pattern.
-        public static int Email_numReplacePatterns(IntPtr a0) => Native.Prop<Dictionary<string, string>>(a0, "ReplacePatterns")?.Count ?? 0;
+        // No member of this surface adds a replace pattern, so an email has none.
+        public static int Email_numReplacePatterns(IntPtr a0) => 0;
         public static bool Email_returnReceipt(IntPtr a0) => MailCore.M(a0).Headers.Contains(MailCore.Dnt);
         public static void Email_setReturnReceipt(IntPtr a0, bool a1)
         {
@@ -447,9 +447,7 @@ namespace Chilkat
             bool rel = Native.Prop<bool>(a0, "UnpackUseRelPaths");
             foreach (MimePart z in MailCore.Attachments(m).Where(p => (p.FileName ?? "").EndsWith(".zip", StringComparison.OrdinalIgnoreCase)))
             {
-                List<KeyValuePair<string, byte[]>> files;
-                try { files = MailCore.Unzip(MailCore.Decoded(z)); }
-                catch (Exception) { files = null; }
+                List<KeyValuePair<string, byte[]>> files = MailCore.Unzip(MailCore.Decoded(z));
                 if (files == null) return false;
                 Multipart parent = MailCore.Parent(m.Body, z);
                 if (parent == null) m.Body = parent = new Multipart("mixed") { z };
@@ -558,23 +556,17 @@ namespace Chilkat
         public const string Dnt = "Disposition-Notification-To";
 
         // A spam filter's tag at the start of a subject: "[SPAM]", "***SPAM***", "{Spam?}", "SPAM:".
-        public static readonly Regex SpamTag = new Regex(@"^\s*(?:[\[\{\(*]+[^\]\}\)]*?spam[^\]\}\)]*?[\]\}\)*]+|spam:)\s*", RegexOptions.IgnoreCase);
+        public static readonly Regex SpamTag = new Regex(@"^\s*(?:[\[{(]\s*\**\s*spam\W{0,3}[\]})]|\*+\s*spam\s*\*+|spam:)\s*", RegexOptions.IgnoreCase);
 
         public static MimeMessage M(IntPtr p) => Native.Get<EmailObj>(p).Msg;
 
         public static MimeEntity Ent(void* p) => Native.Get<MimeObj>(p).Ent;
 
-        public static byte[] Bytes(MimeMessage m)
+        // The MIME of a MimeMessage or a MimeEntity.
+        public static byte[] Bytes(object o)
         {
             var s = new MemoryStream();
-            m.WriteTo(s);
-            return s.ToArray();
-        }
-
-        public static byte[] Bytes(MimeEntity e)
-        {
-            var s = new MemoryStream();
-            e.WriteTo(s);
+            if (o is MimeMessage m) m.WriteTo(s); else ((MimeEntity)o).WriteTo(s);
             return s.ToArray();
         }
 
@@ -678,7 +670,12 @@ namespace Chilkat
 
         public static Multipart Parent(MimeEntity root, MimeEntity e) => Walk(root).OfType<Multipart>().FirstOrDefault(p => p.Contains(e));
 
-        public static void Drop(MimeMessage m, MimeEntity e) => Parent(m.Body, e)?.Remove(e);
+        // Removes e from its multipart; when e is the body itself, the email is left without one.
+        public static void Drop(MimeMessage m, MimeEntity e)
+        {
+            if (m.Body == e) m.Body = null;
+            else Parent(m.Body, e)?.Remove(e);
+        }
 
         // Removes the alternatives that are (or hold) a text part of this subtype.
         public static void DropAlternatives(MimeMessage m, string subtype)
@@ -728,8 +725,8 @@ namespace Chilkat
             string d = m.From.Mailboxes.FirstOrDefault()?.Domain.ToLowerInvariant();
             if (d == null) return false;
             return b.Domains.Contains(d, StringComparer.OrdinalIgnoreCase)
-                || (b.Props.ContainsKey("BanDotInfo") && (bool)b.Props["BanDotInfo"] && d.EndsWith(".info"))
-                || (b.Props.ContainsKey("BanDotBiz") && (bool)b.Props["BanDotBiz"] && d.EndsWith(".biz"));
+                || (Flag(b, "BanDotInfo") && d.EndsWith(".info"))
+                || (Flag(b, "BanDotBiz") && d.EndsWith(".biz"));
         }
 
         // The field groups of the email's delivery-status reports.
@@ -753,11 +750,7 @@ namespace Chilkat
             return NotBounce;
         }
 
-        public static X509Certificate2 Cert(void* c)
-        {
-            X509Certificate2 x = Native.Get<CertObj>(c)?.Cert;
-            return x == null ? null : new X509Certificate2(x);
-        }
+        public static X509Certificate2 Cert(void* c) => Pki.Cert(c) is X509Certificate2 x ? new X509Certificate2(x) : null;
 
         // The private key that a PrivateKey's state holds, as BouncyCastle's.
         static AsymmetricKeyParameter Key(void* k)
@@ -806,19 +799,7 @@ namespace Chilkat
 
         // The certificates of the current user's personal store, where the private keys it can
         // reach are kept; read when first needed.
-        public static IEnumerable<X509Certificate2> UserCerts()
-        {
-            var st = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-            X509Certificate2[] cs;
-            try
-            {
-                st.Open(OpenFlags.ReadOnly);
-                cs = st.Certificates.Cast<X509Certificate2>().ToArray();
-            }
-            catch (CryptographicException) { cs = new X509Certificate2[0]; }
-            finally { st.Close(); }
-            foreach (X509Certificate2 c in cs) yield return c;
-        }
+        public static IEnumerable<X509Certificate2> UserCerts() { foreach (X509Certificate2 c in Pki.Stored(StoreName.My, StoreLocation.CurrentUser)) yield return c; }
 
         // Takes the signed and encrypted layers off e: verifies each signature, and decrypts with
         // the first of certs whose private key opens it. False when a layer cannot be opened.
@@ -912,7 +893,7 @@ namespace Chilkat
                         return new KeyValuePair<string, byte[]>(x.FullName, m.ToArray());
                     }).ToList();
             }
-            catch (InvalidDataException) { return null; }
+            catch (Exception) { return null; }
         }
     }
 }

@@ -12,12 +12,13 @@ using System.Xml;
 namespace Chilkat
 {
     // One element: its tag, attributes in order, text content (written as CDATA or not), children.
+    // A root also keeps its tree's SortCaseInsensitive and Standalone, so every node sees them.
     internal class XElt
     {
         static int lastId;
         public readonly int Id = System.Threading.Interlocked.Increment(ref lastId);
         public string Tag, Content = "";
-        public bool Cdata;
+        public bool Cdata, SortCi, Standalone;
         public List<KeyValuePair<string, string>> Attrs = new List<KeyValuePair<string, string>>();
         public List<XElt> Kids = new List<XElt>();
         public XElt Parent;
@@ -92,7 +93,7 @@ namespace Chilkat
         {
             sb.Append('<').Append(n.Tag);
             foreach (var a in n.Attrs) sb.Append(' ').Append(a.Key).Append("=\"").Append(Esc(a.Value)).Append('"');
-            sb.Append('>').Append(n.Cdata ? "<![CDATA[" + n.Content + "]]>" : Esc(n.Content));
+            sb.Append('>').Append(n.Cdata ? "<![CDATA[" + n.Content.Replace("]]>", "]]]]><![CDATA[>") + "]]>" : Esc(n.Content));
             foreach (XElt k in n.Kids) Write(sb, k);
             sb.Append("</").Append(n.Tag).Append('>');
         }
@@ -119,7 +120,7 @@ namespace Chilkat
         public static void Sort(void* p, int asc, Func<XElt, string> key)
         {
             XElt n = N(p);
-            StringComparer c = Native.Prop<bool>(p, "SortCaseInsensitive") ? StringComparer.OrdinalIgnoreCase : StringComparer.Ordinal;
+            StringComparer c = n.Root.SortCi ? StringComparer.OrdinalIgnoreCase : StringComparer.Ordinal;
             n.Kids = (asc != 0 ? n.Kids.OrderBy(key, c) : n.Kids.OrderByDescending(key, c)).ToList();
         }
 
@@ -202,7 +203,7 @@ namespace Chilkat
     {
         public static int acu(ClsAtom* a0) => XT.N(a0).Named("entry").Count();
         public static ClsAtom* adp(ClsAtom* a0, int a1) => (ClsAtom*)XT.W(XT.N(a0).Named("entry").ElementAtOrDefault(a1));
-        public static void adv(ClsAtom* a0) => XT.AddW(a0, "entry");
+        public static void adv(ClsAtom* a0) => XT.N(a0).Add(new XElt("entry"));
         public static void adw(ClsAtom* a0) => XT.Move(a0, XT.Feed());
         public static int ayy(ClsCsv* a0) => Native.Get<CsvObj>(a0).Rows.Count;
         public static int aza(ClsCsv* a0, int a1) { var rows = Native.Get<CsvObj>(a0).Rows; return a1 >= 0 && a1 < rows.Count ? rows[a1].Count : -1; }
@@ -266,16 +267,16 @@ namespace Chilkat
         public static void cs_RemoveFromTree(ClsXml* a0) => XT.N(a0).Detach();
         public static void cs_SortByTag(ClsXml* a0, int a1) => XT.Sort(a0, a1, k => k.Tag);
         public static void cs_SortByContent(ClsXml* a0, int a1) => XT.Sort(a0, a1, k => k.Content);
-        public static bool cs_get_SortCaseInsensitive(ClsXml* a0) => Native.Prop<bool>((void*)a0, "SortCaseInsensitive");
-        public static void cs_put_SortCaseInsensitive(ClsXml* a0, bool a1) => Native.Set((void*)a0, "SortCaseInsensitive", a1);
+        public static bool cs_get_SortCaseInsensitive(ClsXml* a0) => XT.N(a0).Root.SortCi;
+        public static void cs_put_SortCaseInsensitive(ClsXml* a0, bool a1) => XT.N(a0).Root.SortCi = a1;
         public static void cs_CopyXmlNode(ClsXml* a0, ClsXml* a1) => XT.Copy(XT.N(a0), XT.N(a1));
         public static void cs_AddToContent(ClsXml* a0, int a1) => cs_put_ContentInt(a0, cs_get_ContentInt(a0) + a1);
         public static void cs_RemoveChildByIndex(ClsXml* a0, int a1) => XT.N(a0).Kid(a1)?.Detach();
         public static void cs_RemoveAllChildren(ClsXml* a0) => XT.N(a0).DropKids();
         public static int cs_get_NumAttributes(ClsXml* a0) => XT.N(a0).Attrs.Count;
         public static bool cs_LoadXml1(ClsXml* a0, string a1) => XT.Move(a0, XT.Parse(a1));
-        public static bool cs_get_Standalone(ClsXml* a0) => Native.Prop<bool>((void*)a0, "Standalone");
-        public static void cs_put_Standalone(ClsXml* a0, bool a1) => Native.Set((void*)a0, "Standalone", a1);
+        public static bool cs_get_Standalone(ClsXml* a0) => XT.N(a0).Root.Standalone;
+        public static void cs_put_Standalone(ClsXml* a0, bool a1) => XT.N(a0).Root.Standalone = a1;
         public static ClsXml* cs_GetSelf(ClsXml* a0) => (ClsXml*)XT.W(XT.N(a0));
         public static int cs_get_NumChildren(ClsXml* a0) => XT.N(a0).Kids.Count;
         public static ClsXml* cs_GetRoot(ClsXml* a0) => (ClsXml*)XT.W(XT.N(a0).Root);

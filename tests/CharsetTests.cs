@@ -32,6 +32,7 @@ public class CharsetTests
     {
         Assert.Equal(Encoding.UTF8.GetBytes("Привет"), Convert1(c => { c.From_Windows_1251(); c.To_UTF_8(); }, Hex("CF F0 E8 E2 E5 F2")));
         Assert.Equal(Hex("C6 FC CB DC B8 EC"), Convert1(c => { c.From_SHIFT_JIS(); c.To_EUC_JP(); }, Hex("93 FA 96 7B 8C EA")));
+        Assert.Equal(Hex("CF F0"), Convert1(c => { c.From_UTF_8(); c.To_Windows_1251(); }, Hex("EF BB BF D0 9F D1 80")));
         Assert.Equal(Hex("D6 D0 CE C4"), Convert1(c => { c.From_UTF_8(); c.To_EUC_CN(); }, Encoding.UTF8.GetBytes("中文")));
         // ISO-2022-KR: designator, then EUC-KR's bytes shifted out (SO) without their high bit, SI before ASCII.
         Assert.Equal(Hex("1B 24 29 43 0E 47 51 31 39 0F 21"), Convert1(c => { c.From_EUC_KR(); c.To_ISO_2022_KR(); }, Hex("C7 D1 B1 B9 21")));
@@ -60,7 +61,11 @@ public class CharsetTests
             Assert.Equal(valid, c.VerifyFile(charset, Put("v", bytes)));
             Assert.Equal(!valid, c.LastMethodFailed);
         }
-        Check(true, "UTF-8", Encoding.UTF8.GetBytes("héllo"));
+        Check(true, "UTF-8", Encoding.UTF8.GetBytes("héllo\uE000\u0085"));
+        Check(true, "ISO-8859-1", Hex("85"));
+        Check(true, "ISO-2022-JP", Hex("1B 28 4A 41 5C 1B 28 42"));
+        Check(false, "windows-1253", Hex("41 D2"));
+        Check(false, "ISO-8859-6", Hex("A1"));
         Check(false, "UTF-8", Hex("C3 28"));
         Check(true, "Shift_JIS", Hex("93 FA 96 7B 8C EA"));
         Check(false, "Shift_JIS", Hex("93 FA 82"));

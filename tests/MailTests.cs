@@ -196,6 +196,9 @@ Status: " + status + @"
         e.UnSpamify();
         Assert.Contains("Subject: Quarterly figures", Text(e));
         Assert.DoesNotContain("X-Spam", Text(e));
+        Email q = Mail("From: a@example.com\nSubject: (Re: spam question) hello\n\nx\n");
+        q.UnSpamify();
+        Assert.Contains("Subject: (Re: spam question) hello", Text(q));
         e.ReturnReceipt = true;
         Assert.Contains("Disposition-Notification-To: Ann <ann@example.com>", Text(e));
         e.ReturnReceipt = false;
@@ -421,6 +424,10 @@ Status: " + status + @"
         Assert.Equal(-1, new Imap().GetMailAttachSize(e, 2));
         e.DropRelatedItem(0);
         Assert.Equal(0, e.NumRelatedItems);
+        Email body = Mail("From: a@example.com\nContent-Type: message/rfc822\n\nFrom: b@example.com\n\nx\n");
+        Assert.Equal(1, body.NumAttachedMessages);
+        body.RemoveAttachedMessage(0);
+        Assert.Equal(0, body.NumAttachedMessages);
     }
 
     [Fact]

@@ -78,9 +78,11 @@ public class XmlTests
         Xml x = Load("<r><b>b</b><C>C</C><a>a</a></r>");
         x.SortByTag(true);
         Assert.Equal("C,a,b,", Contents(x));
-        x.SortCaseInsensitive = true;
-        x.SortByTag(true);
+        x.FirstChild().SortCaseInsensitive = true;
+        x.GetSelf().SortByTag(true);
         Assert.Equal("a,b,C,", Contents(x));
+        x.LastChild().Standalone = true;
+        Assert.True(x.Standalone);
         x.SortByContent(false);
         Assert.Equal("C,b,a,", Contents(x));
         x.SortCaseInsensitive = false;
@@ -91,7 +93,7 @@ public class XmlTests
     [Fact]
     public void ZipAndUnzipRoundTrip()
     {
-        Xml x = Load("<r><k a=\"&lt;1&gt;\">text &amp; more text &amp; more text</k><m><![CDATA[<raw>]]></m></r>");
+        Xml x = Load("<r><k a=\"&lt;1&gt;\">text &amp; more text &amp; more text</k><m><![CDATA[<raw>]]]]><![CDATA[>]]></m></r>");
         Xml k = x.FirstChild();
         Assert.True(k.ZipContent());
         Assert.NotEqual("text & more text & more text", x.GetChildContentByIndex(0));
@@ -101,7 +103,7 @@ public class XmlTests
         Assert.True(x.ZipTree());
         Assert.Equal(0, x.NumChildren);
         Assert.True(x.UnzipTree());
-        Assert.Equal("text & more text & more text,<raw>,", Contents(x));
+        Assert.Equal("text & more text & more text,<raw>]]>,", Contents(x));
         Assert.True(x.LastChild().Cdata);
         Assert.Equal(1, x.FirstChild().NumAttributes);
     }
