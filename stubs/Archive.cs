@@ -47,14 +47,14 @@ namespace Chilkat
     internal class TarObj : NativeObject { public List<string> DirRoots = new List<string>(); }
 
     // The CRC-32 register of a stream.
-    internal class ZipCrcObj : NativeObject { public uint Reg; }
+    internal class ZipCrcObj : NativeObject { public uint Reg = 0xFFFFFFFF; }
 
     // A walk of the current directory: what BeginIterate listed (a directory, then its contents when
-    // recursing) and the position in it, -1 before BeginIterate.
+    // recursing) and the position in it; before BeginIterate nothing is listed, so the walk is done.
     internal class DirTreeObj : NativeObject
     {
         public List<FileSystemInfo> Items = new List<FileSystemInfo>();
-        public int Pos = -1;
+        public int Pos;
         public bool Done => Pos >= Items.Count;
         public FileSystemInfo Current => Arc.At(Items, Pos);
 
@@ -75,6 +75,8 @@ namespace Chilkat
         public static ZipObj Z(ZipDn* p) => Native.Get<ZipObj>(p);
         public static ZipEntryObj E(IntPtr p) => Native.Get<ZipEntryObj>(p);
         public static DirTreeObj D(ClsDirTree* p) => Native.Get<DirTreeObj>(p);
+        public static RarObj R(ClsRar* p) => Native.Get<RarObj>(p);
+        public static RarEntryObj E(ClsRarEntry* p) => Native.Get<RarEntryObj>(p);
     }
 
     internal static unsafe partial class ChilkatNative
@@ -98,14 +100,14 @@ namespace Chilkat
         public static bool Gzip_get_VerboseLogging(ClsGzip* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
         public static void Gzip_put_VerboseLogging(ClsGzip* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
         public static bool Gzip_IsUnlocked(ClsGzip* a0) { return false; }
-        public static bool Chilkat_Rar_Close(ClsRar* a0) { Native.Get<RarObj>(a0).Entries.Clear(); return true; }
-        public static uint Chilkat_Rar_get_NumEntries(ClsRar* a0) => (uint)Native.Get<RarObj>(a0).Entries.Count;
-        public static ClsRarEntry* Chilkat_Rar_GetEntryByIndex(ClsRar* a0, uint a1) => (ClsRarEntry*)Arc.At(Native.Get<RarObj>(a0).Entries, a1);
-        public static uint Chilkat_RarEntry_get_UncompressedSize(ClsRarEntry* a0) => Native.Get<RarEntryObj>(a0).Size;
-        public static uint Chilkat_RarEntry_get_CompressedSize(ClsRarEntry* a0) => Native.Get<RarEntryObj>(a0).Packed;
-        public static uint Chilkat_RarEntry_get_Crc(ClsRarEntry* a0) => Native.Get<RarEntryObj>(a0).Crc;
-        public static bool Chilkat_RarEntry_get_IsDirectory(ClsRarEntry* a0) => Native.Get<RarEntryObj>(a0).IsDir;
-        public static bool Chilkat_RarEntry_get_IsReadOnly(ClsRarEntry* a0) => Native.Get<RarEntryObj>(a0).ReadOnly;
+        public static bool Chilkat_Rar_Close(ClsRar* a0) { Arc.R(a0).Entries.Clear(); return true; }
+        public static uint Chilkat_Rar_get_NumEntries(ClsRar* a0) => (uint)Arc.R(a0).Entries.Count;
+        public static ClsRarEntry* Chilkat_Rar_GetEntryByIndex(ClsRar* a0, uint a1) => (ClsRarEntry*)Arc.At(Arc.R(a0).Entries, a1);
+        public static uint Chilkat_RarEntry_get_UncompressedSize(ClsRarEntry* a0) => Arc.E(a0).Size;
+        public static uint Chilkat_RarEntry_get_CompressedSize(ClsRarEntry* a0) => Arc.E(a0).Packed;
+        public static uint Chilkat_RarEntry_get_Crc(ClsRarEntry* a0) => Arc.E(a0).Crc;
+        public static bool Chilkat_RarEntry_get_IsDirectory(ClsRarEntry* a0) => Arc.E(a0).IsDir;
+        public static bool Chilkat_RarEntry_get_IsReadOnly(ClsRarEntry* a0) => Arc.E(a0).ReadOnly;
         public static void Tar_C_Dispose(ClsTar* a0) => Native.Free(a0);
         public static int Tar_get_NumDirRoots(ClsTar* a0) => Native.Get<TarObj>(a0).DirRoots.Count;
         public static int Tar_get_UserId(ClsTar* a0) => Native.Prop<int>((void*)a0, "UserId");

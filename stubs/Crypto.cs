@@ -1,15 +1,17 @@
 // Stands in for the native core of the library, which is not available: the crypto entry points
 // that src/ calls, with the caller's types, over the object state of Native.cs. Certificates are
 // X509Certificate2 and keys .NET Framework RSA and DSA keys (a key, private or public, is an
-// SshKeyObj); BouncyCastle checks certificate signatures and makes RSA keys with a chosen exponent
-// and Diffie-Hellman primes. The CryptoAPI stand-in (Csp, KeyContainer) and the stores that only
-// Windows has are in CryptoApi.cs.
+// SshKeyObj); BouncyCastle checks certificate signatures and makes RSA keys with a chosen exponent,
+// DSA keys larger than .NET makes and Diffie-Hellman primes. The CryptoAPI stand-in (Csp,
+// KeyContainer) and the stores that only Windows has are in CryptoApi.cs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
+using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Agreement;
+using Org.BouncyCastle.Crypto.Digests;
 using Org.BouncyCastle.Crypto.Generators;
 using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Security;
@@ -216,6 +218,25 @@ namespace Chilkat
         }
 
         public static DsaObj Dsa(void* p) => Native.Get<DsaObj>(p);
+        public static DhObj Dh(void* p) => Native.Get<DhObj>(p);
+        public static CertChainObj Chain(void* p) => Native.Get<CertChainObj>(p);
+
+        // A DSA key of 2048 or 3072 bits (q of 256 bits), which DSACryptoServiceProvider cannot make
+        // but takes in, made by BouncyCastle; it throws for other sizes.
+        public static DSA BigDsa(int bits)
+        {
+            DsaParametersGenerator pg = new DsaParametersGenerator(new Sha256Digest());
+            pg.Init(new DsaParameterGenerationParameters(bits, 256, 80, new SecureRandom()));
+            DsaKeyPairGenerator g = new DsaKeyPairGenerator();
+            g.Init(new DsaKeyGenerationParameters(new SecureRandom(), pg.GenerateParameters()));
+            AsymmetricCipherKeyPair kp = g.GenerateKeyPair();
+            DsaPublicKeyParameters pub = (DsaPublicKeyParameters)kp.Public;
+            Func<BigInteger, int, byte[]> b = (n, len) => Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray(len / 8, n);
+            DSACryptoServiceProvider k = new DSACryptoServiceProvider();
+            k.ImportParameters(new DSAParameters { P = b(pub.Parameters.P, bits), Q = b(pub.Parameters.Q, 256), G = b(pub.Parameters.G, bits),
+                Y = b(pub.Y, bits), X = b(((DsaPrivateKeyParameters)kp.Private).X, 256) });
+            return k;
+        }
 
         // Makes the object hold a new private key; false when there is none.
         public static bool Hold(void* p, AsymmetricAlgorithm k)
@@ -264,19 +285,8 @@ namespace Chilkat
         public static void cs_put_AvoidWindowsPkAccess(ClsCert* a0, bool a1) => Native.Set((void*)a0, "AvoidWindowsPkAccess", a1);
         public static void cs_DisposeCert(ClsCert* a0) { Native.Free(a0); }
 
-        // 1 when a revocation list kept on this machine revokes the certificate, else -1: no
-        // revocation server is reachable from here, so nothing can tell that it is not revoked.
-        public static int cs_CertCheckRevoked(ClsCert* a0)
-        {
-            X509Certificate2 c = Pki.Cert(a0);
-            if (c == null) return -1;
-            X509Chain ch = new X509Chain();
-            ch.ChainPolicy.RevocationMode = X509RevocationMode.Offline;
-            ch.Build(c);
-            bool revoked = ch.ChainStatus.Any(s => (s.Status & X509ChainStatusFlags.Revoked) != 0);
-            Native.Set(a0, "Revoked", revoked);
-            return revoked ? 1 : -1;
-        }
+        // -1: revocation cannot be checked here, since no revocation server is reachable.
+        public static int cs_CertCheckRevoked(ClsCert* a0) => -1;
 
         public static bool cs_HasPrivateKey(ClsCert* a0) => Pki.Fact(a0, c => c.HasPrivateKey);
         public static bool cs_get_ForTimeStamping(ClsCert* a0) => Pki.Eku(a0, "1.3.6.1.5.5.7.3.8");
@@ -284,15 +294,15 @@ namespace Chilkat
         public static bool cs_get_ForClientAuthentication(ClsCert* a0) => Pki.Eku(a0, "1.3.6.1.5.5.7.3.2");
         public static bool cs_get_ForServerAuthentication(ClsCert* a0) => Pki.Eku(a0, "1.3.6.1.5.5.7.3.1");
         public static bool cs_get_ForSecureEmail(ClsCert* a0) => Pki.Eku(a0, "1.3.6.1.5.5.7.3.4");
-        public static bool cs_get_Revoked(ClsCert* a0) => Native.Prop<bool>((void*)a0, "Revoked"); // set by CheckRevoked
+        public static bool cs_get_Revoked(ClsCert* a0) => false; // nothing here can tell that it is revoked
         public static bool cs_get_Expired(ClsCert* a0) => Pki.Fact(a0, c => c.NotAfter < DateTime.Now);
-        public static ClsCert* cs_CertChainGetCert(ClsCertChain* a0, int a1) => Pki.NewCert(Pki.At(Native.Get<CertChainObj>(a0).Certs, a1));
+        public static ClsCert* cs_CertChainGetCert(ClsCertChain* a0, int a1) => Pki.NewCert(Pki.At(Pki.Chain(a0).Certs, a1));
 
         // Builds the chain without a revocation check; it is built when it reaches a self-signed
         // certificate, trusted or not.
         public static bool cs_CertChainBuildChain(ClsCertChain* a0, ClsCert* a1, bool a2)
         {
-            CertChainObj o = Native.Get<CertChainObj>(a0);
+            CertChainObj o = Pki.Chain(a0);
             X509Certificate2 c = Pki.Cert(a1);
             if (o == null || c == null) return false;
             X509Chain ch = new X509Chain();
@@ -302,7 +312,7 @@ namespace Chilkat
             return ch.ChainStatus.All(s => (s.Status & X509ChainStatusFlags.PartialChain) == 0);
         }
 
-        public static int cs_CertChainGetNumCerts(ClsCertChain* a0) => Native.Get<CertChainObj>(a0).Certs.Count;
+        public static int cs_CertChainGetNumCerts(ClsCertChain* a0) => Pki.Chain(a0).Certs.Count;
         public static bool cs_get_VerboseLogging(ClsCertStore* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
         public static void cs_put_VerboseLogging(ClsCertStore* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
         public static bool cs_get_AvoidWindowsPkAccess(ClsCertStore* a0) => Native.Prop<bool>((void*)a0, "AvoidWindowsPkAccess");
@@ -387,19 +397,19 @@ namespace Chilkat
 
         public static void azo(ClsDh* a0, int a1)
         {
-            DhObj o = Native.Get<DhObj>(a0);
+            DhObj o = Pki.Dh(a0);
             DHParameters g;
             if (!Pki.KnownGroups.TryGetValue(a1, out g)) return;
             o.P = g.P;
             o.G = g.G.IntValue;
         }
 
-        public static int azp(ClsDh* a0) => Native.Get<DhObj>(a0).G;
+        public static int azp(ClsDh* a0) => Pki.Dh(a0).G;
 
         // A new safe prime p of numBits bits with the generator g given (1 < g < p - 1).
         public static bool azu(ClsDh* a0, int a1, int a2, int a3)
         {
-            DhObj o = Native.Get<DhObj>(a0);
+            DhObj o = Pki.Dh(a0);
             BigInteger p = a2 < 2 ? null : Pki.SafePrime(a1);
             if (p == null || BigInteger.ValueOf(a2).CompareTo(p.Subtract(BigInteger.One)) >= 0) return false;
             o.P = p;
@@ -450,10 +460,10 @@ namespace Chilkat
         public static bool edt(ClsSshKey* a0, int a1, int a2)
         {
             DSA k = null;
-            return Pki.Try(() => { k = new DSACryptoServiceProvider(a1); k.ExportParameters(true); return true; }) && Pki.Hold(a0, k);
+            return Pki.Try(() => { k = a1 > 1024 ? Pki.BigDsa(a1) : new DSACryptoServiceProvider(a1); k.ExportParameters(true); return true; }) && Pki.Hold(a0, k);
         }
 
-        // The private key as the XML that RSACryptoServiceProvider.FromXmlString reads; null without one.
+        // The private key as the XML that RSACryptoServiceProvider.FromXmlString reads.
         // Without a key the key value is empty.
         public static sbyte* Chilkat_Rsa_ExportPrivateKey(ClsRsa* a0) { AsymmetricAlgorithm k = Pki.Key(a0).Key; return CkMarshal.s2p(k == null ? "<RSAKeyValue/>" : k.ToXmlString(true)); }
     }

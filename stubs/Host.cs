@@ -35,11 +35,12 @@ namespace Chilkat
         public static int Chilkat_Service_IsInstalled(ClsService* a0) => ServiceObj.Of(a0).Installed ? 1 : 0;
         public static int Chilkat_Service_IsRunning(ClsService* a0) => ServiceObj.Of(a0).Running ? 1 : 0;
         public static bool Chilkat_Service_Install(ClsService* a0) { ServiceObj s = ServiceObj.Of(a0); if (s.Installed) return false; return s.Installed = true; }
-        public static bool Chilkat_Service_Uninstall(ClsService* a0) { ServiceObj s = ServiceObj.Of(a0); if (!s.Installed) return false; s.Installed = s.Running = false; return true; }
+        public static bool Chilkat_Service_Uninstall(ClsService* a0) { ServiceObj s = ServiceObj.Of(a0); if (!s.Installed) return false; s.Installed = s.Running = false; s.StartType = ServiceObj.Demand; return true; }
         public static bool Chilkat_Service_Start(ClsService* a0) { ServiceObj s = ServiceObj.Of(a0); if (!s.Installed || s.Running || s.StartType == ServiceObj.Disabled) return false; return s.Running = true; }
         public static bool Chilkat_Service_Stop(ClsService* a0) { ServiceObj s = ServiceObj.Of(a0); if (!s.Running) return false; s.Running = false; return true; }
-        public static bool Chilkat_Service_get_AutoStart(ClsService* a0) => ServiceObj.Of(a0).StartType == ServiceObj.Auto;
-        public static void Chilkat_Service_put_AutoStart(ClsService* a0, bool a1) => ServiceObj.Of(a0).StartType = a1 ? ServiceObj.Auto : ServiceObj.Demand;
+        public static bool Chilkat_Service_get_AutoStart(ClsService* a0) => ServiceObj.Of(a0).Is(ServiceObj.Auto) == 1;
+        // Turning auto-start off makes an auto-start service demand-start and leaves a disabled one disabled.
+        public static void Chilkat_Service_put_AutoStart(ClsService* a0, bool a1) { ServiceObj s = ServiceObj.Of(a0); if (a1 || s.StartType == ServiceObj.Auto) s.Config(a1 ? ServiceObj.Auto : ServiceObj.Demand); }
         public static bool Chilkat_Service_SetAutoStart(ClsService* a0) => ServiceObj.Of(a0).Config(ServiceObj.Auto);
         public static bool Chilkat_Service_SetDemandStart(ClsService* a0) => ServiceObj.Of(a0).Config(ServiceObj.Demand);
         public static bool Chilkat_Service_Disable(ClsService* a0) => ServiceObj.Of(a0).Config(ServiceObj.Disabled);

@@ -56,6 +56,7 @@ public unsafe class ArchiveTests
         Assert.Equal("3,5000,dir", Walk(dir, true));
         Assert.Equal("3,dir", Walk(dir, false));
         Assert.Null(Walk(NewDir(), true));
+        Assert.True(new DirTree().DoneIterating);
     }
 
     [Fact]
@@ -125,6 +126,7 @@ public unsafe class ArchiveTests
     [Fact]
     public void ZipCrcOfAFreshStreamIsTheCrcOfNoBytes()
     {
+        Assert.Equal(0u, new ZipCrc().EndStream());
         var crc = new ZipCrc();
         crc.BeginStream();
         Assert.Equal(0u, crc.EndStream());
@@ -147,6 +149,8 @@ public unsafe class ArchiveTests
         Assert.True(s.Disable());
         Assert.Equal(1, s.IsDisabled());
         Assert.False(s.Start());
+        s.AutoStart = false;
+        Assert.Equal(1, s.IsDisabled());
         s.AutoStart = true;
         Assert.Equal(1, s.IsAutoStart());
         Assert.True(s.SetDemandStart());
@@ -161,11 +165,16 @@ public unsafe class ArchiveTests
         var s = new Service();
         Assert.False(s.Start());
         Assert.False(s.SetAutoStart());
+        s.AutoStart = true;
+        Assert.False(s.AutoStart);
         Assert.Equal(0, s.IsRunning());
         Assert.True(s.Install());
         Assert.True(s.Start());
+        Assert.True(s.SetAutoStart());
         Assert.True(s.Uninstall());
         Assert.False(s.Start());
         Assert.Equal(0, s.IsRunning());
+        Assert.True(s.Install());
+        Assert.Equal(1, s.IsDemandStart());
     }
 }

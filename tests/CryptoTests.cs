@@ -385,7 +385,7 @@ public unsafe class CryptoTests
         var key = new SshKey();
         Assert.False(key.GenerateRsaKey(100, 65537));
         Assert.False(key.GenerateRsaKey(1024, 4));
-        Assert.False(key.GenerateDsaKey(2048));
+        Assert.False(key.GenerateDsaKey(1000) || key.GenerateDsaKey(4096));
         Assert.False(key.IsRsaKey || key.IsDsaKey || key.IsPrivateKey);
 
         var dh = new Dh();
