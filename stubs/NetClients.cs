@@ -13,8 +13,6 @@ namespace Chilkat
         public bool Connected, LoggedIn, ModeZ, CertVerified, Partial, AsyncRunning, AsyncDone, AsyncOk, PasswordChange;
         public long Received, Sent;
         public int ProtocolVersion, DisconnectCode, InitializeFailCode;
-        public DateTime TransferStart;
-        public IntPtr ServerCert;
         public StringBuilder Log = new StringBuilder();
         public List<KeyValuePair<long, bool>> Dir = new List<KeyValuePair<long, bool>>(); // size, is a directory
         public List<byte> Accumulated = new List<byte>();
@@ -62,12 +60,11 @@ namespace Chilkat
         public List<string> CustomHeaders = new List<string>(), CacheRoots = new List<string>();
     }
 
-    // Cache roots are directories; Expires holds the expiry time of each cached file.
+    // Cache roots are directories; no member of this surface adds one.
     internal class CacheObj : NativeObject
     {
         public bool LastHitExpired;
         public List<string> Roots = new List<string>();
-        public Dictionary<string, DateTime> Expires = new Dictionary<string, DateTime>();
     }
 
     internal class UploadObj : NativeObject
@@ -110,13 +107,6 @@ namespace Chilkat
 
         public static bool Entry(void* p, int i) { return i >= 0 && i < S(p).Dir.Count; }
 
-        // Bytes per second since the transfer started; 0 when none has.
-        public static int Rate(SessionObj s, long bytes)
-        {
-            double secs = (DateTime.Now - s.TransferStart).TotalSeconds;
-            return s.TransferStart == default(DateTime) || secs <= 0 ? 0 : (int)(bytes / secs);
-        }
-
         // The verb, and the Content-Type header the verb's body takes (none for GET and HEAD).
         public static void Use(void* p, string verb, string type)
         {
@@ -126,22 +116,8 @@ namespace Chilkat
             if (type != null) r.Headers.Add(new KeyValuePair<string, string>("Content-Type", type));
         }
 
-        // Deletes the cached files under every root (only the expired ones when asked); the count deleted.
-        public static int Sweep(CacheObj c, bool expiredOnly)
-        {
-            if (c.Roots.Count == 0) c.LastError = "no cache roots";
-            int n = 0;
-            foreach (string root in c.Roots)
-                foreach (string f in System.IO.Directory.GetFiles(root, "*", System.IO.SearchOption.AllDirectories))
-                {
-                    DateTime exp;
-                    if (expiredOnly && !(c.Expires.TryGetValue(f, out exp) && exp < DateTime.Now)) continue;
-                    System.IO.File.Delete(f);
-                    c.Expires.Remove(f);
-                    n++;
-                }
-            return n;
-        }
+        // No cache root can be added, so nothing is deleted: the count deleted is 0.
+        public static int NoRoots(IntPtr p) { Native.Get<CacheObj>(p).LastError = "no cache roots, so nothing to delete"; return 0; }
 
         // Upload block: 652 in progress, 653 success, 808 bytes sent, 812 port, 816 SSL, 1512 path,
         // 1648 response body, 1680 response header, 1816 response status. A new upload clears the
@@ -154,8 +130,6 @@ namespace Chilkat
             Native.Slot<DataBuf>(u + 1648).Data = new byte[0];
             return Fail(Native.Get<UploadObj>(u), "BeginUpload: no host name is set for " + (u[816] != 0 ? "https" : "http") + " port " + *(int*)(u + 812) + " path " + Native.X((XString*)(u + 1512)).Text);
         }
-
-        public static void ClearParams(void* u) { UploadObj o = Native.Get<UploadObj>(u); o.Params.Clear(); o.Files.Clear(); }
     }
 
     internal static unsafe partial class ChilkatNative
@@ -163,8 +137,8 @@ namespace Chilkat
         public static int Cache2_level(IntPtr a0) => Native.Prop<int>(a0, "Level");
         public static void Cache2_setLevel(IntPtr a0, int a1) => Native.Set(a0, "Level", a1);
         public static int Cache2_numRoots(IntPtr a0) => Native.Get<CacheObj>(a0).Roots.Count;
-        public static int Cache2_DeleteAllExpired(IntPtr a0) => Net.Sweep(Native.Get<CacheObj>(a0), true);
-        public static int Cache2_DeleteAll(IntPtr a0) => Net.Sweep(Native.Get<CacheObj>(a0), false);
+        public static int Cache2_DeleteAllExpired(IntPtr a0) => Net.NoRoots(a0);
+        public static int Cache2_DeleteAll(IntPtr a0) => Net.NoRoots(a0);
         public static bool Cache2_lastHitExpired(IntPtr a0) => Native.Get<CacheObj>(a0).LastHitExpired;
         public static void ClsFtp2_dispose(ClsFtp2* a0) { Native.Free(a0); }
         public static void ClsFtp2_ClearSessionLog(ClsFtp2* a0) { Net.S(a0).Log.Clear(); }
@@ -223,17 +197,18 @@ namespace Chilkat
         public static void ClsFtp2_put_HeartbeatMs(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "HeartbeatMs", a1);
         public static int ClsFtp2_get_IdleTimeoutMs(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "IdleTimeoutMs");
         public static void ClsFtp2_put_IdleTimeoutMs(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "IdleTimeoutMs", a1);
-        public static int ClsFtp2_get_DownloadRate(ClsFtp2* a0) => Net.Rate(Net.S(a0), Net.S(a0).Received);
-        public static int ClsFtp2_get_UploadRate(ClsFtp2* a0) => Net.Rate(Net.S(a0), Net.S(a0).Sent);
+        // No transfer happens in this surface, so there is no rate.
+        public static int ClsFtp2_get_DownloadRate(ClsFtp2* a0) => 0;
+        public static int ClsFtp2_get_UploadRate(ClsFtp2* a0) => 0;
         public static int ClsFtp2_get_ProxyMethod(ClsFtp2* a0) => Native.Prop<int>((void*)a0, "ProxyMethod");
         public static void ClsFtp2_put_ProxyMethod(ClsFtp2* a0, int a1) => Native.Set((void*)a0, "ProxyMethod", a1);
         public static bool ClsFtp2_get_SslServerCertVerified(ClsFtp2* a0) => Net.S(a0).CertVerified;
-        public static ClsCert* ClsFtp2_GetSslServerCert(ClsFtp2* a0) { return (ClsCert*)Net.S(a0).ServerCert; }
+        public static ClsCert* ClsFtp2_GetSslServerCert(ClsFtp2* a0) { return null; } // no session is opened in this surface
         public static bool ClsFtp2_get_RequireSslCertVerify(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "RequireSslCertVerify");
         public static void ClsFtp2_put_RequireSslCertVerify(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "RequireSslCertVerify", a1);
         public static bool ClsFtp2_get_AuthSsl(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "AuthSsl");
         public static void ClsFtp2_put_AuthSsl(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "AuthSsl", a1);
-        public static int ClsFtp2_DetermineProxyMethod(ClsFtp2* a0) { *(int*)((byte*)a0 + 1880) = 1; return Net.NotConnected(Net.S(a0), "DetermineProxyMethod") ? 0 : -1; } // ConnectFailReason 1: no host name
+        public static int ClsFtp2_DetermineProxyMethod(ClsFtp2* a0) { *(int*)((byte*)a0 + 1880) = 1; Net.NotConnected(Net.S(a0), "DetermineProxyMethod"); return -1; } // ConnectFailReason 1: no host name
         public static void ClsFtp2_AsyncAbort(ClsFtp2* a0) { SessionObj s = Net.S(a0); s.AsyncDone |= s.AsyncRunning; s.AsyncRunning = false; }
         public static void ClsFtp2_SleepMs(ClsFtp2* a0, int a1) { CkApi.Sleep((uint)a1); }
         public static bool ClsFtp2_get_PartialTransfer(ClsFtp2* a0) => Net.S(a0).Partial;
@@ -531,8 +506,8 @@ namespace Chilkat
         public static void uploadSetProxyPort(ClsUpload* a0, int a1) => Native.Set((void*)a0, "ProxyPort", a1);
         public static bool uploadBeginUpload(ClsUpload* a0) => Net.BeginUpload((byte*)a0);
         public static void uploadAbortUpload(ClsUpload* a0) { ((byte*)a0)[652] = 0; }
-        public static void uploadClearFileReferences(ClsUpload* a0) { Net.ClearParams(a0); }
-        public static void uploadClearParams(ClsUpload* a0) { Net.ClearParams(a0); }
+        public static void uploadClearFileReferences(ClsUpload* a0) { Native.Get<UploadObj>(a0).Files.Clear(); }
+        public static void uploadClearParams(ClsUpload* a0) { Native.Get<UploadObj>(a0).Params.Clear(); }
     }
     internal static unsafe partial class ChilkatNative
     {

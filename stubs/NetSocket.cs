@@ -11,16 +11,19 @@ using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using Sock = System.Net.Sockets.Socket;
 
 namespace Chilkat
 {
     // A listening TCP socket whose accept loop serves each connection on its own background
-    // thread, and the open connections, so that they can be closed together.
+    // thread, and the open connections, so that they can be closed together (while StopAll runs
+    // and until listening starts again, a connection is closed as soon as it is tracked).
     internal class TcpServerObj : NativeObject
     {
         public volatile Sock Listener;
         readonly List<Sock> open = new List<Sock>();
+        bool stopping;
         readonly List<Thread> threads = new List<Thread>();
 
         public int ListenPort => Port(Listener?.LocalEndPoint);
@@ -29,9 +32,11 @@ namespace Chilkat
 
         public bool Listen(int port, int backlog, Action<Sock> serve)
         {
+            StopListening();
             var l = new Sock(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try { l.Bind(new IPEndPoint(IPAddress.Any, port)); l.Listen(backlog); }
-            catch (SocketException e) { l.Close(); LastError = e.Message; return false; }
+            catch (Exception e) { l.Close(); LastError = e.Message; return false; }
+            lock (open) stopping = false;
             Listener = l;
             Start(() => { for (;;) { Sock c; try { c = l.Accept(); } catch (Exception) { return; } Spawn(() => serve(c)); } });
             return true;
@@ -57,11 +62,13 @@ namespace Chilkat
             lock (threads) { threads.RemoveAll(t => !t.IsAlive); threads.Add(Start(a)); }
         }
 
-        public void Track(Sock c) { lock (open) open.Add(c); }
+        public void Track(Sock c) { lock (open) if (stopping) Close(c); else open.Add(c); }
+
+        public void Untrack(Sock c) { lock (open) open.Remove(c); }
 
         public void Close(Sock c)
         {
-            lock (open) open.Remove(c);
+            Untrack(c);
             try { c.Shutdown(SocketShutdown.Both); } catch (Exception) { }
             c.Close();
         }
@@ -87,7 +94,7 @@ namespace Chilkat
         public bool StopAll(int maxWaitMs)
         {
             Sock[] socks;
-            lock (open) socks = open.ToArray();
+            lock (open) { stopping = true; socks = open.ToArray(); }
             foreach (Sock c in socks) Close(c);
             Thread[] ts;
             lock (threads) ts = threads.ToArray();
@@ -107,43 +114,57 @@ namespace Chilkat
         public Sock Conn;
         public Stream Stream;
         public List<byte> Pending = new List<byte>();
+        public Task<byte[]> Reading;
         public volatile X509Certificate2 ServerCert;
         public readonly Queue<TcpSockObj> Accepted = new Queue<TcpSockObj>();
-        public volatile bool AcceptSuccess, Receiving, ReceiveSuccess, ReceiveAbort;
+        public volatile bool PeerClosed, Receiving, ReceiveSuccess, ReceiveAbort;
         public bool Failed;
-        public int Received, FailReason;
+        public int Received;
         public Stopwatch Timer;
-        public readonly MemoryStream Log = new MemoryStream();
 
         public bool Done(bool ok) { Failed = !ok; return ok; }
 
+        // Tracked until it is queued, so that Dispose or an abort closes it during the TLS handshake.
         public void Accept(Sock c)
         {
-            var a = new TcpSockObj { Conn = c, Stream = new NetworkStream(c, true), ServerCert = ServerCert };
-            if (a.ServerCert != null)
-                try {
+            Track(c);
+            try {
+                var a = new TcpSockObj { Conn = c, Stream = new NetworkStream(c, true), ServerCert = ServerCert };
+                if (a.ServerCert != null) {
                     var ssl = new SslStream(a.Stream);
                     ssl.AuthenticateAsServer(a.ServerCert);
                     a.Stream = ssl;
-                } catch (Exception e) { FailReason = 103; /* TLS handshake failed */ LastError = e.Message; c.Close(); return; }
-            lock (Accepted) Accepted.Enqueue(a);
-            AcceptSuccess = true;
+                }
+                lock (Accepted) Accepted.Enqueue(a);
+                Untrack(c);
+            } catch (Exception e) { LastError = e.Message; Close(c); }
+        }
+
+        // Adds to Pending what a read gives within ms. An unfinished read is kept for the next call,
+        // so an aborted receive loses no byte; no Poll, which cannot see what TLS holds decrypted.
+        public void Read(int ms)
+        {
+            if (Reading == null) {
+                var b = new byte[32768];
+                Reading = Stream.ReadAsync(b, 0, b.Length).ContinueWith(t => { Array.Resize(ref b, t.GetAwaiter().GetResult()); return b; });
+            }
+            if (Task.WaitAny(new Task[] { Reading }, ms) < 0) return;
+            Task<byte[]> r = Reading;
+            Reading = null;
+            byte[] got = r.GetAwaiter().GetResult();
+            if (got.Length == 0) { PeerClosed = true; throw new IOException("The peer closed the connection."); }
+            Pending.AddRange(got);
         }
 
         // Reads until need(Pending) gives how many bytes to take, then takes them.
-        public void Receive(Func<List<byte>, int> need, bool log)
+        public void Receive(Func<List<byte>, int> need)
         {
-            var buf = new byte[32768];
             int n;
             try {
                 while ((n = need(Pending)) < 0) {
                     if (ReceiveAbort) throw new OperationCanceledException();
-                    if (!Conn.Poll(50000, SelectMode.SelectRead)) continue;
-                    int r = Stream.Read(buf, 0, buf.Length);
-                    if (r == 0) throw new IOException("The peer closed the connection.");
-                    Pending.AddRange(new ArraySegment<byte>(buf, 0, r));
+                    Read(50);
                 }
-                if (log) lock (Log) Log.Write(Pending.ToArray(), 0, n);
                 Pending.RemoveRange(0, n);
                 Interlocked.Add(ref Received, n);
                 ReceiveSuccess = true;
@@ -203,9 +224,9 @@ namespace Chilkat
         {
             Track(c);
             ClientPending = true;
-            ClientPort = Port(c.RemoteEndPoint);
             Sock d = null;
             try {
+                ClientPort = Port(c.RemoteEndPoint);
                 int ver = Version = Read(c, 1)[0];
                 if (ver == 4) {
                     byte[] h = Read(c, 7);
@@ -237,7 +258,7 @@ namespace Chilkat
                     c.Send(r.ToArray());
                 } else throw new IOException("Not a SOCKS request.");
                 if (d != null) Relay(c, d);
-            } catch (Exception e) { LastError = e.Message; }
+            } catch (Exception e) { LastError = e.Message; if (d != null) Close(d); }
             Close(c);
             ClientPending = false;
         }
@@ -307,8 +328,7 @@ namespace Chilkat
             if (s.Stream == null || s.Receiving) return s.Done(false);
             s.Receiving = true;
             s.ReceiveSuccess = s.ReceiveAbort = false;
-            bool log = Native.Prop<bool>((void*)p, "KeepSessionLog");
-            s.Spawn(() => s.Receive(need, log));
+            s.Spawn(() => s.Receive(need));
             return s.Done(true);
         }
 
@@ -318,6 +338,7 @@ namespace Chilkat
         {
             TcpSockObj s = S(a0);
             s.StopListening();
+            s.StopAll(0);
             s.CloseConn();
             lock (s.Accepted) foreach (TcpSockObj a in s.Accepted) a.CloseConn();
             Native.Free(a0);
@@ -329,7 +350,7 @@ namespace Chilkat
         public static bool ChilkatSocket_IsUnlocked(ClsSocket* a0) { return false; } // the licence check stays in force
         public static bool ChilkatSocket_get_KeepSessionLog(ClsSocket* a0) => Native.Prop<bool>((void*)a0, "KeepSessionLog");
         public static void ChilkatSocket_put_KeepSessionLog(ClsSocket* a0, bool a1) => Native.Set((void*)a0, "KeepSessionLog", a1);
-        public static void ChilkatSocket_ClearSessionLog(ClsSocket* a0) { lock (S(a0).Log) S(a0).Log.SetLength(0); }
+        public static void ChilkatSocket_ClearSessionLog(ClsSocket* a0) { } // no member of this surface reads a session log, so none is kept
         public static bool ChilkatSocket_get_LastMethodFailed(ClsSocket* a0) => S(a0).Failed;
         public static int ChilkatSocket_get_SoSndBuf(ClsSocket* a0) => Native.Prop<int>((void*)a0, "SoSndBuf");
         public static void ChilkatSocket_put_SoSndBuf(ClsSocket* a0, int a1) { Native.Set((void*)a0, "SoSndBuf", a1); Apply(a0); }
@@ -347,7 +368,12 @@ namespace Chilkat
         public static void ChilkatSocket_put_TcpNoDelay(ClsSocket* a0, bool a1) { Native.Set((void*)a0, "TcpNoDelay", a1); Apply(a0); }
         public static bool ChilkatSocket_get_BigEndian(ClsSocket* a0) => Native.Prop<bool>((void*)a0, "BigEndian");
         public static void ChilkatSocket_put_BigEndian(ClsSocket* a0, bool a1) => Native.Set((void*)a0, "BigEndian", a1);
-        public static bool ChilkatSocket_PollDataAvailable(ClsSocket* a0) { TcpSockObj s = S(a0); return s.Pending.Count > 0 || s.Conn != null && s.Conn.Available > 0; }
+        public static bool ChilkatSocket_PollDataAvailable(ClsSocket* a0)
+        {
+            TcpSockObj s = S(a0);
+            if (s.Stream != null && !s.Receiving) try { s.Read(10); } catch (Exception e) { s.LastError = e.Message; }
+            return s.Pending.Count > 0;
+        }
         public static bool ChilkatSocket_get_VerboseLogging(ClsSocket* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
         public static void ChilkatSocket_put_VerboseLogging(ClsSocket* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
         public static bool ChilkatSocket_TakeSocket(ClsSocket* a0, ClsSocket* a1)
@@ -358,10 +384,13 @@ namespace Chilkat
             s.Conn = t.Conn;
             s.Stream = t.Stream;
             s.Pending = t.Pending;
+            s.Reading = t.Reading;
+            s.PeerClosed = t.PeerClosed;
             s.ServerCert = t.ServerCert;
             t.ReceiveAbort = true;
             t.Conn = null;
             t.Stream = null;
+            t.Reading = null;
             t.Pending = new List<byte>();
             Native.Set((void*)a0, "Ssl", s.Stream is SslStream);
             Apply(a0);
@@ -421,17 +450,18 @@ namespace Chilkat
             Apply(a0);
             return true;
         }
-        public static int ChilkatSocket_get_ConnectFailReason(ClsSocket* a0) => S(a0).FailReason;
+        public static int ChilkatSocket_get_ConnectFailReason(ClsSocket* a0) => 0; // no member of this surface connects
         public static int ChilkatSocket_get_HeartbeatMs(ClsSocket* a0) => Native.Prop<int>((void*)a0, "HeartbeatMs");
         public static void ChilkatSocket_put_HeartbeatMs(ClsSocket* a0, int a1) => Native.Set((void*)a0, "HeartbeatMs", a1);
         public static int ChilkatSocket_get_MaxSendIdleMs(ClsSocket* a0) => Native.Prop<int>((void*)a0, "MaxSendIdleMs");
         public static void ChilkatSocket_put_MaxSendIdleMs(ClsSocket* a0, int a1) => Native.Set((void*)a0, "MaxSendIdleMs", a1);
         public static int ChilkatSocket_get_MaxReadIdleMs(ClsSocket* a0) => Native.Prop<int>((void*)a0, "MaxReadIdleMs");
         public static void ChilkatSocket_put_MaxReadIdleMs(ClsSocket* a0, int a1) => Native.Set((void*)a0, "MaxReadIdleMs", a1);
-        public static bool ChilkatSocket_get_IsConnected(ClsSocket* a0) => S(a0).Conn?.Connected ?? false;
+        public static bool ChilkatSocket_get_IsConnected(ClsSocket* a0) => S(a0).Conn?.Connected == true && !S(a0).PeerClosed;
         public static int ChilkatSocket_get_RemotePort(ClsSocket* a0) => TcpServerObj.Port(S(a0).Conn?.RemoteEndPoint);
-        public static void ChilkatSocket_AsyncAcceptAbort(ClsSocket* a0) { S(a0).StopListening(); }
-        public static bool ChilkatSocket_get_AsyncAcceptSuccess(ClsSocket* a0) => S(a0).AcceptSuccess;
+        public static void ChilkatSocket_AsyncAcceptAbort(ClsSocket* a0) { S(a0).StopListening(); S(a0).StopAll(0); }
+        // True while a connection that came in waits for AsyncAcceptSocket.
+        public static bool ChilkatSocket_get_AsyncAcceptSuccess(ClsSocket* a0) => S(a0).Accepted.Count > 0;
         // The connection accepted first, as a new socket with this one's settings.
         public static ClsSocket* ChilkatSocket_AsyncAcceptSocket(ClsSocket* a0)
         {

@@ -97,6 +97,7 @@ public class SocketTests
             using (TcpClient client = Connect(port)) {
                 Wait(() => server.AsyncAcceptSuccess);
                 Socket conn = server.AsyncAcceptSocket();
+                Assert.False(server.AsyncAcceptSuccess);
                 Assert.True(conn.IsConnected);
                 Assert.Equal(((IPEndPoint)client.Client.LocalEndPoint).Port, conn.RemotePort);
 
@@ -122,12 +123,17 @@ public class SocketTests
                 Send(client, "!");
                 Wait(() => taker.AsyncReceiveSuccess);
                 Assert.Equal(1, taker.ReceivedCount);
+                client.Client.Shutdown(SocketShutdown.Send);
+                Assert.True(taker.AsyncReceiveBytes());
+                Wait(() => !taker.IsConnected);
                 taker.Dispose();
                 Assert.True(Closed(client));
                 conn.Dispose();
             }
-            server.AsyncAcceptAbort();
+            Assert.True(server.BindAndListen(0, 5));
             Assert.True(Refused(port));
+            server.AsyncAcceptAbort();
+            Assert.True(Refused(server.LocalPort));
         }
     }
 
@@ -139,6 +145,7 @@ public class SocketTests
             Assert.True(server.Ssl);
             Assert.NotNull(server.GetMyCert());
             Assert.True(server.BindAndListen(0, 5));
+            TcpClient silent = Connect(server.LocalPort);
             using (TcpClient client = Connect(server.LocalPort))
             using (var tls = new SslStream(client.GetStream(), false, (s, c, ch, e) => true)) {
                 tls.AuthenticateAsClient("localhost");
@@ -146,12 +153,19 @@ public class SocketTests
                 Socket conn = server.AsyncAcceptSocket();
                 Assert.True(conn.Ssl);
                 Assert.Null(conn.GetSslServerCert());
+                // Two TLS records: the second can wait inside the TLS stream, where no Poll sees it.
+                tls.Write(Encoding.ASCII.GetBytes("ab"), 0, 2);
+                tls.Write(Encoding.ASCII.GetBytes("c"), 0, 1);
+                Wait(() => conn.PollDataAvailable());
                 Assert.True(conn.AsyncReceiveBytesN(3));
-                tls.Write(Encoding.ASCII.GetBytes("abc"), 0, 3);
                 Wait(() => conn.AsyncReceiveSuccess);
                 Assert.Equal(3, conn.ReceivedCount);
                 conn.Dispose();
             }
+            // Aborting closes a connection still in its TLS handshake.
+            server.AsyncAcceptAbort();
+            Assert.True(Closed(silent));
+            silent.Close();
         }
     }
 
@@ -224,6 +238,7 @@ public class SocketTests
         Assert.False(socket.InitSslServer(MakeCert(false)));
         Assert.True(socket.LastMethodFailed);
         Assert.False(socket.Ssl);
+        Assert.False(socket.BindAndListen(65536, 5));
         Assert.Null(socket.GetMyCert());
         socket.Dispose();
 
