@@ -56,7 +56,7 @@ namespace Chilkat
         public List<FileSystemInfo> Items = new List<FileSystemInfo>();
         public int Pos;
         public bool Done => Pos >= Items.Count;
-        public FileSystemInfo Current => Arc.At(Items, Pos);
+        public FileSystemInfo Current => Native.At(Items, Pos);
 
         public void List(DirectoryInfo dir, bool recurse)
         {
@@ -71,7 +71,6 @@ namespace Chilkat
     // Lookups shared by the entry points below.
     internal static unsafe class Arc
     {
-        public static T At<T>(List<T> l, long i) => i >= 0 && i < l.Count ? l[(int)i] : default(T);
         public static ZipObj Z(ZipDn* p) => Native.Get<ZipObj>(p);
         public static ZipEntryObj E(IntPtr p) => Native.Get<ZipEntryObj>(p);
         public static DirTreeObj D(ClsDirTree* p) => Native.Get<DirTreeObj>(p);
@@ -102,7 +101,7 @@ namespace Chilkat
         public static bool Gzip_IsUnlocked(ClsGzip* a0) { return false; }
         public static bool Chilkat_Rar_Close(ClsRar* a0) { Arc.R(a0).Entries.Clear(); return true; }
         public static uint Chilkat_Rar_get_NumEntries(ClsRar* a0) => (uint)Arc.R(a0).Entries.Count;
-        public static ClsRarEntry* Chilkat_Rar_GetEntryByIndex(ClsRar* a0, uint a1) => (ClsRarEntry*)Arc.At(Arc.R(a0).Entries, a1);
+        public static ClsRarEntry* Chilkat_Rar_GetEntryByIndex(ClsRar* a0, uint a1) => (ClsRarEntry*)Native.At(Arc.R(a0).Entries, a1);
         public static uint Chilkat_RarEntry_get_UncompressedSize(ClsRarEntry* a0) => Arc.E(a0).Size;
         public static uint Chilkat_RarEntry_get_CompressedSize(ClsRarEntry* a0) => Arc.E(a0).Packed;
         public static uint Chilkat_RarEntry_get_Crc(ClsRarEntry* a0) => Arc.E(a0).Crc;
@@ -127,7 +126,7 @@ namespace Chilkat
         public static bool Z_IsUnlocked(ClsZ* a0) { return false; }
         public static ZipEntryDn* C_CkZipGetEntryByID(ZipDn* a0, int a1) => (ZipEntryDn*)Arc.Z(a0).Entries.Find(p => Arc.E(p).Id == a1);
         public static void C_CkZipCloseZip(ZipDn* a0) { ZipObj z = Arc.Z(a0); z.Entries.Clear(); z.LastId = 0; z.FormatErrors = false; }
-        public static ZipEntryDn* C_CkZipGetEntryByIndex(ZipDn* a0, int a1) => (ZipEntryDn*)Arc.At(Arc.Z(a0).Entries, a1);
+        public static ZipEntryDn* C_CkZipGetEntryByIndex(ZipDn* a0, int a1) => (ZipEntryDn*)Native.At(Arc.Z(a0).Entries, a1);
         public static bool C_CkZipDeleteEntry(ZipDn* a0, ZipEntryDn* a1) => Arc.Z(a0).Entries.Remove((IntPtr)a1);
         public static bool C_CkZipIsUnlocked(ZipDn* a0) { return false; }
         public static bool C_CkZipGetCaseSensitive(ZipDn* a0) => Native.Prop<bool>((void*)a0, "CaseSensitive");
@@ -179,7 +178,7 @@ namespace Chilkat
         public static int ewf(ZipEntryDn* a0) => Arc.E((IntPtr)a0).Type;
         public static bool ewi(ZipEntryDn* a0) => Arc.E((IntPtr)a0).IsDir;
         public static int ewj(ZipEntryDn* a0) => Arc.E((IntPtr)a0).Id;
-        public static ZipEntryDn* ewu(ZipEntryDn* a0) { List<IntPtr> l = Arc.E((IntPtr)a0).Owner.Entries; int i = l.IndexOf((IntPtr)a0); return i < 0 ? null : (ZipEntryDn*)Arc.At(l, i + 1); }
+        public static ZipEntryDn* ewu(ZipEntryDn* a0) { List<IntPtr> l = Arc.E((IntPtr)a0).Owner.Entries; int i = l.IndexOf((IntPtr)a0); return i < 0 ? null : (ZipEntryDn*)Native.At(l, i + 1); }
         public static long ewv(ZipEntryDn* a0) => Arc.E((IntPtr)a0).Packed;
         public static long eww(ZipEntryDn* a0) => Arc.E((IntPtr)a0).Size;
         public static uint evw(ZipEntryDn* a0) => (uint)Arc.E((IntPtr)a0).Size;

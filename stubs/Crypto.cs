@@ -68,7 +68,6 @@ namespace Chilkat
         public static X509Certificate2 Cert(void* p) => Native.Get<CertObj>(p)?.Cert;
         public static ClsCert* NewCert(X509Certificate2 c) => c == null ? null : (ClsCert*)Native.Create(new CertObj { Cert = c });
         public static bool Fact(ClsCert* p, Func<X509Certificate2, bool> f) { X509Certificate2 c = Cert(p); return c != null && f(c); }
-        public static X509Certificate2 At(List<X509Certificate2> l, int i) => i >= 0 && i < l.Count ? l[i] : null;
         public static SshKeyObj Key(void* p) => Native.Get<SshKeyObj>(p);
         public static void* NewKey(AsymmetricAlgorithm k, bool isPrivate) => k == null ? null : Native.Create(new SshKeyObj { Key = k, IsPrivate = isPrivate });
         public static CertStoreObj Store(void* p) => Native.Get<CertStoreObj>(p);
@@ -296,7 +295,7 @@ namespace Chilkat
         public static bool cs_get_ForSecureEmail(ClsCert* a0) => Pki.Eku(a0, "1.3.6.1.5.5.7.3.4");
         public static bool cs_get_Revoked(ClsCert* a0) => false; // nothing here can tell that it is revoked
         public static bool cs_get_Expired(ClsCert* a0) => Pki.Fact(a0, c => c.NotAfter < DateTime.Now);
-        public static ClsCert* cs_CertChainGetCert(ClsCertChain* a0, int a1) => Pki.NewCert(Pki.At(Pki.Chain(a0).Certs, a1));
+        public static ClsCert* cs_CertChainGetCert(ClsCertChain* a0, int a1) => Pki.NewCert(Native.At(Pki.Chain(a0).Certs, a1));
 
         // Builds the chain without a revocation check; it is built when it reaches a self-signed
         // certificate, trusted or not.
@@ -318,8 +317,8 @@ namespace Chilkat
         public static bool cs_get_AvoidWindowsPkAccess(ClsCertStore* a0) => Native.Prop<bool>((void*)a0, "AvoidWindowsPkAccess");
         public static void cs_put_AvoidWindowsPkAccess(ClsCertStore* a0, bool a1) => Native.Set((void*)a0, "AvoidWindowsPkAccess", a1);
         public static void cs_DisposeCertStore(ClsCertStore* a0) { Pki.Store(a0)?.Machine?.Close(); Native.Free(a0); }
-        public static ClsCert* cs_GetEmailCert(ClsCertStore* a0, int a1) => Pki.NewCert(Pki.At(Pki.EmailCerts(a0), a1));
-        public static ClsCert* cs_GetCertificate(ClsCertStore* a0, int a1) => Pki.NewCert(Pki.At(Pki.Store(a0).Certs, a1));
+        public static ClsCert* cs_GetEmailCert(ClsCertStore* a0, int a1) => Pki.NewCert(Native.At(Pki.EmailCerts(a0), a1));
+        public static ClsCert* cs_GetCertificate(ClsCertStore* a0, int a1) => Pki.NewCert(Native.At(Pki.Store(a0).Certs, a1));
 
         public static bool cs_RemoveCertificate(ClsCertStore* a0, ClsCert* a1)
         {
@@ -392,7 +391,7 @@ namespace Chilkat
         public static bool awy(ClsCrypt* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
         public static void awz(ClsCrypt* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
         public static int axe(ClsCrypt* a0) => Pki.Crypt(a0).Signers.Count;
-        public static ClsCert* axf(ClsCrypt* a0, int a1) => Pki.NewCert(Pki.At(Pki.Crypt(a0).Signers, a1));
+        public static ClsCert* axf(ClsCrypt* a0, int a1) => Pki.NewCert(Native.At(Pki.Crypt(a0).Signers, a1));
         public static void arz(ClsCrypt* a0, ClsCert* a1) { Pki.Crypt(a0).VerifyCert = Pki.Cert(a1); }
 
         public static void azo(ClsDh* a0, int a1)

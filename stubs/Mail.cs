@@ -97,7 +97,7 @@ namespace Chilkat
         }
         public static ClsEmail* bmt(ClsEmailBundle* a0, int a1)
         {
-            EmailObj e = MailCore.At(MailCore.Bundle(a0), a1);
+            EmailObj e = Native.At(MailCore.Bundle(a0), a1);
             return e == null ? null : (ClsEmail*)(void*)MailCore.NewEmail(MailCore.Copy(e.Msg));
         }
         public static int bmw(ClsEmailBundle* a0) => MailCore.Bundle(a0).Count;
@@ -128,7 +128,7 @@ namespace Chilkat
         public static int ckq(ClsImap* a0, ClsEmail* a1) => MailCore.Attachments(Native.Get<EmailObj>(a1).Msg).Count;
         public static int ckr(ClsImap* a0, ClsEmail* a1, int a2)
         {
-            MimePart p = MailCore.At(MailCore.Attachments(Native.Get<EmailObj>(a1).Msg), a2);
+            MimePart p = Native.At(MailCore.Attachments(Native.Get<EmailObj>(a1).Msg), a2);
             return p == null ? -1 : MailCore.Decoded(p).Length;
         }
         public static int ckf(ClsImap* a0) => Native.Prop<int>((void*)a0, "Port", 143);
@@ -144,7 +144,7 @@ namespace Chilkat
         public static int cla(ClsImap* a0) => Native.Get<ImapObj>(a0).AppendUid;
         public static int cld(ClsImap* a0) => Native.Prop<int>((void*)a0, "SendBufferSize");
         public static void cle(ClsImap* a0, int a1) => Native.Set((void*)a0, "SendBufferSize", a1);
-        public static int btu(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
+        public static int btu(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", Native.SocksPort);
         public static void btv(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
         public static int bts(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
         public static void btt(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
@@ -225,7 +225,7 @@ namespace Chilkat
         public static bool ctq(ClsMailMan* a0, ClsCSP* a1) => MailCore.Keep(a0, "Csp", Native.Get<NativeObject>(a1));
         public static bool ctr(ClsMailMan* a0) => Native.Prop<bool>((void*)a0, "UseApop");
         public static void cts(ClsMailMan* a0, bool a1) => Native.Set((void*)a0, "UseApop", a1);
-        public static ClsMailbox* ctu(ClsMailboxes* a0, int a1) => (ClsMailbox*)(void*)MailCore.At(Native.Get<MailboxesObj>(a0).Boxes, a1);
+        public static ClsMailbox* ctu(ClsMailboxes* a0, int a1) => (ClsMailbox*)(void*)Native.At(Native.Get<MailboxesObj>(a0).Boxes, a1);
         public static bool ctt(ClsMailbox* a0) => Native.Get<MailboxObj>(a0).Marked;
         public static bool ctv(ClsMailbox* a0) => Native.Get<MailboxObj>(a0).HasInferiors;
         public static bool ctw(ClsMailbox* a0) => Native.Get<MailboxObj>(a0).Selectable;
@@ -256,8 +256,8 @@ namespace Chilkat
         public static bool dab(ClsMime* a0) => MailCore.Is(a0, "image", "*");
         public static bool dac(ClsMime* a0) => MailCore.Is(a0, "audio", "*");
         public static bool dad(ClsMime* a0) => MailCore.Is(a0, "video", "*");
-        public static ClsCert* dbi(ClsMime* a0, int a1) => (ClsCert*)(void*)MailCore.NewCert(MailCore.At(Native.Get<MimeObj>(a0).Found.Decryptors, a1));
-        public static ClsCert* dbj(ClsMime* a0, int a1) => (ClsCert*)(void*)MailCore.NewCert(MailCore.At(Native.Get<MimeObj>(a0).Found.Signers, a1));
+        public static ClsCert* dbi(ClsMime* a0, int a1) => (ClsCert*)(void*)MailCore.NewCert(Native.At(Native.Get<MimeObj>(a0).Found.Decryptors, a1));
+        public static ClsCert* dbj(ClsMime* a0, int a1) => (ClsCert*)(void*)MailCore.NewCert(Native.At(Native.Get<MimeObj>(a0).Found.Signers, a1));
         public static int dai(ClsMime* a0) => MailCore.Ent(a0).Headers.Count;
         public static bool dbk(ClsMime* a0)
         {
@@ -308,7 +308,7 @@ namespace Chilkat
         public static void dcd(ClsMime* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
         public static int dck(ClsMime* a0) => Native.Prop<int>((void*)a0, "Pkcs7KeyLength");
         public static void dcl(ClsMime* a0, int a1) => Native.Set((void*)a0, "Pkcs7KeyLength", a1);
-        public static bool dcp(ClsMime* a0, int a1) => MailCore.At(Native.Get<MimeObj>(a0).Found.Times, a1);
+        public static bool dcp(ClsMime* a0, int a1) => Native.At(Native.Get<MimeObj>(a0).Found.Times, a1);
         public static bool cyo(ClsMime* a0) => Native.Prop<bool>((void*)a0, "UnwrapExtras");
         public static void cyp(ClsMime* a0, bool a1) => Native.Set((void*)a0, "UnwrapExtras", a1);
         public static int cze(ClsMime* a0) => (MailCore.Ent(a0) as Multipart)?.Count ?? 0;
@@ -368,7 +368,7 @@ namespace Chilkat
             StringArrayObj a = Native.Get<StringArrayObj>(a0);
             foreach (string s in Native.Get<StringArrayObj>(a1).Items.ToList()) MailCore.Add(a, s, true);
         }
-        public static int egn(ClsStringArray* a0, int a1) => MailCore.At(Native.Get<StringArrayObj>(a0).Items, a1)?.Length ?? -1;
+        public static int egn(ClsStringArray* a0, int a1) => Native.At(Native.Get<StringArrayObj>(a0).Items, a1)?.Length ?? -1;
         public static ClsStringArray* StringArray_Create() => (ClsStringArray*)Native.Create(new StringArrayObj());
         public static bool StringArray_Append(ClsStringArray* a0, sbyte* a1) => MailCore.Add(Native.Get<StringArrayObj>(a0), CkMarshal.p2s(a1), false);
         public static ClsMime* Mime_Create() => (ClsMime*)Native.Create(new MimeObj());
@@ -396,7 +396,7 @@ namespace Chilkat
         }
         public static void Email_DropRelatedItem(IntPtr a0, int a1)
         {
-            MimeEntity e = MailCore.At(MailCore.Related(MailCore.M(a0)), a1);
+            MimeEntity e = Native.At(MailCore.Related(MailCore.M(a0)), a1);
             if (e != null) MailCore.Drop(MailCore.M(a0), e);
         }
         public static void Email_DropRelatedItems(IntPtr a0) => MailCore.Related(MailCore.M(a0)).ForEach(e => MailCore.Drop(MailCore.M(a0), e));
@@ -467,7 +467,7 @@ namespace Chilkat
         public static int Email_numAttachedMessages(IntPtr a0) => MailCore.Attached(MailCore.M(a0)).Count;
         public static IntPtr Email_GetAttachedMessage(IntPtr a0, int a1)
         {
-            MessagePart p = MailCore.At(MailCore.Attached(MailCore.M(a0)), a1);
+            MessagePart p = Native.At(MailCore.Attached(MailCore.M(a0)), a1);
             return p == null ? IntPtr.Zero : MailCore.NewEmail(MailCore.Copy(p.Message));
         }
         public static void Email_UnSpamify(IntPtr a0)
@@ -480,7 +480,7 @@ namespace Chilkat
         public static int Email_numHeaderFields(IntPtr a0) => MailCore.M(a0).Headers.Count + (MailCore.M(a0).Body?.Headers.Count ?? 0);
         public static void Email_RemoveAttachedMessage(IntPtr a0, int a1)
         {
-            MessagePart p = MailCore.At(MailCore.Attached(MailCore.M(a0)), a1);
+            MessagePart p = Native.At(MailCore.Attached(MailCore.M(a0)), a1);
             if (p != null) MailCore.Drop(MailCore.M(a0), p);
         }
         public static IntPtr Email_Clone(IntPtr a0)
@@ -584,7 +584,7 @@ namespace Chilkat
         public static IntPtr NewEmail(MimeMessage m) => Native.CreatePtr(new EmailObj { Msg = m });
 
         // Certificates are copied in and out, so a Cert the caller disposes leaves what is kept intact.
-        public static IntPtr NewCert(X509Certificate2 c) => c == null ? IntPtr.Zero : Native.CreatePtr(new CertObj { Cert = new X509Certificate2(c) });
+        public static IntPtr NewCert(X509Certificate2 c) => (IntPtr)Pki.NewCert(c == null ? null : new X509Certificate2(c));
 
         public static IntPtr NewList(IEnumerable<string> items)
         {
@@ -592,8 +592,6 @@ namespace Chilkat
             a.Items.AddRange(items);
             return Native.CreatePtr(a);
         }
-
-        public static T At<T>(List<T> l, int i) => i >= 0 && i < l.Count ? l[i] : default(T);
 
         public static bool RemoveAt<T>(IList<T> l, int i)
         {

@@ -133,6 +133,12 @@ namespace Chilkat
         public static void Set(IntPtr p, string name, object value) { Set((void*)p, name, value); }
 
         public static XStr X(XString* x) { return Slot<XStr>(x); }
+
+        // Item i of a list, or the default past its ends.
+        public static T At<T>(IList<T> l, long i) { return i >= 0 && i < l.Count ? l[(int)i] : default(T); }
+
+        // The SOCKS port a proxy client starts with (RFC 1928).
+        public const int SocksPort = 1080;
     }
 
     internal static unsafe partial class CkApi

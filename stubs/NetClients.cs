@@ -222,7 +222,7 @@ namespace Chilkat
         public static void ClsFtp2_put_UseEpsv(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "UseEpsv", a1);
         public static int ClsSocksClient_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
         public static void ClsSocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
-        public static int ClsSocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
+        public static int ClsSocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", Native.SocksPort);
         public static void ClsSocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
         public static bool ClsFtp2_get_VerboseLogging(ClsFtp2* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
         public static void ClsFtp2_put_VerboseLogging(ClsFtp2* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
@@ -307,7 +307,7 @@ namespace Chilkat
         public static void ChilkatHttp_negotiateAuth_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "NegotiateAuth", a1);
         public static int ChilkatHttp_socksVersion_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
         public static void ChilkatHttp_socksVersion_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
-        public static int ChilkatHttp_socksPort_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
+        public static int ChilkatHttp_socksPort_Get(ClsHttp* a0) => Native.Prop<int>((void*)a0, "SocksPort", Native.SocksPort);
         public static void ChilkatHttp_socksPort_Set(ClsHttp* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
         public static bool ChilkatHttp_proxyPartialUrl_Get(ClsHttp* a0) => Native.Prop<bool>((void*)a0, "ProxyPartialUrl");
         public static void ChilkatHttp_proxyPartialUrl_Set(ClsHttp* a0, bool a1) => Native.Set((void*)a0, "ProxyPartialUrl", a1);
@@ -384,7 +384,7 @@ namespace Chilkat
         public static void cxj(ClsMht* a0, bool a1) => Native.Set((void*)a0, "UseInline", a1);
         public static bool cxn(ClsMht* a0) => Native.Prop<bool>((void*)a0, "EmbedLocalOnly");
         public static void cxo(ClsMht* a0, bool a1) => Native.Set((void*)a0, "EmbedLocalOnly", a1);
-        public static int cxv(ClsMht* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
+        public static int cxv(ClsMht* a0) => Native.Prop<int>((void*)a0, "SocksPort", Native.SocksPort);
         public static void cxw(ClsMht* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
         public static int cxx(ClsMht* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
         public static void cxy(ClsMht* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
@@ -427,7 +427,7 @@ namespace Chilkat
         public static void Chilkat_SFtp_put_UtcMode(ClsSFtp* a0, bool a1) => Native.Set((void*)a0, "UtcMode", a1);
         public static bool Chilkat_SFtp_get_PreserveDate(ClsSFtp* a0) => Native.Prop<bool>((void*)a0, "PreserveDate");
         public static void Chilkat_SFtp_put_PreserveDate(ClsSFtp* a0, bool a1) => Native.Set((void*)a0, "PreserveDate", a1);
-        public static int Chilkat_SFtp_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
+        public static int Chilkat_SFtp_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", Native.SocksPort);
         public static void Chilkat_SFtp_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
         public static int Chilkat_SFtp_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
         public static void Chilkat_SFtp_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);

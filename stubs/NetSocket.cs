@@ -305,7 +305,7 @@ namespace Chilkat
 
         static SshChannel Ch(ClsSsh* p, int n) { return H(p).Channels.Find(c => c.Num == n); }
 
-        static ClsCert* NewCert(X509Certificate c) { return c == null ? null : (ClsCert*)Native.Create(new CertObj { Cert = new X509Certificate2(c) }); }
+        static ClsCert* NewCert(X509Certificate c) { return Pki.NewCert(c == null ? null : new X509Certificate2(c)); }
 
         // Applies TcpNoDelay, SoSndBuf and SoRcvBuf to the socket, when there is one.
         static void Apply(ClsSocket* p)
@@ -359,8 +359,7 @@ namespace Chilkat
         public static int ChilkatSocket_get_ClientPort(ClsSocket* a0) => Native.Prop<int>((void*)a0, "ClientPort");
         public static void ChilkatSocket_put_ClientPort(ClsSocket* a0, int a1) => Native.Set((void*)a0, "ClientPort", a1);
         public static int ChilkatSocket_get_LocalPort(ClsSocket* a0) => TcpServerObj.Port((S(a0).Conn ?? S(a0).Listener)?.LocalEndPoint);
-        // SOCKS is conventionally served on port 1080 (RFC 1928).
-        public static int ChilkatSocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
+        public static int ChilkatSocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", Native.SocksPort);
         public static void ChilkatSocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
         public static int ChilkatSocksClient_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
         public static void ChilkatSocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
@@ -521,7 +520,7 @@ namespace Chilkat
         public static void Ssh_put_VerboseLogging(ClsSsh* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
         public static int SocksClient_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
         public static void SocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
-        public static int SocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", 1080);
+        public static int SocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", Native.SocksPort);
         public static void SocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
         public static int HttpProxyClient_get_HttpProxyPort(ClsHttpProxyClient* a0) => Native.Prop<int>((void*)a0, "HttpProxyPort");
         public static void HttpProxyClient_put_HttpProxyPort(ClsHttpProxyClient* a0, int a1) => Native.Set((void*)a0, "HttpProxyPort", a1);
