@@ -129,7 +129,7 @@ namespace Chilkat
         public static ZipEntryDn* C_CkZipGetEntryByIndex(ZipDn* a0, int a1) => (ZipEntryDn*)Native.At(Arc.Z(a0).Entries, a1);
         public static bool C_CkZipDeleteEntry(ZipDn* a0, ZipEntryDn* a1) => Arc.Z(a0).Entries.Remove((IntPtr)a1);
         public static bool C_CkZipIsUnlocked(ZipDn* a0) { return false; }
-        public static bool C_CkZipGetCaseSensitive(ZipDn* a0) => Native.Prop<bool>((void*)a0, "CaseSensitive");
+        public static bool C_CkZipGetCaseSensitive(ZipDn* a0) => Native.Prop<bool>((void*)a0, "CaseSensitive", true);
         public static void C_CkZipSetCaseSensitive(ZipDn* a0, bool a1) => Native.Set((void*)a0, "CaseSensitive", a1);
         public static bool C_CkZipVerifyPassword(ZipDn* a0) { ZipObj z = Arc.Z(a0); return z.Entries.TrueForAll(p => Arc.E(p).Password == null || Arc.E(p).Password == z.Password); }
         public static bool C_CkZipGetOverwriteExisting(ZipDn* a0) => Native.Prop<bool>((void*)a0, "OverwriteExisting");
@@ -146,7 +146,7 @@ namespace Chilkat
         public static bool C_CkZipGetHasZipFormatErrors(ZipDn* a0) => Arc.Z(a0).FormatErrors;
         public static int C_CkZipGetEncryption(ZipDn* a0) => Native.Prop<int>((void*)a0, "Encryption");
         public static void C_CkZipSetEncryption(ZipDn* a0, int a1) => Native.Set((void*)a0, "Encryption", a1);
-        public static int C_CkZipGetEncryptKeyLength(ZipDn* a0) => Native.Prop<int>((void*)a0, "EncryptKeyLength");
+        public static int C_CkZipGetEncryptKeyLength(ZipDn* a0) => Native.Prop<int>((void*)a0, "EncryptKeyLength", 128);
         public static void C_CkZipSetEncryptKeyLength(ZipDn* a0, int a1) => Native.Set((void*)a0, "EncryptKeyLength", a1);
         public static int C_CkZipGetOemCodePage(ZipDn* a0) => Native.Prop<int>((void*)a0, "OemCodePage");
         public static void C_CkZipSetOemCodePage(ZipDn* a0, int a1) => Native.Set((void*)a0, "OemCodePage", a1);

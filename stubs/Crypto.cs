@@ -316,7 +316,7 @@ namespace Chilkat
         public static void cs_put_VerboseLogging(ClsCertStore* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
         public static bool cs_get_AvoidWindowsPkAccess(ClsCertStore* a0) => Native.Prop<bool>((void*)a0, "AvoidWindowsPkAccess");
         public static void cs_put_AvoidWindowsPkAccess(ClsCertStore* a0, bool a1) => Native.Set((void*)a0, "AvoidWindowsPkAccess", a1);
-        public static void cs_DisposeCertStore(ClsCertStore* a0) { Pki.Store(a0)?.Machine?.Close(); Native.Free(a0); }
+        public static void cs_DisposeCertStore(ClsCertStore* a0) { if (Native.Live(a0)) Pki.Store(a0)?.Machine?.Close(); Native.Free(a0); }
         public static ClsCert* cs_GetEmailCert(ClsCertStore* a0, int a1) => Pki.NewCert(Native.At(Pki.EmailCerts(a0), a1));
         public static ClsCert* cs_GetCertificate(ClsCertStore* a0, int a1) => Pki.NewCert(Native.At(Pki.Store(a0).Certs, a1));
 

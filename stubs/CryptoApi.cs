@@ -61,6 +61,8 @@ namespace Chilkat
         }
 
         public static KeyContainerObj Kc(void* p) => Native.Get<KeyContainerObj>(p);
+        // A pair of the container while it is open; a closed one hands out no keys.
+        public static SshKeyObj Pair(void* p, bool exchange) => Kc(p).Open ? Kc(p).Pairs[exchange ? 1 : 0] : null;
 
         // Makes the pair hold the key and opens the container, which then exists.
         public static bool Hold(ClsKeyContainer* p, bool exchange, AsymmetricAlgorithm k, bool isPrivate)
@@ -125,8 +127,8 @@ namespace Chilkat
 
         public static void cmo(ClsKeyContainer* a0) { Capi.Kc(a0).Open = false; }
         public static bool cmp(ClsKeyContainer* a0, bool a1, int a2) => Capi.Hold(a0, a1, Pki.NewRsa(a2), true);
-        public static ClsPrivateKey* cmq(ClsKeyContainer* a0, bool a1) { SshKeyObj k = Capi.Kc(a0).Pairs[a1 ? 1 : 0]; return k != null && k.IsPrivate ? (ClsPrivateKey*)Pki.NewKey(k.Key, true) : null; }
-        public static ClsPublicKey* cmr(ClsKeyContainer* a0, bool a1) { SshKeyObj k = Capi.Kc(a0).Pairs[a1 ? 1 : 0]; return k == null ? null : (ClsPublicKey*)Pki.NewKey(Pki.PublicOf(k.Key), false); }
+        public static ClsPrivateKey* cmq(ClsKeyContainer* a0, bool a1) { SshKeyObj k = Capi.Pair(a0, a1); return k != null && k.IsPrivate ? (ClsPrivateKey*)Pki.NewKey(k.Key, true) : null; }
+        public static ClsPublicKey* cmr(ClsKeyContainer* a0, bool a1) { SshKeyObj k = Capi.Pair(a0, a1); return k == null ? null : (ClsPublicKey*)Pki.NewKey(Pki.PublicOf(k.Key), false); }
 
         public static ClsCSP* Csp_Create() { return (ClsCSP*)Native.Create(new CspObj()); }
         public static ClsKeyContainer* KeyContainer_Create() { return (ClsKeyContainer*)Native.Create(new KeyContainerObj()); }

@@ -91,6 +91,9 @@ namespace Chilkat
 
         public static void Free(IntPtr p) { Free((void*)p); }
 
+        // Whether p is a block not yet freed: a second Dispose must not read a freed one.
+        public static bool Live(void* p) { lock (live) return live.Contains((IntPtr)p); }
+
         // The managed state of a native object, or null for a null pointer.
         public static T Get<T>(void* p) where T : class
         {

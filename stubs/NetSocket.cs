@@ -336,6 +336,7 @@ namespace Chilkat
 
         public static void ChilkatDelete_HCkSocket(ClsSocket* a0)
         {
+            if (!Native.Live(a0)) return;
             TcpSockObj s = S(a0);
             s.StopListening();
             s.StopAll(0);
@@ -487,7 +488,7 @@ namespace Chilkat
         public static int ChilkatSocksProxy_get_OutboundBindPort(ClsSocksProxy* a0) => P(a0).BindPort;
         public static void ChilkatSocksProxy_put_OutboundBindPort(ClsSocksProxy* a0, int a1) => P(a0).BindPort = a1;
         public static bool ChilkatSocksProxy_StopAllTunnels(ClsSocksProxy* a0, int a1) { P(a0).StopListening(); return P(a0).StopAll(a1); }
-        public static void ChilkatDelete_HCkSocksProxy(ClsSocksProxy* a0) { ChilkatSocksProxy_StopAllTunnels(a0, 0); Native.Free(a0); }
+        public static void ChilkatDelete_HCkSocksProxy(ClsSocksProxy* a0) { if (!Native.Live(a0)) return; ChilkatSocksProxy_StopAllTunnels(a0, 0); Native.Free(a0); }
         public static int ChilkatSocksProxy_get_SocksVersion(ClsSocksProxy* a0) => P(a0).Version;
         public static bool Ssh_get_KeepSessionLog(ClsSsh* a0) => Native.Prop<bool>((void*)a0, "KeepSessionLog");
         public static void Ssh_put_KeepSessionLog(ClsSsh* a0, bool a1) => Native.Set((void*)a0, "KeepSessionLog", a1);
@@ -526,7 +527,7 @@ namespace Chilkat
         public static void HttpProxyClient_put_HttpProxyPort(ClsHttpProxyClient* a0, int a1) => Native.Set((void*)a0, "HttpProxyPort", a1);
         public static bool Ssh_get_PasswordChangeRequested(ClsSsh* a0) => Native.Prop<bool>((void*)a0, "PasswordChangeRequested");
         public static void Ssh_C_Dispose(ClsSsh* a0) { Native.Free(a0); }
-        public static void SshTunnel_C_Dispose(ClsSshTunnel* a0) { T(a0).StopListening(); T(a0).StopAll(0); Native.Free(a0); }
+        public static void SshTunnel_C_Dispose(ClsSshTunnel* a0) { if (!Native.Live(a0)) return; T(a0).StopListening(); T(a0).StopAll(0); Native.Free(a0); }
         // SSH is served on port 22.
         public static int SshTunnel_get_SshPort(ClsSshTunnel* a0) => Native.Prop<int>((void*)a0, "SshPort", 22);
         public static void SshTunnel_put_SshPort(ClsSshTunnel* a0, int a1) => Native.Set((void*)a0, "SshPort", a1);

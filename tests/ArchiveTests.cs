@@ -77,6 +77,8 @@ public unsafe class ArchiveTests
     public void ZipWalksItsEntries()
     {
         var zip = new Zip();
+        Assert.True(zip.CaseSensitive);
+        Assert.Equal(128, zip.EncryptKeyLength);
         ZipObj st = State(zip);
         st.Add(new ZipEntryObj { Size = 10, Packed = 4, Crc = 0xCAFE });
         st.Add(new ZipEntryObj { IsDir = true });

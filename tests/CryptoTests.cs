@@ -87,6 +87,7 @@ public unsafe class CryptoTests
         Assert.False(mem.RemoveCertificate(leaf));
         Assert.Equal(1, mem.NumCertificates);
         mem.Dispose();
+        mem.Dispose();
 
         // The Outlook and registry stores exist only on Windows: they open empty.
         var outlook = new CertStore();
@@ -310,6 +311,7 @@ public unsafe class CryptoTests
         Assert.Equal(0, kc.GetNumContainers(true));
         kc.CloseContainer();
         Assert.False(kc.IsOpen);
+        Assert.Null(kc.GetPrivateKey(false));
         Assert.True(kc.DeleteContainer());
         Assert.Null(kc.GetPublicKey(false));
         Assert.False(kc.DeleteContainer());

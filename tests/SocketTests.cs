@@ -210,6 +210,7 @@ public class SocketTests
             Assert.True(tunnel.StopAccepting());
             Assert.False(tunnel.IsAccepting);
             Assert.True(Refused(port));
+            tunnel.Dispose();
         }
     }
 
