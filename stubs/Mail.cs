@@ -264,7 +264,7 @@ namespace Chilkat
             MimeObj o = Native.Get<MimeObj>(a0);
             o.Found = new Found();
             MimeEntity e = o.Ent;
-            bool ok = MailCore.Unwrap(ref e, o.Found, o.EncryptTo.Concat(MailCore.UserCerts()));
+            bool ok = MailCore.Unwrap(ref e, o.Found, o.EncryptTo.Concat(MailCore.UserCerts()), Native.Prop<X509Certificate2>((void*)a0, "VerifyCert"));
             if (e != o.Ent) MailCore.Wrap(o, x => e);
             return ok && o.Found.Valid;
         }
@@ -273,13 +273,13 @@ namespace Chilkat
         public static bool daw(ClsMime* a0, ClsCert* a1, ClsPrivateKey* a2, bool a3)
         {
             CmsSigner s = MailCore.Signer(a1, a2);
-            return s != null && MailCore.Wrap(Native.Get<MimeObj>(a0), e => { using (var c = new TemporarySecureMimeContext()) return MultipartSigned.Create(c, s, e); }, a3);
+            return s != null && MailCore.Wrap(Native.Get<MimeObj>(a0), e => MailCore.Sign(e, s, false), a3);
         }
         public static int cye(ClsMime* a0) => Native.Get<MimeObj>(a0).Found.Signers.Count;
         public static bool dav(ClsMime* a0, ClsCert* a1, ClsPrivateKey* a2)
         {
             CmsSigner s = MailCore.Signer(a1, a2);
-            return s != null && MailCore.Wrap(Native.Get<MimeObj>(a0), e => { using (var c = new TemporarySecureMimeContext()) return ApplicationPkcs7Mime.Sign(c, s, e); });
+            return s != null && MailCore.Wrap(Native.Get<MimeObj>(a0), e => MailCore.Sign(e, s, true));
         }
         public static void dbp(ClsMime* a0, ClsCert* a1) => MailCore.Keep(a0, "VerifyCert", MailCore.Cert(a1));
         public static void dbr(ClsMime* a0)
@@ -290,9 +290,7 @@ namespace Chilkat
         public static bool dbw(ClsMime* a0)
         {
             MimeObj o = Native.Get<MimeObj>(a0);
-            var r = new CmsRecipientCollection();
-            foreach (X509Certificate2 c in o.EncryptTo) r.Add(new CmsRecipient(DotNetUtilities.FromX509Certificate(c)));
-            return r.Count > 0 && MailCore.Wrap(o, e => { using (var c = new TemporarySecureMimeContext()) return ApplicationPkcs7Mime.Encrypt(c, r, e); });
+            return o.EncryptTo.Count > 0 && MailCore.Wrap(o, e => MailCore.Encrypt(e, o.EncryptTo, dck(a0)));
         }
         public static bool dbx(ClsMime* a0, ClsCert* a1) => MailCore.AddCert(Native.Get<MimeObj>(a0).EncryptTo, a1, false);
         public static int cyf(ClsMime* a0) => Native.Get<MimeObj>(a0).Found.Decryptors.Count;
@@ -751,16 +749,16 @@ namespace Chilkat
         public static X509Certificate2 Cert(void* c) => Pki.Cert(c) is X509Certificate2 x ? new X509Certificate2(x) : null;
 
         // The private key that a PrivateKey's state holds, as BouncyCastle's.
-        static AsymmetricKeyParameter Key(void* k)
+        static AsymmetricKeyParameter Key(SshKeyObj o)
         {
-            SshKeyObj o = Native.Get<SshKeyObj>(k);
             return o != null && o.IsPrivate && o.Key != null ? DotNetUtilities.GetKeyPair(o.Key).Private : null;
         }
 
         // A signer for the certificate with the key given, else the certificate's own private key.
-        public static CmsSigner Signer(ClsCert* c, ClsPrivateKey* k)
+        public static CmsSigner Signer(ClsCert* c, ClsPrivateKey* k) => Signer(Cert(c), Native.Get<SshKeyObj>(k));
+
+        public static CmsSigner Signer(X509Certificate2 x, SshKeyObj k)
         {
-            X509Certificate2 x = Cert(c);
             if (x == null) return null;
             try
             {
@@ -768,6 +766,50 @@ namespace Chilkat
                 return key == null ? null : new CmsSigner(DotNetUtilities.FromX509Certificate(x), key);
             }
             catch (CryptographicException) { return null; }
+        }
+
+        // e signed by s: detached as multipart/signed, or opaque as application/pkcs7-mime signed-data.
+        public static MimeEntity Sign(MimeEntity e, CmsSigner s, bool opaque)
+        {
+            using (var c = new TemporarySecureMimeContext()) return opaque ? (MimeEntity)ApplicationPkcs7Mime.Sign(c, s, e) : MultipartSigned.Create(c, s, e);
+        }
+
+        // The content cipher that a Pkcs7KeyLength picks: AES by its bits, 168 three-key triple DES;
+        // any other length leaves the recipients' own choice.
+        static readonly Dictionary<int, EncryptionAlgorithm> Ciphers = new Dictionary<int, EncryptionAlgorithm> {
+            { 128, EncryptionAlgorithm.Aes128 }, { 192, EncryptionAlgorithm.Aes192 }, { 256, EncryptionAlgorithm.Aes256 }, { 168, EncryptionAlgorithm.TripleDes } };
+
+        // e encrypted to the certificates; it throws when there are none.
+        public static MimeEntity Encrypt(MimeEntity e, IEnumerable<X509Certificate2> to, int keyLength)
+        {
+            var r = new CmsRecipientCollection();
+            EncryptionAlgorithm a;
+            foreach (X509Certificate2 c in to)
+            {
+                var x = new CmsRecipient(DotNetUtilities.FromX509Certificate(c));
+                if (Ciphers.TryGetValue(keyLength, out a)) x.EncryptionAlgorithms = new[] { a };
+                r.Add(x);
+            }
+            using (var ctx = new TemporarySecureMimeContext()) return ApplicationPkcs7Mime.Encrypt(ctx, r, e);
+        }
+
+        // The MIME that SMTP carries for the email, made on a copy: signed when SendSigned (opaque
+        // or detached), then encrypted when SendEncrypted. Null when a step cannot be done.
+        public static byte[] Outgoing(IntPtr p, bool opaque)
+        {
+            MimeMessage m = Copy(M(p));
+            try
+            {
+                if (Native.Prop<bool>(p, "SendSigned"))
+                {
+                    CmsSigner s = Signer(Native.Prop<X509Certificate2>(p, "SigningCert"), Native.Prop<NativeObject>(p, "SigningKey") as SshKeyObj);
+                    if (s == null) return null;
+                    m.Body = Sign(m.Body, s, opaque);
+                }
+                if (Native.Prop<bool>(p, "SendEncrypted")) m.Body = Encrypt(m.Body, EncryptCerts(p), Native.Prop<int>(p, "Pkcs7KeyLength"));
+                return Bytes(m);
+            }
+            catch (Exception) { return null; }
         }
 
         public static bool IsSigned(MimeEntity e) => e is MultipartSigned || (e as ApplicationPkcs7Mime)?.SecureMimeType == SecureMimeType.SignedData;
@@ -799,13 +841,14 @@ namespace Chilkat
         // reach are kept; read when first needed.
         public static IEnumerable<X509Certificate2> UserCerts() { foreach (X509Certificate2 c in Pki.Stored(StoreName.My, StoreLocation.CurrentUser)) yield return c; }
 
-        // Takes the signed and encrypted layers off e: verifies each signature, and decrypts with
-        // the first of certs whose private key opens it. False when a layer cannot be opened.
-        public static bool Unwrap(ref MimeEntity e, Found f, IEnumerable<X509Certificate2> certs)
+        // Takes the signed and encrypted layers off e: verifies each signature (with the signer
+        // certificate verify when the message does not carry its own), and decrypts with the first
+        // of certs whose private key opens it. False when a layer cannot be opened.
+        public static bool Unwrap(ref MimeEntity e, Found f, IEnumerable<X509Certificate2> certs, X509Certificate2 verify = null)
         {
             try
             {
-                using (var ctx = new TemporarySecureMimeContext())
+                using (var ctx = Context(verify))
                     for (;;)
                     {
                         var p = e as ApplicationPkcs7Mime;
@@ -833,6 +876,14 @@ namespace Chilkat
                     }
             }
             catch (Exception) { return false; }
+        }
+
+        // A context that knows the certificate c (without its private key), when there is one.
+        static TemporarySecureMimeContext Context(X509Certificate2 c)
+        {
+            var ctx = new TemporarySecureMimeContext();
+            if (c != null) ctx.Import(DotNetUtilities.FromX509Certificate(c));
+            return ctx;
         }
 
         static MimeEntity Decrypt(ApplicationPkcs7Mime p, X509Certificate2 c)

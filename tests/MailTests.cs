@@ -142,6 +142,8 @@ Status: " + status + @"
 
     static Cert NewCert() => TestCerts.Wrap(TestCert.Value);
 
+    static unsafe void SetEntity(Mime m, MimeEntity e) => Native.Get<MimeObj>(m.GetImplementation()).Ent = e;
+
     static unsafe string Thumb(Cert c) => Native.Get<CertObj>(c.GetImplementation()).Cert.Thumbprint;
 
     [Fact]
@@ -272,6 +274,18 @@ Status: " + status + @"
             Assert.True(x.ReceivedEncrypted);
             Assert.False(x.Decrypted || x.ReceivedSigned);
         }
+
+        // A signature whose certificate the message does not carry checks with SetVerifyCert's.
+        var gen = new Org.BouncyCastle.Cms.CmsSignedDataGenerator();
+        gen.AddSigner(signer.PrivateKey, signer.Certificate, Org.BouncyCastle.Cms.CmsSignedGenerator.DigestSha256);
+        byte[] bare = gen.Generate(new Org.BouncyCastle.Cms.CmsProcessableByteArray(Encoding.ASCII.GetBytes("Content-Type: text/plain\r\n\r\nbare\r\n")), true).GetEncoded();
+        var v = new Mime();
+        SetEntity(v, new ApplicationPkcs7Mime(SecureMimeType.SignedData, new MemoryStream(bare)));
+        Assert.False(v.UnwrapSecurity());
+        SetEntity(v, new ApplicationPkcs7Mime(SecureMimeType.SignedData, new MemoryStream(bare)));
+        v.SetVerifyCert(cert);
+        Assert.True(v.UnwrapSecurity());
+        Assert.Equal(TestCert.Value.Thumbprint, Thumb(v.GetSignerCert(0)));
     }
 
     [Fact]
@@ -511,7 +525,35 @@ Status: " + status + @"
             Email e = Mail(Sample);
             var mm = new MailMan();
             Assert.True(mm.SendQ(e));
-            Assert.Equal(Text(e), File.ReadAllText(Directory.GetFiles(dir, "*.eml").Single()));
+            string queued = Directory.GetFiles(dir, "*.eml").Single();
+            Assert.Equal(Text(e), File.ReadAllText(queued));
+            File.Delete(queued);
+
+            // Signed (opaque) and encrypted with AES-256 on the way out; the caller's email stays as it was.
+            Cert cert = NewCert();
+            e.SendSigned = e.SendEncrypted = mm.OpaqueSigning = true;
+            e.Pkcs7KeyLength = 256;
+            Assert.True(e.SetSigningCert2(cert, cert.ExportPrivateKey()) && e.AddEncryptCert(cert));
+            string before = Text(e);
+            Assert.True(mm.SendQ(e));
+            Assert.Equal(before, Text(e));
+            queued = Directory.GetFiles(dir, "*.eml").Single();
+            var sealed_ = (ApplicationPkcs7Mime)MimeMessage.Load(queued).Body;
+            var content = new MemoryStream();
+            sealed_.Content.DecodeTo(content);
+            Assert.Equal("2.16.840.1.101.3.4.1.42", new Org.BouncyCastle.Cms.CmsEnvelopedData(content.ToArray()).EncryptionAlgOid);
+            // Under Mono the user's store holds no private key, so the email stays closed; its MIME
+            // opens with the certificate's key and holds the signed original.
+            Email back = Mail(File.ReadAllText(queued));
+            Assert.True(back.ReceivedEncrypted && !back.Decrypted);
+            Mime m = back.GetMimeObject();
+            Assert.True(m.AddEncryptCert(cert) && m.UnwrapSecurity());
+            Assert.Equal(1, m.NumSignerCerts);
+            Assert.True(m.IsMultipart());
+            e.ClearEncryptCerts();
+            Assert.False(mm.SendQ(e));
+            Assert.Single(Directory.GetFiles(dir, "*.eml"));
+
             File.WriteAllText(dir + "/file", "");
             Environment.SetEnvironmentVariable("SMTPQ_DIR", dir + "/file");
             Assert.False(mm.SendQ(e));
