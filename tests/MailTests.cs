@@ -538,10 +538,8 @@ Status: " + status + @"
             Assert.True(mm.SendQ(e));
             Assert.Equal(before, Text(e));
             queued = Directory.GetFiles(dir, "*.eml").Single();
-            var sealed_ = (ApplicationPkcs7Mime)MimeMessage.Load(queued).Body;
-            var content = new MemoryStream();
-            sealed_.Content.DecodeTo(content);
-            Assert.Equal("2.16.840.1.101.3.4.1.42", new Org.BouncyCastle.Cms.CmsEnvelopedData(content.ToArray()).EncryptionAlgOid);
+            byte[] sealed_ = MailCore.Decoded((ApplicationPkcs7Mime)MimeMessage.Load(queued).Body);
+            Assert.Equal("2.16.840.1.101.3.4.1.42", new Org.BouncyCastle.Cms.CmsEnvelopedData(sealed_).EncryptionAlgOid);
             // Under Mono the user's store holds no private key, so the email stays closed; its MIME
             // opens with the certificate's key and holds the signed original.
             Email back = Mail(File.ReadAllText(queued));
