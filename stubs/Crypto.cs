@@ -220,6 +220,17 @@ namespace Chilkat
         public static DhObj Dh(void* p) => Native.Get<DhObj>(p);
         public static CertChainObj Chain(void* p) => Native.Get<CertChainObj>(p);
 
+        // The chain of c from c upwards, as the machine's stores give it, without a revocation
+        // check; built when it reaches a self-signed certificate, trusted or not.
+        public static List<X509Certificate2> BuildChain(X509Certificate2 c, out bool built)
+        {
+            X509Chain ch = new X509Chain();
+            ch.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
+            ch.Build(c);
+            built = ch.ChainStatus.All(s => (s.Status & X509ChainStatusFlags.PartialChain) == 0);
+            return ch.ChainElements.Cast<X509ChainElement>().Select(e => e.Certificate).ToList();
+        }
+
         // A DSA key of 2048 or 3072 bits (q of 256 bits), which DSACryptoServiceProvider cannot make
         // but takes in, made by BouncyCastle; it throws for other sizes.
         public static DSA BigDsa(int bits)
@@ -304,11 +315,9 @@ namespace Chilkat
             CertChainObj o = Pki.Chain(a0);
             X509Certificate2 c = Pki.Cert(a1);
             if (o == null || c == null) return false;
-            X509Chain ch = new X509Chain();
-            ch.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
-            ch.Build(c);
-            o.Certs = ch.ChainElements.Cast<X509ChainElement>().Select(e => e.Certificate).ToList();
-            return ch.ChainStatus.All(s => (s.Status & X509ChainStatusFlags.PartialChain) == 0);
+            bool built;
+            o.Certs = Pki.BuildChain(c, out built);
+            return built;
         }
 
         public static int cs_CertChainGetNumCerts(ClsCertChain* a0) => Pki.Chain(a0).Certs.Count;

@@ -754,16 +754,17 @@ namespace Chilkat
             return o != null && o.IsPrivate && o.Key != null ? DotNetUtilities.GetKeyPair(o.Key).Private : null;
         }
 
-        // A signer for the certificate with the key given, else the certificate's own private key.
+        // A signer for the certificate with the key given, else the certificate's own private key;
+        // its signature carries the chain given (the certificate first), else the certificate alone.
         public static CmsSigner Signer(ClsCert* c, ClsPrivateKey* k) => Signer(Cert(c), Native.Get<SshKeyObj>(k));
 
-        public static CmsSigner Signer(X509Certificate2 x, SshKeyObj k)
+        public static CmsSigner Signer(X509Certificate2 x, SshKeyObj k, IEnumerable<X509Certificate2> chain = null)
         {
             if (x == null) return null;
             try
             {
                 AsymmetricKeyParameter key = Key(k) ?? (x.HasPrivateKey ? DotNetUtilities.GetKeyPair(x.PrivateKey).Private : null);
-                return key == null ? null : new CmsSigner(DotNetUtilities.FromX509Certificate(x), key);
+                return key == null ? null : new CmsSigner((chain ?? new[] { x }).Select(DotNetUtilities.FromX509Certificate), key);
             }
             catch (CryptographicException) { return null; }
         }
@@ -793,18 +794,30 @@ namespace Chilkat
             using (var ctx = new TemporarySecureMimeContext()) return ApplicationPkcs7Mime.Encrypt(ctx, r, e);
         }
 
-        // The MIME that SMTP carries for the email, made on a copy: signed when SendSigned (opaque
-        // or detached), then encrypted when SendEncrypted. Null when a step cannot be done.
-        public static byte[] Outgoing(IntPtr p, bool opaque)
+        // The certificates that a MailMan's signature carries: the signer's alone, or with
+        // EmbedCertChain the chain above it too, its self-signed root only with IncludeRootCert.
+        static IEnumerable<X509Certificate2> Carried(X509Certificate2 x, IntPtr mm)
+        {
+            if (x == null || !Native.Prop<bool>(mm, "EmbedCertChain")) return null;
+            bool built, root = Native.Prop<bool>(mm, "IncludeRootCert");
+            return Pki.BuildChain(x, out built).Where((c, i) => i == 0 || root || !Pki.SignedBy(c, c));
+        }
+
+        // The MIME that SMTP carries for the email p as MailMan mm sends it, made on a copy: under a
+        // new Message-ID with AutoGenMessageId, signed when SendSigned (opaque with OpaqueSigning,
+        // else detached), then encrypted when SendEncrypted. Null when a step cannot be done.
+        public static byte[] Outgoing(IntPtr p, IntPtr mm)
         {
             MimeMessage m = Copy(M(p));
+            if (Native.Prop<bool>(mm, "AutoGenMessageId")) m.MessageId = MimeKit.Utils.MimeUtils.GenerateMessageId();
             try
             {
                 if (Native.Prop<bool>(p, "SendSigned"))
                 {
-                    CmsSigner s = Signer(Native.Prop<X509Certificate2>(p, "SigningCert"), Native.Prop<NativeObject>(p, "SigningKey") as SshKeyObj);
+                    X509Certificate2 x = Native.Prop<X509Certificate2>(p, "SigningCert");
+                    CmsSigner s = Signer(x, Native.Prop<NativeObject>(p, "SigningKey") as SshKeyObj, Carried(x, mm));
                     if (s == null) return null;
-                    m.Body = Sign(m.Body, s, opaque);
+                    m.Body = Sign(m.Body, s, Native.Prop<bool>(mm, "OpaqueSigning"));
                 }
                 if (Native.Prop<bool>(p, "SendEncrypted")) m.Body = Encrypt(m.Body, EncryptCerts(p), Native.Prop<int>(p, "Pkcs7KeyLength"));
                 return Bytes(m);

@@ -12,7 +12,7 @@ namespace Chilkat
     {
         public static bool csb(ClsMailMan* a0, ClsEmail* a1)
         {
-            byte[] mime = MailCore.Outgoing((IntPtr)a1, Native.Prop<bool>((void*)a0, "OpaqueSigning"));
+            byte[] mime = MailCore.Outgoing((IntPtr)a1, (IntPtr)a0);
             if (mime == null) return false;
             string dir = Environment.GetEnvironmentVariable("SMTPQ_DIR");
             if (string.IsNullOrEmpty(dir)) dir = Path.Combine(Path.GetTempPath(), "SMTPQ");

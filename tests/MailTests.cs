@@ -138,7 +138,7 @@ Status: " + status + @"
 
     static Mime Part(string type, string more = "") => Mail("From: a@example.com\nContent-Type: " + type + "\n" + more + "\nx\n").GetMimeObject();
 
-    static readonly Lazy<X509Certificate2> TestCert = new Lazy<X509Certificate2>(() => TestCerts.SelfSigned("Mail Test", true));
+    static readonly Lazy<X509Certificate2> TestCert = new Lazy<X509Certificate2>(() => TestCerts.Create("Mail Test", true));
 
     static Cert NewCert() => TestCerts.Wrap(TestCert.Value);
 
@@ -528,6 +528,41 @@ Status: " + status + @"
             string queued = Directory.GetFiles(dir, "*.eml").Single();
             Assert.Equal(Text(e), File.ReadAllText(queued));
             File.Delete(queued);
+
+            // AutoGenMessageId: each queued copy under a new Message-ID.
+            mm.AutoGenMessageId = true;
+            Assert.True(mm.SendQ(e) && mm.SendQ(e));
+            string[] ids = Directory.GetFiles(dir, "*.eml").Select(f => { string id = MimeMessage.Load(f).MessageId; File.Delete(f); return id; }).ToArray();
+            Assert.Equal(3, ids.Concat(new[] { "m1@example.com" }).Distinct().Count());
+            mm.AutoGenMessageId = false;
+
+            // Signed by a certificate that a CA in the user's CA store issued: the signature carries
+            // the chain up to the root only with EmbedCertChain and IncludeRootCert.
+            X509Certificate2 ca = TestCerts.Create("Mail Test CA", true);
+            var cas = new X509Store(StoreName.CertificateAuthority, StoreLocation.CurrentUser);
+            cas.Open(OpenFlags.ReadWrite);
+            cas.Add(ca);
+            try
+            {
+                Email s = Mail(Sample);
+                s.SendSigned = mm.OpaqueSigning = true;
+                Assert.True(s.SetSigningCert(TestCerts.Wrap(TestCerts.Create("Mail Signer", true, ca))));
+                foreach (int k in new[] { 0, 1, 3 })
+                {
+                    mm.EmbedCertChain = k > 0;
+                    mm.IncludeRootCert = k == 3;
+                    Assert.True(mm.SendQ(s));
+                    queued = Directory.GetFiles(dir, "*.eml").Single();
+                    byte[] signed = MailCore.Decoded((ApplicationPkcs7Mime)MimeMessage.Load(queued).Body);
+                    Assert.Equal(k == 3 ? 2 : 1, new Org.BouncyCastle.Cms.CmsSignedData(signed).GetCertificates().EnumerateMatches(null).Count());
+                    File.Delete(queued);
+                }
+            }
+            finally
+            {
+                cas.Remove(ca);
+                cas.Close();
+            }
 
             // Signed (opaque) and encrypted with AES-256 on the way out; the caller's email stays as it was.
             Cert cert = NewCert();

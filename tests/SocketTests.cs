@@ -75,7 +75,7 @@ public class SocketTests
         return c;
     }
 
-    static Cert MakeCert(bool withKey) => TestCerts.Wrap(TestCerts.SelfSigned("localhost", withKey));
+    static Cert MakeCert(bool withKey) => TestCerts.Wrap(TestCerts.Create("localhost", withKey));
 
     [Fact]
     public void SocketServerAcceptsAndReadsALoopbackClient()

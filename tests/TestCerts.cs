@@ -14,21 +14,22 @@ using Org.BouncyCastle.X509;
 // way the library hands a certificate out.
 static class TestCerts
 {
-    // A self-signed certificate for cn, made as a PFX would be when it carries its private key.
-    public static X509Certificate2 SelfSigned(string cn, bool withKey)
+    // A certificate for cn, self-signed or issued by issuer (with its private key), made as a PFX
+    // would be when it carries its own.
+    public static X509Certificate2 Create(string cn, bool withKey, X509Certificate2 issuer = null)
     {
         var keys = new RsaKeyPairGenerator();
         keys.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
         AsymmetricCipherKeyPair pair = keys.GenerateKeyPair();
         var gen = new X509V3CertificateGenerator();
         var name = new X509Name("CN=" + cn);
-        gen.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.One);
-        gen.SetIssuerDN(name);
+        gen.SetSerialNumber(Org.BouncyCastle.Math.BigInteger.ValueOf(issuer == null ? 1 : 2));
+        gen.SetIssuerDN(issuer == null ? name : new X509Name(issuer.Subject));
         gen.SetSubjectDN(name);
         gen.SetNotBefore(DateTime.UtcNow.AddDays(-1));
         gen.SetNotAfter(DateTime.UtcNow.AddDays(1));
         gen.SetPublicKey(pair.Public);
-        var bc = gen.Generate(new Asn1SignatureFactory("SHA256WITHRSA", pair.Private));
+        var bc = gen.Generate(new Asn1SignatureFactory("SHA256WITHRSA", issuer == null ? pair.Private : DotNetUtilities.GetKeyPair(issuer.PrivateKey).Private));
         if (!withKey) return new X509Certificate2(bc.GetEncoded());
         Pkcs12Store store = new Pkcs12StoreBuilder().Build();
         store.SetKeyEntry("k", new AsymmetricKeyEntry(pair.Private), new[] { new X509CertificateEntry(bc) });
