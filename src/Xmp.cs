@@ -147,15 +147,16 @@ namespace Chilkat {
             int n;
             // The native append returns the starting index, and the search moves forward to the
             // first free managed slot.
-            n = CkApi.xmpAppend(m_impl);
+            n = CkApi.xmpAppend(m_impl, (ClsXml*)xml.GetImplementation());
 
             // Find an empty slot..
             while ((n < 256) && (m_xml[n] != null)) {
                 n = n + 1;
             }
 
-            // All slots up to 256 are taken, so the managed reference cannot be stored.
-            if (n == 256)
+            // All slots up to 256 are taken (or the native index is past them), so the managed
+            // reference cannot be stored.
+            if (n >= 256)
             {
                 return false;
             }
@@ -176,6 +177,7 @@ namespace Chilkat {
 		unsafe public bool RemoveAllEmbedded()
 		{
 			CkApi.xmpRemoveAllEmbedded(m_impl);
+			Array.Clear(m_xml, 0, 256);
 			bool retval = true;
 			return retval;
 		}
@@ -187,6 +189,12 @@ namespace Chilkat {
 		unsafe public bool RemoveEmbedded(int index)
 		{
 			CkApi.xmpRemoveEmbedded(m_impl,index);
+			// The native list closes the gap, so the managed slots above index move down with it.
+			if ((index >= 0) && (index < 256))
+			{
+				Array.Copy(m_xml, index + 1, m_xml, index, 255 - index);
+				m_xml[255] = null;
+			}
 			bool retval = true;
 			return retval;
 		}

@@ -43,7 +43,7 @@ namespace Chilkat
     // State of an Xml, Rss or Atom object: the node it points at. A navigation result is a new block.
     internal class XmlObj : NativeObject { public XElt Node; }
 
-    internal class XmpObj : NativeObject { public int Embedded; }
+    internal class XmpObj : NativeObject { public List<XElt> Embedded = new List<XElt>(); }
 
     internal class CsvObj : NativeObject { public List<List<string>> Rows = new List<List<string>>(); }
 
@@ -289,11 +289,11 @@ namespace Chilkat
     }
     internal static unsafe partial class CkApi
     {
-        // The index the appended Xml takes; the wrapper keeps the Xml itself.
-        public static int xmpAppend(ClsXmp* a0) => Native.Get<XmpObj>(a0).Embedded++;
-        public static void xmpRemoveAllEmbedded(ClsXmp* a0) => Native.Get<XmpObj>(a0).Embedded = 0;
-        public static void xmpRemoveEmbedded(ClsXmp* a0, int a1) { XmpObj x = Native.Get<XmpObj>(a0); if (a1 >= 0 && a1 < x.Embedded) x.Embedded--; }
-        public static int xmpGetNumEmbedded(ClsXmp* a0) => Native.Get<XmpObj>(a0).Embedded;
+        // The index the appended Xml takes; the wrapper also keeps the Xml itself.
+        public static int xmpAppend(ClsXmp* a0, ClsXml* a1) { XmpObj x = Native.Get<XmpObj>(a0); x.Embedded.Add(XT.N(a1)); return x.Embedded.Count - 1; }
+        public static void xmpRemoveAllEmbedded(ClsXmp* a0) => Native.Get<XmpObj>(a0).Embedded.Clear();
+        public static void xmpRemoveEmbedded(ClsXmp* a0, int a1) { XmpObj x = Native.Get<XmpObj>(a0); if (a1 >= 0 && a1 < x.Embedded.Count) x.Embedded.RemoveAt(a1); }
+        public static int xmpGetNumEmbedded(ClsXmp* a0) => Native.Get<XmpObj>(a0).Embedded.Count;
         public static ClsXmp* xmpCreate() => (ClsXmp*)Native.Create(new XmpObj());
     }
     internal unsafe partial class Module

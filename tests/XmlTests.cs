@@ -174,6 +174,13 @@ public class XmlTests
         Assert.Equal(1, xmp.NumEmbedded);
         xmp.RemoveAllEmbedded();
         Assert.Equal(0, xmp.NumEmbedded);
+        // Removed documents free their slots: a full list takes one more after a removal.
+        for (int i = 0; i < 256; i++) Assert.True(xmp.Append(new Xml()));
+        xmp.RemoveEmbedded(0);
+        Assert.True(xmp.Append(doc));
+        Assert.Equal(256, xmp.NumEmbedded);
+        Assert.False(xmp.Append(doc));
+        Assert.False(xmp.Append(doc));
     }
 
     [Fact]
