@@ -294,20 +294,24 @@ public class Xml : IDisposable
 	        return retval;
 		    }
 		set {
-		    // This setter and several other accessors below skip the shared lock, so they can run
-		    // alongside a locked call on another thread.
+		    Monitor.Enter(m_lockImpl);
 		    Chilkat.Bridge.cs_put_Cdata(m_impl,value);
+		    Monitor.Exit(m_lockImpl);
 		    }
 		}
 
 	public unsafe  int ContentInt
 		{
 		get {
+		    Monitor.Enter(m_lockImpl);
 		    int retval = Chilkat.Bridge.cs_get_ContentInt(m_impl);
+		    Monitor.Exit(m_lockImpl);
 	        return retval;
 		    }
 		set {
+		    Monitor.Enter(m_lockImpl);
 		    Chilkat.Bridge.cs_put_ContentInt(m_impl,value);
+		    Monitor.Exit(m_lockImpl);
 		    }
 		}
 
