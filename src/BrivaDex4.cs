@@ -1148,11 +1148,14 @@ namespace Chilkat {
 
 		// Deterministic finalization.
 		unsafe public virtual void Dispose() {
-			// Only the registry entry is dropped here. No native release call is made for m_impl.
+			// Drops the registry entry and releases the native object; the handle is cleared so
+			// a second Dispose frees nothing.
 			lock (m_lockObject) {
 
 				int key = m_myHashCode;
 				m_objects.Remove(key);
+				Z_Dispose(m_impl);
+				m_impl = null;
 			}
 		}
 

@@ -535,11 +535,13 @@ namespace Chilkat {
         /// <summary>
         /// Destructor (For C#, this implements IDisposable)
         /// </summary>
-        public virtual void Dispose() {
+        public unsafe virtual void Dispose() {
             // Dispose takes the static lock because it changes the shared table that LookupZip
-            // reads.
+            // reads. The handle is cleared after the release, so a second Dispose frees nothing.
             System.Threading.Monitor.Enter(m_lockObject);
-            m_zipObjects.Remove((System.Object)this);
+            m_zipObjects.Remove((System.Object)m_myHashCode);
+            Module.C_CkZipDispose(m_impl);
+            m_impl = null;
             System.Threading.Monitor.Exit(m_lockObject);
         }
 

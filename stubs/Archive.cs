@@ -141,6 +141,7 @@ namespace Chilkat
         public static bool C_CkZipGetClearReadOnlyAttr(ZipDn* a0) => Native.Prop<bool>((void*)a0, "ClearReadOnlyAttr");
         public static void C_CkZipSetClearReadOnlyAttr(ZipDn* a0, bool a1) => Native.Set((void*)a0, "ClearReadOnlyAttr", a1);
         public static ZipDn* C_CkZipCreate(int a0) => (ZipDn*)Native.Create(new ZipObj());
+        public static void C_CkZipDispose(ZipDn* a0) => Native.Free(a0);
         public static bool C_CkZipGetPasswordProtect(ZipDn* a0) => Native.Prop<bool>((void*)a0, "PasswordProtect");
         public static void C_CkZipSetPasswordProtect(ZipDn* a0, bool a1) => Native.Set((void*)a0, "PasswordProtect", a1);
         public static bool C_CkZipGetHasZipFormatErrors(ZipDn* a0) => Arc.Z(a0).FormatErrors;
@@ -200,5 +201,6 @@ namespace Chilkat
         public static ClsRar* Rar_Create() { return (ClsRar*)Native.Create(new RarObj()); }
         public static ClsTar* Tar_C_Create() { return (ClsTar*)Native.Create(new TarObj()); }
         public static ClsZ* Z_Create() { return (ClsZ*)Native.Create(new NativeObject()); }
+        public static void Z_Dispose(ClsZ* a0) => Native.Free(a0);
     }
 }

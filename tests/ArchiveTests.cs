@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Chilkat;
 using Xunit;
 
@@ -123,6 +125,23 @@ public unsafe class ArchiveTests
         Assert.False(a.DeleteEntry(first));
         Assert.Equal(2, a.FirstEntry().EntryID);
         Assert.Null(first.NextEntry());
+    }
+
+    [Fact]
+    public void DisposeReleasesTheNativeObjectAndTheLookupEntry()
+    {
+        var zip = new Zip();
+        ZipDn* p = zip.m_impl;
+        // Registered under its hash code, as the event path of the native core would register it.
+        var table = (Hashtable)typeof(Zip).GetField("m_zipObjects", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        table[zip.GetMyHashCode()] = zip;
+        Assert.Same(zip, Zip.LookupZip(zip.GetMyHashCode()));
+        zip.Dispose();
+        Assert.Null(Zip.LookupZip(zip.GetMyHashCode()));
+        Assert.False(Native.Live(p));
+        void* q = Native.Create(new NativeObject());
+        new UnixCompress(q).Dispose();
+        Assert.False(Native.Live(q));
     }
 
     [Fact]
