@@ -271,9 +271,9 @@ public class EmailBundle : IDisposable {
   public unsafe void *GetImplementation( ) { return m_impl; }
   public virtual unsafe void Dispose( )
   {
-    // Dispose does not clear m_impl afterwards, so a second call passes the same handle to native
-    // code again.
+    // Dispose clears m_impl afterwards, so a second call releases nothing.
     if (m_impl != null) Module.bmk(m_impl);
+    m_impl = null;
   }
   public unsafe StringArray GetUidls( )
   {

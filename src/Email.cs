@@ -23,9 +23,11 @@ namespace Chilkat {
 	      System.Threading.Monitor.Enter(m_lockImpl);
 
 	    // A zero handle means there is no native object to release, so the dispose call is made
-	    // only for a non-zero handle.
+	    // only for a non-zero handle. The handle is cleared after it, so a second call releases
+	    // nothing.
 	    if (m_impl != IntPtr.Zero)
 	      Chilkat.ChilkatNative.Email_dispose(m_impl);
+	    m_impl = IntPtr.Zero;
 
 	    // This Exit mirrors the Enter above under the same null test, so the monitor is released
 	    // by the thread that took it.

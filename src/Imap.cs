@@ -102,9 +102,10 @@ namespace Chilkat {
 			// LookupObject cannot hand out an instance while it is being torn down.
 			System.Threading.Monitor.Enter(Chilkat.Imap.m_lockObject);
 
-			// m_impl is not set to null afterwards, so any member used after Dispose still passes
-			// the released pointer to the native side.
+			// m_impl is set to null afterwards, so a second Dispose releases nothing and a member used
+			// after Dispose passes no released pointer to the native side.
 			if (m_impl != null) Chilkat.Module.chx(m_impl);
+			m_impl = null;
 
 			// Removing a key that is absent is a no-op in Hashtable, so calling Dispose twice does
 			// not throw at this step.

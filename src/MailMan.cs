@@ -107,6 +107,7 @@ namespace Chilkat {
 				// still removed.
 				if (m_impl != null) 
 				brivaDex4.Module.cnl(m_impl);
+				m_impl = null;
 				key = m_myHashCode;
 				m_mmObjects.Remove(key);
 			}

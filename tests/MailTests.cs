@@ -391,6 +391,31 @@ Status: " + status + @"
         Assert.False(mb.HasInferiors(0));
     }
 
+    // A second Dispose releases nothing: the next object of the kind, often given the block just
+    // released, keeps its own state.
+    static void DisposeTwice<T>(Func<T> make, Action<T> set, Func<T, bool> kept) where T : IDisposable
+    {
+        for (int k = 0; k < 4; k++)
+        {
+            T a = make();
+            a.Dispose();
+            T b = make();
+            set(b);
+            a.Dispose();
+            make();
+            Assert.True(kept(b));
+        }
+    }
+
+    [Fact]
+    public void SecondDisposeLeavesTheNextObjectAlone()
+    {
+        DisposeTwice(() => new Email(), e => e.OverwriteExisting = true, e => e.OverwriteExisting);
+        DisposeTwice(() => new Imap(), i => i.Port = 993, i => i.Port == 993);
+        DisposeTwice(() => new MailMan(), m => m.SmtpPort = 587, m => m.SmtpPort == 587);
+        DisposeTwice(() => new EmailBundle(), b => Bundle(b).Emails.Add(new EmailObj()), b => b.MessageCount == 1);
+    }
+
     static unsafe BundleObj Bundle(EmailBundle b) => Native.Get<BundleObj>(b.GetImplementation());
 
     static unsafe Mailboxes Boxes(MailboxesObj o) => new Mailboxes(Native.Create(o));
