@@ -51,6 +51,7 @@ namespace Chilkat {
 
 		unsafe public Ssh(void *impl) {
 			m_impl = (ClsSsh*)impl;
+			m_lockImpl = new object();
 		}
 
 		public unsafe Ssh() {
@@ -70,6 +71,7 @@ namespace Chilkat {
 						// held. That way LookupObject never returns a wrapper whose entry is being
 						// removed part-way through.
 						Ssh_C_Dispose(m_impl);
+						m_impl = null;
 					}
 				}
 

@@ -183,9 +183,10 @@ namespace Chilkat {
       // code.
       if (m_impl != null) {
         Chilkat.ChilkatNative.ClsFtp2_dispose(m_impl);
+        m_impl = null;
         }
 
-      m_ftpObjects.Remove(this);
+      m_ftpObjects.Remove((Object)m_myHashCode);
       Monitor.Exit(m_lockObject);
       }
 

@@ -122,8 +122,10 @@ public class Http : IDisposable
 	    System.Threading.Monitor.Enter(m_lockObject);
 		
 	    // The null check lets Dispose run on a wrapper that has no native object.
-	    if (m_impl != null)
+	    if (m_impl != null) {
 		Module.ChilkatHttp_dispose(m_impl);
+		m_impl = null;
+	    }
 		
 
 	    myKey = (Object)m_myHashCode;

@@ -72,8 +72,10 @@ namespace Chilkat {
 		{
 			object key = null;
 			lock (m_lockObject) {
-				if (m_impl != null) 
-				brivaDex4.Module.cum(m_impl);
+				if (m_impl != null) {
+					brivaDex4.Module.cum(m_impl);
+					m_impl = null;
+				}
 				key = m_myHashCode;
 				m_objects.Remove(key);
 			}

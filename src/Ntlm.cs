@@ -20,8 +20,10 @@ namespace Chilkat {
 		public unsafe virtual void Dispose()
 		{
 			// A null pointer skips the native release.
-			if (m_impl != null) 
-			brivaDex4.Module.dct(m_impl);
+			if (m_impl != null) {
+				brivaDex4.Module.dct(m_impl);
+				m_impl = null;
+			}
 
 		}
 

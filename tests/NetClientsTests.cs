@@ -1,3 +1,4 @@
+using System;
 using Chilkat;
 using Xunit;
 
@@ -90,5 +91,30 @@ public class NetClientsTests
         var h = new Http();
         h.KeepEventLog = true;
         Assert.True(h.KeepEventLog);
+    }
+
+    // A second Dispose frees nothing: the next object of the class often gets the freed block.
+    static void DisposeTwice<T>(Func<T> make, Action<T> use) where T : IDisposable
+    {
+        for (int i = 0; i < 8; i++) {
+            T a = make();
+            a.Dispose();
+            T b = make();
+            a.Dispose();
+            use(b);
+        }
+    }
+
+    [Fact]
+    public unsafe void DisposeReleasesTheNativeObjectOnce()
+    {
+        void* p = Native.Create(new SshClientObj());
+        new Ssh(p).Dispose();
+        Assert.False(Native.Live(p));
+        DisposeTwice(() => new Ssh(), s => { s.IdleTimeoutMs = 7; Assert.Equal(7, s.IdleTimeoutMs); });
+        DisposeTwice(() => new Ftp2(), f => { f.SendBufferSize = 7; Assert.Equal(7, f.SendBufferSize); });
+        DisposeTwice(() => new Http(), h => { h.FollowRedirects = true; Assert.True(h.FollowRedirects); });
+        DisposeTwice(() => new Mht(), m => { m.NoScripts = true; Assert.True(m.NoScripts); });
+        DisposeTwice(() => new Ntlm(), n => { n.NtlmVersion = 2; Assert.Equal(2, n.NtlmVersion); });
     }
 }
