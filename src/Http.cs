@@ -867,7 +867,7 @@ public class Http : IDisposable
 	/// </summary>
 	unsafe public HttpResponse BgResponseObject()
 	{
-	    ClsHttpResponse *retval = Module.ChilkatBgTask_responseObject(m_impl);
+	    ClsHttpResponse *retval = Module.ChilkatBgTask_responseObject( (ClsBgTask*)((IntPtr)m_impl + 296));
 	    if (retval == null) { return null; }
 	    else { return new HttpResponse((void *)retval); }
 	}

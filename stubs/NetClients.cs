@@ -325,7 +325,7 @@ namespace Chilkat
         public static void ChilkatBgTask_setKeepEventLog(ClsBgTask* a0, bool a1) => Native.Set(Net.Sub<BgTaskObj>(a0), "KeepEventLog", a1);
         public static bool ChilkatBgTask_getUseBgThread(ClsBgTask* a0) => Native.Prop<bool>(Net.Sub<BgTaskObj>(a0), "UseBgThread");
         public static void ChilkatBgTask_setUseBgThread(ClsBgTask* a0, bool a1) => Native.Set(Net.Sub<BgTaskObj>(a0), "UseBgThread", a1);
-        public static ClsHttpResponse* ChilkatBgTask_responseObject(ClsHttp* a0) { return (ClsHttpResponse*)Net.Bg((byte*)a0 + 296).Response; }
+        public static ClsHttpResponse* ChilkatBgTask_responseObject(ClsBgTask* a0) { return (ClsHttpResponse*)Net.Bg(a0).Response; }
         public static void ChilkatBgTask_abort(ClsBgTask* a0) { BgTaskObj b = Net.Bg(a0); b.Finished |= b.Running; b.Running = false; }
         public static void ChilkatBgTask_clearBgEventLog(ClsBgTask* a0) { Net.Bg(a0).Log.Clear(); }
         public static void ChilkatHttp_SleepMs(ClsHttp* a0, int a1) { CkApi.Sleep((uint)a1); }
