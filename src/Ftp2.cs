@@ -109,8 +109,14 @@ namespace Chilkat {
         }
 
       Monitor.Enter(m_lockObject);
-      raise_OnFtpPercentDone(sender,args);
-      Monitor.Exit(m_lockObject);
+      try
+        {
+        raise_OnFtpPercentDone(sender,args);
+        }
+      finally
+        {
+        Monitor.Exit(m_lockObject);
+        }
       }
 
     /// <summary>
