@@ -347,10 +347,11 @@ namespace Chilkat
 			get {
 				double percent_uploaded;
 				// Both counters are widened to double before dividing, so the division is not
-				// truncated. For example, 512 of 2048 bytes gives 0.25, then 25.
+				// truncated. For example, 512 of 2048 bytes gives 0.25, then 25. With no total yet
+				// the percentage is 0.
 				double d0 = (uint)(*(int*)((nint)m_impl + 804));
 				double d1 = (uint)(*(int*)((nint)m_impl + 808));
-				percent_uploaded = d1 / d0;
+				percent_uploaded = d0 == 0 ? 0 : d1 / d0;
 				percent_uploaded = percent_uploaded * 100;
 				// The cast drops the fraction, so 99.9 percent reports as 99.
 				uint retval = (uint)percent_uploaded;
