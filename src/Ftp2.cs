@@ -109,8 +109,14 @@ namespace Chilkat {
         }
 
       Monitor.Enter(m_lockObject);
-      raise_OnFtpPercentDone(sender,args);
-      Monitor.Exit(m_lockObject);
+      try
+        {
+        raise_OnFtpPercentDone(sender,args);
+        }
+      finally
+        {
+        Monitor.Exit(m_lockObject);
+        }
       }
 
     /// <summary>
@@ -183,9 +189,10 @@ namespace Chilkat {
       // code.
       if (m_impl != null) {
         Chilkat.ChilkatNative.ClsFtp2_dispose(m_impl);
+        m_impl = null;
         }
 
-      m_ftpObjects.Remove(this);
+      m_ftpObjects.Remove((Object)m_myHashCode);
       Monitor.Exit(m_lockObject);
       }
 

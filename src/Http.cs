@@ -122,8 +122,10 @@ public class Http : IDisposable
 	    System.Threading.Monitor.Enter(m_lockObject);
 		
 	    // The null check lets Dispose run on a wrapper that has no native object.
-	    if (m_impl != null)
+	    if (m_impl != null) {
 		Module.ChilkatHttp_dispose(m_impl);
+		m_impl = null;
+	    }
 		
 
 	    myKey = (Object)m_myHashCode;
@@ -865,7 +867,7 @@ public class Http : IDisposable
 	/// </summary>
 	unsafe public HttpResponse BgResponseObject()
 	{
-	    ClsHttpResponse *retval = Module.ChilkatBgTask_responseObject(m_impl);
+	    ClsHttpResponse *retval = Module.ChilkatBgTask_responseObject( (ClsBgTask*)((IntPtr)m_impl + 296));
 	    if (retval == null) { return null; }
 	    else { return new HttpResponse((void *)retval); }
 	}
