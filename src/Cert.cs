@@ -16,12 +16,13 @@ public class Cert : IDisposable
 
 
     /// <summary>
-    /// Dispose may run more than once, and each call passes the same pointer to native disposal
-    /// again.
+    /// Dispose may run more than once; the pointer is cleared after native disposal, so a later
+    /// call frees nothing.
     /// </summary>
     public virtual unsafe void Dispose()
         {
 	Chilkat.Bridge.cs_DisposeCert(m_impl);
+	m_impl = null;
         }
 
     

@@ -16,11 +16,12 @@ public class CertStore : IDisposable
 
 
     /// <summary>
-    /// Passes the pointer to native disposal on each call, so nothing may use the store afterwards.
+    /// Passes the pointer to native disposal and clears it, so nothing may use the store afterwards.
     /// </summary>
     public virtual unsafe void Dispose()
         {
 	Chilkat.Bridge.cs_DisposeCertStore(m_impl);
+	m_impl = null;
         }
 
 	public unsafe void *GetImplementation()

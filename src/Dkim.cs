@@ -30,14 +30,15 @@ public class Dkim : System.IDisposable {
   	m_impl = Module.Dkim_Create();
   }
   /// <summary>
-  /// The native free runs under the static lock, but m_impl is not cleared, so a second Dispose
-  /// calls it again.
+  /// The native free runs under the static lock, and m_impl is cleared, so a second Dispose
+  /// frees nothing.
   /// </summary>
   public virtual unsafe void Dispose() {
     object hashKey = null;
     System.Threading.Monitor.Enter(m_lockObject);
     if (m_impl != null)
         Module.ban(m_impl);
+    m_impl = null;
     hashKey = (object)m_myHashCode;
     m_objects.Remove(hashKey);
     System.Threading.Monitor.Exit(m_lockObject);

@@ -80,9 +80,13 @@ namespace Chilkat {
 			System.Object key	=	null;
 
 
-			// Only the registry entry is removed here. The native key is not released by this
-			// method.
+			// The native key is released and m_impl cleared, so a second call frees nothing.
 			System.Threading.Monitor.Enter(Chilkat.SshKey.m_lockObject);
+
+			if (m_impl != null)
+				Chilkat.Module.SshKey_Dispose(m_impl);
+
+			m_impl = null;
 
 			key = m_myHashCode;
 

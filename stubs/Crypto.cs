@@ -490,5 +490,6 @@ namespace Chilkat
         public static ClsDsa* Dsa_Create() { return (ClsDsa*)Native.Create(new DsaObj()); }
         public static ClsRsa* Chilkat_Rsa_Create() { return (ClsRsa*)Native.Create(new SshKeyObj()); }
         public static ClsSshKey* SshKey_Create() { return (ClsSshKey*)Native.Create(new SshKeyObj()); }
+        public static void SshKey_Dispose(ClsSshKey* a0) { Native.Free(a0); }
     }
 }

@@ -191,6 +191,25 @@ public unsafe class CryptoTests
     }
 
     [Fact]
+    public void DisposeFreesTheNativeObjectOnce()
+    {
+        var key = new SshKey();
+        void* p = key.GetImplementation();
+        key.Dispose();
+        Assert.False(Native.Live(p));
+        // A freed block's address mostly goes to the next object made: a second Dispose must spare it.
+        Func<IDisposable>[] makers = { () => new SshKey(), () => TestCerts.Wrap(new X509Certificate2()), () => new CertStore(), () => new Dkim() };
+        foreach (Func<IDisposable> make in makers)
+            for (int i = 0; i < 5; i++) {
+                IDisposable d = make();
+                d.Dispose();
+                var next = new SshKey();
+                d.Dispose();
+                Assert.True(Native.Live(next.GetImplementation()));
+            }
+    }
+
+    [Fact]
     public void DsaWorksOnTheKeyAndHashItHolds()
     {
         var dsa = new Dsa();
