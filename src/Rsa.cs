@@ -39,10 +39,11 @@ namespace Chilkat {
 		public unsafe bool GenerateKey(int numBits)
 		{
 			// Generates a key, then checks it by importing the private key XML into a CSP key. A
-			// key that fails to import is regenerated, but only while native generation keeps
-			// succeeding.
+			// key that fails to import is regenerated, while native generation keeps succeeding,
+			// up to ten attempts in all.
 			bool tryAgain = false;
 			bool success = false;
+			int attempts = 0;
 			System.Security.Cryptography.RSACryptoServiceProvider rsaKey = null;
 
 			System.Security.Cryptography.CspParameters rsaParams = null;
@@ -62,9 +63,12 @@ namespace Chilkat {
 				catch (System.Security.Cryptography.CryptographicException) {
 					success = false;
 				}
-			} while (!success && tryAgain);
-			// The result is the last native generation result, not whether the import succeeded.
-			bool retval = tryAgain;
+				finally {
+					rsaKey.Dispose();
+				}
+			} while (!success && tryAgain && ++attempts < 10);
+			// True only when the last native generation succeeded and its key imported.
+			bool retval = tryAgain && success;
 			return retval;
 		}
 
