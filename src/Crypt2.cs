@@ -268,15 +268,14 @@ public class Crypt2 : System.IDisposable {
   /// </summary>
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
   protected void raise_OnPercentDone(object i1, PercentDoneEventArgs i2) {
-    // Reads the event field twice; the method lock keeps it stable, since subscribe and
-    // unsubscribe lock the instance too.
-    if (OnPercentDone != null) OnPercentDone(i1, i2);
+    // Reads the event field once, since subscribe and unsubscribe do not take the method lock.
+    OnPercentDone?.Invoke(i1, i2);
   }
   public event AbortCheckEventHandler OnAbortCheck;
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
   protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
-    if (OnAbortCheck != null) OnAbortCheck(i1, i2);
+    OnAbortCheck?.Invoke(i1, i2);
   }
 }
 }

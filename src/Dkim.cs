@@ -70,7 +70,7 @@ public class Dkim : System.IDisposable {
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
   protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
-    if (OnAbortCheck != null) OnAbortCheck(i1, i2);
+    OnAbortCheck?.Invoke(i1, i2);
   }
 }
 }
