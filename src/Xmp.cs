@@ -155,9 +155,10 @@ namespace Chilkat {
             }
 
             // All slots up to 256 are taken (or the native index is past them), so the managed
-            // reference cannot be stored.
+            // reference cannot be stored, and the native append is taken back.
             if (n >= 256)
             {
+                CkApi.xmpRemoveEmbedded(m_impl, CkApi.xmpGetNumEmbedded(m_impl) - 1);
                 return false;
             }
 

@@ -181,6 +181,7 @@ public class XmlTests
         Assert.Equal(256, xmp.NumEmbedded);
         Assert.False(xmp.Append(doc));
         Assert.False(xmp.Append(doc));
+        Assert.Equal(256, xmp.NumEmbedded);
     }
 
     [Fact]
