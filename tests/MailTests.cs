@@ -393,9 +393,9 @@ Status: " + status + @"
 
     // A second Dispose releases nothing: the next object of the kind, often given the block just
     // released, keeps its own state.
-    static void DisposeTwice<T>(Func<T> make, Action<T> set, Func<T, bool> kept) where T : IDisposable
+    internal static void DisposeTwice<T>(Func<T> make, Action<T> set, Func<T, bool> kept) where T : IDisposable
     {
-        for (int k = 0; k < 4; k++)
+        for (int k = 0; k < 8; k++)
         {
             T a = make();
             a.Dispose();

@@ -1,4 +1,3 @@
-using System;
 using Chilkat;
 using Xunit;
 
@@ -93,28 +92,16 @@ public class NetClientsTests
         Assert.True(h.KeepEventLog);
     }
 
-    // A second Dispose frees nothing: the next object of the class often gets the freed block.
-    static void DisposeTwice<T>(Func<T> make, Action<T> use) where T : IDisposable
-    {
-        for (int i = 0; i < 8; i++) {
-            T a = make();
-            a.Dispose();
-            T b = make();
-            a.Dispose();
-            use(b);
-        }
-    }
-
     [Fact]
     public unsafe void DisposeReleasesTheNativeObjectOnce()
     {
         void* p = Native.Create(new SshClientObj());
         new Ssh(p).Dispose();
         Assert.False(Native.Live(p));
-        DisposeTwice(() => new Ssh(), s => { s.IdleTimeoutMs = 7; Assert.Equal(7, s.IdleTimeoutMs); });
-        DisposeTwice(() => new Ftp2(), f => { f.SendBufferSize = 7; Assert.Equal(7, f.SendBufferSize); });
-        DisposeTwice(() => new Http(), h => { h.FollowRedirects = true; Assert.True(h.FollowRedirects); });
-        DisposeTwice(() => new Mht(), m => { m.NoScripts = true; Assert.True(m.NoScripts); });
-        DisposeTwice(() => new Ntlm(), n => { n.NtlmVersion = 2; Assert.Equal(2, n.NtlmVersion); });
+        MailTests.DisposeTwice(() => new Ssh(), s => s.IdleTimeoutMs = 7, s => s.IdleTimeoutMs == 7);
+        MailTests.DisposeTwice(() => new Ftp2(), f => f.SendBufferSize = 7, f => f.SendBufferSize == 7);
+        MailTests.DisposeTwice(() => new Http(), h => h.FollowRedirects = true, h => h.FollowRedirects);
+        MailTests.DisposeTwice(() => new Mht(), m => m.NoScripts = true, m => m.NoScripts);
+        MailTests.DisposeTwice(() => new Ntlm(), n => n.NtlmVersion = 2, n => n.NtlmVersion == 2);
     }
 }
