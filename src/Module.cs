@@ -221,8 +221,6 @@ public static unsafe void abp(Chilkat._UploadCallback *a, Int32 pctDone, Boolean
 
 	Chilkat.PercentDoneEventArgs e = null;
 
-        pObj = null;
-
 	// Unlike the abort-check callback, a null abort pointer does not stop the event; progress is
 	// still reported and only the answer is dropped.
 	if (abort != null)
@@ -284,7 +282,6 @@ public static unsafe void abv(Chilkat._ZipCallback *a, Int32 pctDone, Boolean *a
 
 	Chilkat.WriteZipPercentDoneEventArgs e = null;
 
-        zipObj = null;
 	// The abort flag is cleared first, so progress continues unless a handler explicitly sets
 	// Abort.
 	if (abort != null)
@@ -312,7 +309,6 @@ public static unsafe void abw(Chilkat._ZipCallback *a, Int32 pctDone, Boolean *a
 
 	Chilkat.UnzipPercentDoneEventArgs e = null;
 
-        zipObj = null;
 	if (abort != null)
 	{
 	    *abort = false;
@@ -363,8 +359,6 @@ public static unsafe void aby(Chilkat._ZipCallback *a, SByte* fileName, UInt32 f
 
 	Chilkat.ToBeAddedEventArgs e = null;
 
-        zipObj = null;
-
 	// Exclusion defaults to false, so a file is added when no Zip object is found or no handler
 	// sets Exclude.
 	if (excludeFlag != null)
@@ -391,8 +385,6 @@ public static unsafe void abz(Chilkat._ZipCallback *a, SByte* dirName, Boolean *
 
 	Chilkat.DirToBeAddedEventArgs e = null;
 
-        zipObj = null;
-
 	// Directories are included by default in the same way as files.
 	if (excludeFlag != null)
 	{
@@ -418,7 +410,6 @@ public static unsafe void aca(Chilkat._ZipCallback *a, SByte* fileName, UInt32 f
 
 	Chilkat.FileAddedEventArgs e = null;
 
-        zipObj = null;
 	if (abort != null)
 	{
 	    *abort = false;
@@ -443,7 +434,6 @@ public static unsafe void acb(Chilkat._ZipCallback *a, SByte* fileName, UInt32 f
 
 	Chilkat.ToBeZippedEventArgs e = null;
 
-        zipObj = null;
 	if (abort != null)
 	{
 	    *abort = false;
@@ -469,7 +459,6 @@ public static unsafe void acc(Chilkat._ZipCallback *a, SByte* fileName, UInt32 f
 
 	Chilkat.FileZippedEventArgs e = null;
 
-        zipObj = null;
 	if (abort != null)
 	{
 	    *abort = false;
@@ -494,7 +483,6 @@ public static unsafe void acd(Chilkat._ZipCallback *a, SByte* fileName, UInt32 c
 
    	Chilkat.ToBeUnzippedEventArgs e = null;
 
-        zipObj = null;
 	if (abort != null)
 	{
 	    *abort = false;
@@ -521,7 +509,6 @@ public static unsafe void ace(Chilkat._ZipCallback *a, SByte* fileName, UInt32 c
 
 	Chilkat.FileUnzippedEventArgs e = null;
 
-        zipObj = null;
 	if (abort != null)
 	{
 	    *abort = false;
@@ -659,8 +646,7 @@ public class AbortCheckEventArgs : System.EventArgs
         {
 	    // The U1 marshalling on the accessors makes the bool one byte wide when crossing to native
 	    // code.
-	    Boolean retVal = m_abort;
-            return retVal;
+            return m_abort;
         }
 
         [param: MarshalAs(UnmanagedType.U1)]
@@ -722,16 +708,14 @@ public class Atom : System.IDisposable
         [return: MarshalAs(UnmanagedType.U1)]
         get
 	{
-	    Boolean retVal = m_enableEvents;
-            return retVal;
+            return m_enableEvents;
         }
     }
 
     // Get_MyHashCode method
     public int GetMyHashCode()
     {
-        int retVal = m_myHashCode;
-        return retVal;
+        return m_myHashCode;
     }
 
     private static System.Collections.Hashtable m_objects = new System.Collections.Hashtable();
@@ -742,16 +726,14 @@ public class Atom : System.IDisposable
     // ----------------------------------------------------
     public static Atom LookupObject(int hashCode)
     {
-        Object key = null;
-        Atom retObj = null;
+        Atom retObj;
 
-        // The int is boxed so it can serve as a Hashtable key; lookups with an id that was never
-        // added return null.
-        key = hashCode;
         // The shared lock guards the static table, since native callbacks may arrive on other
         // threads.
         System.Threading.Monitor.Enter(m_lockObject);
-        retObj = (Atom)m_objects[key];
+        // The int is boxed so it can serve as a Hashtable key; lookups with an id that was never
+        // added return null.
+        retObj = (Atom)m_objects[hashCode];
         System.Threading.Monitor.Exit(m_lockObject);
 
         
@@ -772,10 +754,7 @@ public class Atom : System.IDisposable
 
 
     private Atom.AbortCheckEventHandler AbortCheckEvent;
-    // ---
-    unsafe
-    // ---
-    private ClsAtom *m_impl;
+    private unsafe ClsAtom *m_impl;
 
     // Wraps an existing native implementation.
     unsafe public Atom(void* impl)
@@ -791,12 +770,10 @@ public class Atom : System.IDisposable
     // IDisposable method
     public  virtual void Dispose()
     {
-	Object key2 = null;
+        System.Threading.Monitor.Enter(m_lockObject);
         // Removal uses the same boxed id as LookupObject; after this, callbacks for this id find
         // nothing and do nothing.
-        key2 = m_myHashCode;
-        System.Threading.Monitor.Enter(m_lockObject);
-        m_objects.Remove(key2);
+        m_objects.Remove(m_myHashCode);
         System.Threading.Monitor.Exit(m_lockObject);
     }
 
@@ -812,11 +789,11 @@ public class Atom : System.IDisposable
 
     // Calls event handlers
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-    protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2)
+    protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args)
     {
 	// With no subscribers the args are left as they were, so abort stays false.
 	if (AbortCheckEvent != null)
-	    AbortCheckEvent(i1,i2);
+	    AbortCheckEvent(sender,args);
     }
     
     // The delegate:
@@ -844,7 +821,7 @@ public class CkMarshal
     // ----------------------------------------------------
     unsafe public static Byte[] UnmanagedToManaged(Byte* x, int length)
     {
-        Byte[] retval = null;
+        Byte[] retval;
 
         // Zero length or a null pointer both give an empty array rather than null, so callers
         // never need a null check.
@@ -857,11 +834,8 @@ public class CkMarshal
             return new Byte[0];
         }
 
-        System.IntPtr ptr = new System.IntPtr((void*)x);
+        System.IntPtr ptr = new System.IntPtr(x);
         retval = new Byte[length];
-        // Initialize does nothing to the array contents; Marshal.Copy then overwrites all length
-        // bytes.
-        retval.Initialize();
         // The source must hold at least length readable bytes; for example, length 16 copies
         // exactly bytes 0 to 15.
         System.Runtime.InteropServices.Marshal.Copy(ptr,retval,0,length);
@@ -893,8 +867,7 @@ public class CkMarshal
             // The buffer to be passed to C/C++ is expected to be 2 bytes per char.
             wPtr = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(s);
 
-            System.IntPtr uPtr = wPtr;
-            void *wch = (void *)uPtr;
+            void *wch = (void *)wPtr;
 
             // The length passed is s.Length in UTF-16 code units, not bytes; a surrogate pair
             // counts as two.
@@ -902,8 +875,7 @@ public class CkMarshal
 
             // The buffer from StringToHGlobalUni is freed right after the native call returns, so
             // the native side must copy the characters rather than keep the pointer.
-            void *z = (void *) wch;
-            System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(z));
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(wPtr);
         }
     }
 
@@ -921,7 +893,7 @@ public class CkMarshal
             return System.String.Empty;
         }
 
-        p = new System.IntPtr((void *)Module.aly(x));
+        p = new System.IntPtr(Module.aly(x));
         // The native text is read as null-terminated UTF-16.
         return System.Runtime.InteropServices.Marshal.PtrToStringUni(p);
     }
@@ -969,8 +941,7 @@ public class CkMarshal
 
         // Only memory from AllocHGlobal or StringToHGlobal* may be passed here; a null pointer is
         // ignored.
-        System.IntPtr t = new System.IntPtr(x);
-        System.Runtime.InteropServices.Marshal.FreeHGlobal(t);
+        System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(x));
     }
     
 }
@@ -1119,10 +1090,7 @@ public class BlackList : System.IDisposable
     } 
  
 
-    // ---
-    unsafe
-    // ---
-    private ClsBlackList *m_bl;
+    private unsafe ClsBlackList *m_bl;
     public unsafe BlackList() {
     	m_bl = Module.BlackList_Create();
     }
@@ -1141,9 +1109,7 @@ public class StringArray : System.IDisposable
     // ----------------------------------------------------
     unsafe public ClsStringArray *GetImplementation()
     {
-	ClsStringArray *retVal;
-        retVal = m_impl;
-        return retVal;
+        return m_impl;
     }
 
 
@@ -1175,10 +1141,7 @@ public class StringArray : System.IDisposable
     }
     
 
-    // ---
-    unsafe
-    // ---
-    private ClsStringArray *m_impl;
+    private unsafe ClsStringArray *m_impl;
 
 
     // IDisposable method
@@ -1188,7 +1151,7 @@ public class StringArray : System.IDisposable
 
     // Assignment helper: returns the left-hand side.
     [System.Runtime.CompilerServices.SpecialName]
-    static public StringArray op_Assign(StringArray lhs, StringArray __unnamed001)
+    static public StringArray op_Assign(StringArray lhs, StringArray rhs)
     {
 	// The right-hand operand is ignored; assignment keeps the left-hand wrapper and does not copy
 	// contents.
@@ -1201,11 +1164,9 @@ public class StringArray : System.IDisposable
     {
 	unsafe
 	{
-	Boolean retVal;
         // The result of removal is passed through from native code; an invalid index is handled
         // there.
-        retVal = Module.efq(m_impl,index);
-	return retVal;
+        return Module.efq(m_impl,index);
 	}
     }
 
@@ -1296,9 +1257,7 @@ public class StringArray : System.IDisposable
     public Boolean Clear()
     {
 	unsafe {
-	Boolean retVal;
-        retVal = Module.egg(m_impl);
-	return retVal;
+        return Module.egg(m_impl);
 	}
     }
 
@@ -1334,10 +1293,7 @@ public class StringArray : System.IDisposable
     {
         unsafe
 		{
-            int n;
-            n = Module.egn(m_impl, index);
-            int retVal = n;
-            return retVal;
+            return Module.egn(m_impl, index);
 		}
     }
 
