@@ -56,7 +56,7 @@ namespace Chilkat {
 			// The index is cast to uint, so a negative index reaches native code as a large value,
 			// e.g. -1 becomes 4294967295. A null handle gives null instead of a wrapper.
 			ClsRarEntry *objHandle = Module.Chilkat_Rar_GetEntryByIndex(m_impl, (uint)index);
-			return (objHandle == null) ? null : new RarEntry((void *)objHandle);
+			return (objHandle == null) ? null : new RarEntry(objHandle);
 		}
 
 	}

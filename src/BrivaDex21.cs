@@ -250,8 +250,7 @@ public class Mime : IDisposable {
   }
   [return:MarshalAs(UnmanagedType.U1)]  public unsafe bool HasSignatureSigningTime(int index)
   {
-    bool retVal;
-    retVal = Module.dcp(m_impl,index);return retVal;
+    return Module.dcp(m_impl,index);
   }
   static Mime( )
   {

@@ -33,15 +33,12 @@ namespace Chilkat {
 		/// right instance. The read is done under the shared static lock.
 		/// </summary>
 		unsafe public static Ssh LookupObject(int hashCode) {
-			Ssh retObj = null;
-			  // Boxing the int gives a key that Hashtable compares by value. A lookup with the
-			  // same number finds the entry even though the boxed object is a new one.
-			  Object key = (Object)hashCode;
+			Ssh retObj;
 			  
 			  lock (m_lockObject) {
 				// Returns null when no wrapper is registered under this hash code, for example
 				// after Dispose has removed it.
-				retObj = (Ssh)m_objects[key];
+				retObj = (Ssh)m_objects[hashCode];
 			  }
 			  return retObj;
 		}
@@ -77,8 +74,7 @@ namespace Chilkat {
 
 				// The key is the stored hash code, not GetHashCode(), so it matches whatever key
 				// the wrapper was registered under.
-				int key = m_myHashCode;
-				m_objects.Remove(key);
+				m_objects.Remove(m_myHashCode);
 			}
 		}
 		/// <summary>
@@ -421,12 +417,12 @@ namespace Chilkat {
 		/// therefore hold up the other synchronized raise methods on the same object.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) 
+		protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args) 
 		{
 			// With no subscriber the event is ignored, and the args are left as the caller passed
 			// them.
 			if (OnAbortCheck != null) {
-				OnAbortCheck(i1,i2);
+				OnAbortCheck(sender,args);
 			}
 		}
 	}
@@ -683,11 +679,10 @@ namespace Chilkat {
 		/// different classes never collide across tables.
 		/// </summary>
 		unsafe public static Tar LookupObject(int hashCode) {
-			Tar retObj = null;
-			  Object key = (Object)hashCode;
+			Tar retObj;
 			  
 			  lock (m_lockObject) {
-				retObj = (Tar)m_objects[key];
+				retObj = (Tar)m_objects[hashCode];
 			  }
 			  return retObj;
 		}
@@ -711,9 +706,8 @@ namespace Chilkat {
 					Tar_C_Dispose(m_impl);
 				}
 
-				int key = m_myHashCode;
 				// The wrapper is removed from the registry even when m_impl was null.
-				m_objects.Remove(key);
+				m_objects.Remove(m_myHashCode);
 			}
 		}
 		public void FireAbortCheck(object sender, AbortCheckEventArgs args) 
@@ -984,28 +978,28 @@ namespace Chilkat {
 		/// Each raise method locks the instance for the duration of the handler.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) 
+		protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args) 
 		{
 			if (OnAbortCheck != null) {
-				OnAbortCheck(i1,i2);
+				OnAbortCheck(sender,args);
 			}
 		}
 		public event PercentDoneEventHandler OnPercentDone;
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnPercentDone(object i1, PercentDoneEventArgs i2) 
+		protected void raise_OnPercentDone(object sender, PercentDoneEventArgs args) 
 		{
 			if (OnPercentDone != null) {
-				OnPercentDone(i1,i2);
+				OnPercentDone(sender,args);
 			}
 		}
 		public event NextTarFileEventHandler OnNextTarFile;
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnNextTarFile(object i1, NextTarFileEventArgs i2) 
+		protected void raise_OnNextTarFile(object sender, NextTarFileEventArgs args) 
 		{
 			if (OnNextTarFile != null) {
-				OnNextTarFile(i1,i2);
+				OnNextTarFile(sender,args);
 			}
 		}
 	}
@@ -1119,13 +1113,12 @@ namespace Chilkat {
 		}
 
 		unsafe public static UnixCompress LookupObject(int hashCode) {
-			UnixCompress retObj = null;
-			  Object key = (Object)hashCode;
+			UnixCompress retObj;
 			  
 			  lock (m_lockObject) {
 				// Returns null for a hash code that was never registered or has already been
 				// disposed.
-				retObj = (UnixCompress)m_objects[key];
+				retObj = (UnixCompress)m_objects[hashCode];
 			  }
 			  return retObj;
 		}
@@ -1154,8 +1147,7 @@ namespace Chilkat {
 			// a second Dispose frees nothing.
 			lock (m_lockObject) {
 
-				int key = m_myHashCode;
-				m_objects.Remove(key);
+				m_objects.Remove(m_myHashCode);
 				Z_Dispose(m_impl);
 				m_impl = null;
 			}
@@ -1195,19 +1187,19 @@ namespace Chilkat {
 		/// Handlers run under the instance lock, so handlers for one object never overlap.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnPercentDone(object i1, PercentDoneEventArgs i2) 
+		protected void raise_OnPercentDone(object sender, PercentDoneEventArgs args) 
 		{
 			if (OnPercentDone != null) {
-				OnPercentDone(i1,i2);
+				OnPercentDone(sender,args);
 			}
 		}
 		public event AbortCheckEventHandler OnAbortCheck;
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) 
+		protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args) 
 		{
 			if (OnAbortCheck != null) {
-				OnAbortCheck(i1,i2);
+				OnAbortCheck(sender,args);
 			}
 		}
 	}

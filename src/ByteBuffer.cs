@@ -30,13 +30,10 @@ namespace Chilkat {
         public System.Byte[] GetBytes()
         {
 		IntPtr retPtr = Chilkat.ChilkatNative.ByteBuffer_GetBytes(m_impl);
-		System.Byte[] tmp;
 		// The pointer and the length come from two separate native calls. The length is cast to
 		// int and bounds how many bytes are copied from the pointer.
 		uint length = Chilkat.ChilkatNative.ByteBuffer_length(m_impl);
-		tmp = Chilkat.CkMarshal.UnmanagedToManaged((byte*)retPtr,(int) length);
-
-		return tmp;
+		return Chilkat.CkMarshal.UnmanagedToManaged((byte*)retPtr,(int) length);
 	}
     }
 }

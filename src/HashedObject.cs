@@ -16,7 +16,7 @@ namespace Chilkat {
 		public override bool Equals(object obj)
 		{
 			// Any object with the same hash code counts as equal, even one of another type.
-			return (obj == null) ? false : ((m_hashCode == obj.GetHashCode())?true:false);
+			return (obj == null) ? false : (m_hashCode == obj.GetHashCode());
 		}
 	}
 }

@@ -11,11 +11,7 @@ public class PercentDoneEventArgs : EventArgs
     private int m_percentDone;
     public int PercentDone
         {
-	    get { 
-	    	  int retval;
-	    	  retval = m_percentDone;
-	    	  return retval;
-	    	  }
+	    get { return m_percentDone; }
         }
 
     /// <summary>
@@ -25,11 +21,7 @@ public class PercentDoneEventArgs : EventArgs
     private bool m_abort;
     public bool Abort
         {
-	    get { 
-	    	  bool retval;
-	    	  retval = m_abort;
-	    	  return retval;
-	    	  }
+	    get { return m_abort; }
 	    set { m_abort = value; }
         }
         
