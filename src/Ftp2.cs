@@ -72,14 +72,10 @@ namespace Chilkat {
     public static Chilkat.Ftp2 LookupFtp(int hashCode)
       {
       Chilkat.Ftp2 retObj;
-      Object hashCodeObj;
-
-      retObj = null;
-      hashCodeObj = (Object)hashCode;
 
       // Get the Ftp2 object.
       Monitor.Enter(m_lockObject);
-      retObj = (Chilkat.Ftp2)m_ftpObjects[hashCodeObj];
+      retObj = (Chilkat.Ftp2)m_ftpObjects[hashCode];
       Monitor.Exit(m_lockObject);
       return retObj;
       }
@@ -192,7 +188,7 @@ namespace Chilkat {
         m_impl = null;
         }
 
-      m_ftpObjects.Remove((Object)m_myHashCode);
+      m_ftpObjects.Remove(m_myHashCode);
       Monitor.Exit(m_lockObject);
       }
 

@@ -17,9 +17,7 @@ public class Http : IDisposable
     /// </summary>
     public int GetMyHashCode()
     {
-	int myHashCode;
-	myHashCode = m_myHashCode;
-	return myHashCode;
+	return m_myHashCode;
     }
     /// <summary>
     /// Returns null when no wrapper is registered under hashCode, for example after Dispose has
@@ -27,18 +25,14 @@ public class Http : IDisposable
     /// </summary>
     public static Http LookupObject(int hashCode)
     {
-	object myKey;
 	Http retval;
-	myKey = null;
-	retval = null;
 
-	// Boxed ints compare by value in a Hashtable, so a freshly boxed key finds the entry stored
-	// under an equal number.
-	myKey = (Object)hashCode;
 	// The read takes the same lock as Dispose, so a lookup never sees a wrapper halfway through
 	// teardown.
 	System.Threading.Monitor.Enter(m_lockObject);
-	    retval = (Http)m_objects[myKey];
+	// Boxed ints compare by value in a Hashtable, so a freshly boxed key finds the entry stored
+	// under an equal number.
+	    retval = (Http)m_objects[hashCode];
 	System.Threading.Monitor.Exit(m_lockObject);
 
 	return retval;
@@ -115,10 +109,6 @@ public class Http : IDisposable
 	/// </summary>
 	unsafe public virtual void Dispose()
 	{
-	    object myKey;
-
-	    myKey = null;
-
 	    System.Threading.Monitor.Enter(m_lockObject);
 		
 	    // The null check lets Dispose run on a wrapper that has no native object.
@@ -128,8 +118,7 @@ public class Http : IDisposable
 	    }
 		
 
-	    myKey = (Object)m_myHashCode;
-	    m_objects.Remove(myKey);
+	    m_objects.Remove(m_myHashCode);
 
 	    System.Threading.Monitor.Exit(m_lockObject);
 	}

@@ -23,24 +23,20 @@ namespace Chilkat {
 
 		public int GetMyHashCode()
 		{
-			int retval = this.m_myHashCode;
-			return retval;
+			return this.m_myHashCode;
 		}
 
 		// Lookup a Mht object by its hashCode
 		public static Mht LookupObject(int hashCode)
 		{
-			Mht obj = null;
-			object key = null;
+			Mht obj;
 
 			// Why the lock?  A hashed collection is not synchronized;
 			// it is dangerous because multiple threads can get
 			// a reference to the same object.  This case, though, is
 			// simple.  Lock the collection, read the reference, and unlock.
-			obj = null;
-			key = hashCode;
 			lock (m_lockObject) {
-				obj = (Mht)m_objects[key];
+				obj = (Mht)m_objects[hashCode];
 			}
 			return obj;
 		}
@@ -70,14 +66,12 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe virtual void Dispose()
 		{
-			object key = null;
 			lock (m_lockObject) {
 				if (m_impl != null) {
 					brivaDex4.Module.cum(m_impl);
 					m_impl = null;
 				}
-				key = m_myHashCode;
-				m_objects.Remove(key);
+				m_objects.Remove(m_myHashCode);
 			}
 		}
 

@@ -23,20 +23,15 @@ namespace Chilkat {
 
 		public int GetMyHashCode()
 		{
-			int hash = m_myHashCode;
-			return hash;
+			return m_myHashCode;
 		}
 
 		public static SFtp LookupObject(int hashCode)
 		{
-			SFtp retval = null;
-			object key = null;
-
-			retval = null;
-			key = (object)hashCode;
+			SFtp retval;
 
 			System.Threading.Monitor.Enter(m_lockObject);
-			retval = (SFtp) m_objects[key];
+			retval = (SFtp) m_objects[hashCode];
 			System.Threading.Monitor.Exit(m_lockObject);
 
 			return retval;
@@ -53,8 +48,6 @@ namespace Chilkat {
 
 		public virtual unsafe void Dispose()
 		{
-			object key = null;
-
 			System.Threading.Monitor.Enter(m_lockObject);
 
 			// Native callbacks are cancelled under the same lock that LookupObject uses, so no
@@ -63,8 +56,7 @@ namespace Chilkat {
 				Module.Chilkat_SFtp_X_cancelCallbacks(m_impl);
 			}
 
-			key = m_myHashCode;
-			m_objects.Remove(key);
+			m_objects.Remove(m_myHashCode);
 
 			System.Threading.Monitor.Exit(m_lockObject);
 		}

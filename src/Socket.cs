@@ -74,16 +74,14 @@ public class Socket : IDisposable
     // Returns a managed Chilkat object given the Hashcode
     public static Socket LookupObject(int hashCode){
 
-        // The int key is boxed so it matches keys stored as objects; Hashtable compares boxed ints
-        // by value.
-        Object hkey=null;
-        Socket retObj=null;
-        hkey = (Object)hashCode;
+        Socket retObj;
         
         System.Threading.Monitor.Enter(m_lockObject);
         // Returns null when no entry exists for the code, since the Hashtable indexer does not
         // throw on a missing key.
-        retObj = (Socket)m_objects[hkey];
+        // The int key is boxed so it matches keys stored as objects; Hashtable compares boxed ints
+        // by value.
+        retObj = (Socket)m_objects[hashCode];
         // An exception between Enter and Exit would leave the lock held, so nothing that can throw
         // belongs here.
         System.Threading.Monitor.Exit(m_lockObject);
@@ -108,7 +106,6 @@ public class Socket : IDisposable
     /// is a no-op.
     /// </summary>
     public virtual unsafe void Dispose() { 
-        Object hkey;
         System.Threading.Monitor.Enter(m_lockObject);
         if (m_impl != null) {
             // Deletion happens under the lock, so LookupObject never returns a wrapper whose
@@ -116,8 +113,7 @@ public class Socket : IDisposable
             Module.ChilkatDelete_HCkSocket(m_impl);
             m_impl = null;
         }
-        hkey = m_myHashCode;
-        m_objects.Remove(hkey);
+        m_objects.Remove(m_myHashCode);
         System.Threading.Monitor.Exit(m_lockObject);
         
         

@@ -52,13 +52,11 @@ public class SocksProxy : IDisposable
     // Returns a managed Chilkat object given the Hashcode
     public static SocksProxy LookupObject(int hashCode){
 
-        Object hkey=null;
-        SocksProxy retObj=null;
-        // Boxed int key so the lookup compares by value against stored keys.
-        hkey = (Object)hashCode;
+        SocksProxy retObj;
         
         System.Threading.Monitor.Enter(m_lockObject);
-        retObj = (SocksProxy)m_objects[hkey];
+        // Boxed int key so the lookup compares by value against stored keys.
+        retObj = (SocksProxy)m_objects[hashCode];
         System.Threading.Monitor.Exit(m_lockObject);
         
         return retObj;
@@ -80,14 +78,12 @@ public class SocksProxy : IDisposable
     /// Idempotent: the pointer is nulled after deletion, and removing an absent key does nothing.
     /// </summary>
     public virtual unsafe void Dispose() { 
-        Object hkey;
         System.Threading.Monitor.Enter(m_lockObject);
         if (m_impl != null) {
             Module.ChilkatDelete_HCkSocksProxy(m_impl);
             m_impl = null;
         }
-        hkey = m_myHashCode;
-        m_objects.Remove(hkey);
+        m_objects.Remove(m_myHashCode);
         System.Threading.Monitor.Exit(m_lockObject);
         
         

@@ -42,23 +42,18 @@ namespace Chilkat
 		/// </returns>
 		public int GetMyHashCode()
 		{
-			int retval;
-			retval = m_myHashCode;
-			return retval;
+			return m_myHashCode;
 		}
 
  		// Static lookup of .NET object based on Chilkat internal identifier.
 		public static Upload LookupObject(int hashCode)
 		{
 			Upload retval;
-			object key = null;
-			retval = null;
-			key = hashCode;
 			// The table is shared by every instance, so lookups and removals take the same static
 			// lock.
 			System.Threading.Monitor.Enter(m_lockObject);
 			// Yields null when no live object was registered under this identifier.
-			retval = (Upload)m_objects[key];
+			retval = (Upload)m_objects[hashCode];
 			System.Threading.Monitor.Exit(m_lockObject);
 			return retval;
 		}
@@ -100,12 +95,10 @@ namespace Chilkat
 		/// </summary>
 		public virtual void Dispose()
 		{
-			object key = null;
 			System.Threading.Monitor.Enter(m_lockObject);
 			// Removes this object from the static lookup, so LookupObject no longer finds it after
 			// Dispose.
-			key = m_myHashCode;
-			m_objects.Remove(key);
+			m_objects.Remove(m_myHashCode);
 			System.Threading.Monitor.Exit(m_lockObject);
 		}
 
