@@ -592,106 +592,106 @@ namespace Chilkat {
     /// attached does nothing rather than throwing NullReferenceException.
     /// </summary>
     protected void 
-    raise_OnUploadRate(object i1, DataRateEventArgs i2)
+    raise_OnUploadRate(object sender, DataRateEventArgs args)
       {
       if (OnUploadRate != null)
-        OnUploadRate(i1, i2);
+        OnUploadRate(sender, args);
       }
     public event DownloadRateEventHandler OnDownloadRate;
 
     protected void 
-    raise_OnDownloadRate(object i1, DataRateEventArgs i2)
+    raise_OnDownloadRate(object sender, DataRateEventArgs args)
       {
       if (OnDownloadRate != null)
-        OnDownloadRate(i1, i2);
+        OnDownloadRate(sender, args);
       }
     public event FtpPercentDoneEventHandler OnFtpPercentDone;
 
     protected void 
-    raise_OnFtpPercentDone(object i1, FtpPercentDoneEventArgs i2)
+    raise_OnFtpPercentDone(object sender, FtpPercentDoneEventArgs args)
       {
       if (OnFtpPercentDone != null)
-        OnFtpPercentDone(i1, i2);
+        OnFtpPercentDone(sender, args);
       }
     public event AbortCheckEventHandler OnAbortCheck;
 
     protected void 
-    raise_OnAbortCheck(object i1, AbortCheckEventArgs i2)
+    raise_OnAbortCheck(object sender, AbortCheckEventArgs args)
       {
       if (OnAbortCheck != null)
-        OnAbortCheck(i1, i2);
+        OnAbortCheck(sender, args);
       }
     public event DataPortEventHandler OnDataPort;
 
     protected void 
-    raise_OnDataPort(object i1, DataPortEventArgs i2)
+    raise_OnDataPort(object sender, DataPortEventArgs args)
       {
       if (OnDataPort != null)
-        OnDataPort(i1, i2);
+        OnDataPort(sender, args);
       }
     public event BeginDownloadFileEventHandler OnBeginDownloadFile;
 
     protected void 
-    raise_OnBeginDownloadFile(object i1, FtpTreeEventArgs i2)
+    raise_OnBeginDownloadFile(object sender, FtpTreeEventArgs args)
       {
       if (OnBeginDownloadFile != null)
-        OnBeginDownloadFile(i1, i2);
+        OnBeginDownloadFile(sender, args);
       }
     public event EndDownloadFileEventHandler OnEndDownloadFile;
 
     protected void 
-    raise_OnEndDownloadFile(object i1, FtpTreeEventArgs i2)
+    raise_OnEndDownloadFile(object sender, FtpTreeEventArgs args)
       {
       if (OnEndDownloadFile != null)
-        OnEndDownloadFile(i1, i2);
+        OnEndDownloadFile(sender, args);
       }
     public event VerifyDownloadDirEventHandler OnVerifyDownloadDir;
 
     protected void 
-    raise_OnVerifyDownloadDir(object i1, FtpTreeEventArgs i2)
+    raise_OnVerifyDownloadDir(object sender, FtpTreeEventArgs args)
       {
       if (OnVerifyDownloadDir != null)
-        OnVerifyDownloadDir(i1, i2);
+        OnVerifyDownloadDir(sender, args);
       }
     public event BeginUploadFileEventHandler OnBeginUploadFile;
 
     protected void 
-    raise_OnBeginUploadFile(object i1, FtpTreeEventArgs i2)
+    raise_OnBeginUploadFile(object sender, FtpTreeEventArgs args)
       {
       if (OnBeginUploadFile != null)
-        OnBeginUploadFile(i1, i2);
+        OnBeginUploadFile(sender, args);
       }
     public event EndUploadFileEventHandler OnEndUploadFile;
 
     protected void 
-    raise_OnEndUploadFile(object i1, FtpTreeEventArgs i2)
+    raise_OnEndUploadFile(object sender, FtpTreeEventArgs args)
       {
       if (OnEndUploadFile != null)
-        OnEndUploadFile(i1, i2);
+        OnEndUploadFile(sender, args);
       }
     public event VerifyUploadDirEventHandler OnVerifyUploadDir;
 
     protected void 
-    raise_OnVerifyUploadDir(object i1, FtpTreeEventArgs i2)
+    raise_OnVerifyUploadDir(object sender, FtpTreeEventArgs args)
       {
       if (OnVerifyUploadDir != null)
-        OnVerifyUploadDir(i1, i2);
+        OnVerifyUploadDir(sender, args);
       }
     public event VerifyDeleteFileEventHandler OnVerifyDeleteFile;
 
     protected void 
-    raise_OnVerifyDeleteFile(object i1, FtpTreeEventArgs i2)
+    raise_OnVerifyDeleteFile(object sender, FtpTreeEventArgs args)
       {
       if (OnVerifyDeleteFile != null)
-        OnVerifyDeleteFile(i1, i2);
+        OnVerifyDeleteFile(sender, args);
       }
     public event VerifyDeleteDirEventHandler OnVerifyDeleteDir;
 
     protected void 
-    raise_OnVerifyDeleteDir(object i1, FtpTreeEventArgs i2)
+    raise_OnVerifyDeleteDir(object sender, FtpTreeEventArgs args)
       {
       if (OnVerifyDeleteDir != null)
-        OnVerifyDeleteDir(i1, i2);
+        OnVerifyDeleteDir(sender, args);
       }
     }
   }

@@ -474,10 +474,10 @@ namespace Chilkat {
 		/// the call when there are no subscribers.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(System.Object i1, Chilkat.AbortCheckEventArgs i2)
+		protected void raise_OnAbortCheck(System.Object sender, Chilkat.AbortCheckEventArgs args)
 		{
 			if (OnAbortCheck != null) {
-				OnAbortCheck(i1,i2);
+				OnAbortCheck(sender,args);
 			}
 		}
 		

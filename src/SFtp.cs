@@ -344,10 +344,10 @@ namespace Chilkat {
 		/// wait until the handlers return.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnUploadRate(System.Object i1, DataRateEventArgs i2)
+		protected void raise_OnUploadRate(System.Object sender, DataRateEventArgs args)
 		{
 			if (UploadRateEvent != null) {
-				UploadRateEvent(i1, i2);
+				UploadRateEvent(sender, args);
 			}
 		}
 
@@ -364,10 +364,10 @@ namespace Chilkat {
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnDownloadRate(System.Object i1, DataRateEventArgs i2)
+		protected void raise_OnDownloadRate(System.Object sender, DataRateEventArgs args)
 		{
 			if (DownloadRateEvent != null) {
-				DownloadRateEvent(i1, i2);
+				DownloadRateEvent(sender, args);
 			}
 		}
 
@@ -384,10 +384,10 @@ namespace Chilkat {
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(System.Object i1, AbortCheckEventArgs i2)
+		protected void raise_OnAbortCheck(System.Object sender, AbortCheckEventArgs args)
 		{
 			if (AbortCheckEvent != null) {
-				AbortCheckEvent(i1, i2);
+				AbortCheckEvent(sender, args);
 			}
 		}
 
@@ -408,10 +408,10 @@ namespace Chilkat {
 		/// subscription on other threads.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnPercentDone(System.Object i1, PercentDoneEventArgs i2)
+		protected void raise_OnPercentDone(System.Object sender, PercentDoneEventArgs args)
 		{
 			if (PercentDoneEvent != null) {
-				PercentDoneEvent(i1, i2);
+				PercentDoneEvent(sender, args);
 			}
 		}
 

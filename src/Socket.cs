@@ -17,10 +17,10 @@ public class Socket : IDisposable
     /// unsubscribing on another thread.
     /// </summary>
     [MethodImpl(MethodImplOptions.Synchronized)]
-    protected void raise_OnPercentDone(object i1, PercentDoneEventArgs i2) {
+    protected void raise_OnPercentDone(object sender, PercentDoneEventArgs args) {
         // Raising with no subscribers does nothing instead of throwing.
         if (OnPercentDone != null)
-            OnPercentDone(i1,i2);
+            OnPercentDone(sender,args);
     }
     /// <summary>
     /// Public entry point for raising OnPercentDone from outside the class; it takes the same
@@ -32,9 +32,9 @@ public class Socket : IDisposable
       }
     [method: MethodImpl(MethodImplOptions.Synchronized)] public event AbortCheckEventHandler OnAbortCheck;
     [MethodImpl(MethodImplOptions.Synchronized)]
-    protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
+    protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args) {
         if (OnAbortCheck != null)
-            OnAbortCheck(i1,i2);
+            OnAbortCheck(sender,args);
     }
     public void FireAbortCheck(Object sender, AbortCheckEventArgs args)
       {

@@ -16,9 +16,9 @@ public class SocksProxy : IDisposable
     /// Instance lock keeps raising OnAbortCheck from racing with subscription changes.
     /// </summary>
     [MethodImpl(MethodImplOptions.Synchronized)]
-    protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
+    protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args) {
         if (OnAbortCheck != null)
-            OnAbortCheck(i1,i2);
+            OnAbortCheck(sender,args);
     }
     public void FireAbortCheck(Object sender, AbortCheckEventArgs args)
       {

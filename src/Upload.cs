@@ -456,11 +456,11 @@ namespace Chilkat
 		private PercentDoneEventHandler PercentDoneEvent;
 		// Supporting method for the raising of OnPercentDone events.
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnPercentDone(object i1, PercentDoneEventArgs i2)
+		protected void raise_OnPercentDone(object sender, PercentDoneEventArgs args)
 		{
 			// Event will be null if there are no subscribers
 			if (PercentDoneEvent != null) {
-				PercentDoneEvent(i1,i2);
+				PercentDoneEvent(sender,args);
 			}
 		}
 
@@ -483,13 +483,13 @@ namespace Chilkat
 		private AbortCheckEventHandler AbortCheckEvent;
 		// Supporting method for the raising of OnAbortCheck events.
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2)
+		protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args)
 		{
 			// Event will be null if there are no subscribers
 			if (AbortCheckEvent != null) {
 				// Subscribers may set fields on the args to request an abort; the caller reads
 				// them after this returns.
-				AbortCheckEvent(i1,i2);
+				AbortCheckEvent(sender,args);
 			}
 		}
 
