@@ -46,11 +46,8 @@ namespace Chilkat {
 	//! </summary>
         public int DeleteAllExpired()
         {
-		int retVal = 0;
 		// The native integer result is returned unchanged.
-		retVal = Chilkat.ChilkatNative.Cache2_DeleteAllExpired(m_cache);
-		int tmp = retVal;
-		return tmp;
+		return Chilkat.ChilkatNative.Cache2_DeleteAllExpired(m_cache);
 	}
 
 	//! <summary>
@@ -58,11 +55,8 @@ namespace Chilkat {
 	//! </summary>
         public int DeleteAll()
         {
-		int retVal = 0;
 		// The native integer result is returned unchanged.
-		retVal = Chilkat.ChilkatNative.Cache2_DeleteAll(m_cache);
-		int tmp = retVal;
-		return tmp;
+		return Chilkat.ChilkatNative.Cache2_DeleteAll(m_cache);
 	}
 
 	//! <summary>

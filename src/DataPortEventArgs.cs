@@ -6,8 +6,7 @@ public class DataPortEventArgs : System.EventArgs {
   private int m_port;
   public int Port { 
     get {
-      int retval = m_port;
-      return retval;
+      return m_port;
     }
     set {
       m_port = value;

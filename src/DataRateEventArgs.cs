@@ -11,14 +11,12 @@ public class DataRateEventArgs : System.EventArgs {
   }
   public uint ByteCount { 
     get {
-      uint retval = m_byteCount;
-      return retval;
+      return m_byteCount;
     }
   }
   public uint BytesPerSec { 
     get {
-      uint retval = m_bytesPerSec;
-      return retval;
+      return m_bytesPerSec;
     }
   }
 }

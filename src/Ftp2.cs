@@ -316,9 +316,7 @@ namespace Chilkat {
     /// </summary>
     unsafe public bool SetModeZ()
       {
-      bool retval;
-      retval = Chilkat.ChilkatNative.ClsFtp2_SetModeZ(m_impl,0);
-      return retval;
+      return Chilkat.ChilkatNative.ClsFtp2_SetModeZ(m_impl,0);
       }
 
     /// <summary>

@@ -15,8 +15,7 @@ public class HttpRequest
 	/// </summary>
 	unsafe public void *GetImplementation()
 	{
-	    ClsHttpRequest *retval = m_impl;
-	    return (void *)retval;
+	    return m_impl;
 	}
 
 	/// <summary>

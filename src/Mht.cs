@@ -243,8 +243,7 @@ namespace Chilkat {
 		public bool EnableEvents {
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				bool retval = m_enableEvents;
-				return retval;
+				return m_enableEvents;
 			}
 		}
 

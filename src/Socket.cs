@@ -258,9 +258,7 @@ public class Socket : IDisposable
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool PollDataAvailable()
     {
-        bool retVal;
-        retVal = Module.ChilkatSocket_PollDataAvailable(m_impl);
-        return retVal;
+        return Module.ChilkatSocket_PollDataAvailable(m_impl);
     }
     
     public unsafe bool VerboseLogging { 
@@ -325,11 +323,9 @@ public class Socket : IDisposable
     
     public unsafe int ElapsedSeconds { 
         get {
-        uint iTmpRet;
         // Native value is unsigned; a count above int.MaxValue would come back negative after this
         // cast.
-        iTmpRet = Module.ChilkatSocket_get_ElapsedSeconds(m_impl);
-        return (int)iTmpRet;
+        return (int)Module.ChilkatSocket_get_ElapsedSeconds(m_impl);
         }
     }
     public unsafe int HttpProxyPort { 
@@ -384,9 +380,7 @@ public class Socket : IDisposable
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool AsyncReceiveBytesN(uint numBytes)
     {
-        bool retVal;
-        retVal = Module.ChilkatSocket_AsyncReceiveBytesN(m_impl, numBytes, (void *)((long)0), false);
-        return retVal;
+        return Module.ChilkatSocket_AsyncReceiveBytesN(m_impl, numBytes, (void *)((long)0), false);
     }
     
     [return : MarshalAs(UnmanagedType.I1)]
@@ -482,9 +476,7 @@ public class Socket : IDisposable
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool BindAndListen(int port, int backlog)
     {
-        bool retVal;
-        retVal = Module.ChilkatSocket_BindAndListen(m_impl, port, backlog);
-        return retVal;
+        return Module.ChilkatSocket_BindAndListen(m_impl, port, backlog);
     }
     
     public unsafe int ConnectFailReason { 

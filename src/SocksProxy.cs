@@ -119,9 +119,7 @@ public class SocksProxy : IDisposable
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool Initialize(int port)
     {
-        bool retVal;
-        retVal = Module.ChilkatSocksProxy_Initialize(m_impl, port);
-        return retVal;
+        return Module.ChilkatSocksProxy_Initialize(m_impl, port);
     }
     
     public unsafe bool AllowUnauthenticatedSocks5 { 
@@ -144,9 +142,7 @@ public class SocksProxy : IDisposable
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool StopAllTunnels(int maxWaitMs)
     {
-        bool retVal;
-        retVal = Module.ChilkatSocksProxy_StopAllTunnels(m_impl, maxWaitMs);
-        return retVal;
+        return Module.ChilkatSocksProxy_StopAllTunnels(m_impl, maxWaitMs);
     }
     
     /// <summary>

@@ -109,9 +109,7 @@ namespace Chilkat
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				bool retval;
-				retval = m_enableEvents;
-				return retval;
+				return m_enableEvents;
 			}
 		}
 
@@ -267,11 +265,9 @@ namespace Chilkat
 		unsafe public string Path
 		{
 			get {
-				string str;
 				// The string lives inside the native object, so every get copies it into a new
 				// managed string and every set replaces the native copy.
-				str = CkMarshal.XToString((XString*)((nint)m_impl + 1512));
-				return str;
+				return CkMarshal.XToString((XString*)((nint)m_impl + 1512));
 			}
 			set {
 				CkMarshal.StringToX(value, (XString*)((nint)m_impl + 1512));
@@ -379,9 +375,7 @@ namespace Chilkat
 		unsafe public string ResponseHeader
 		{
 			get {
-				string str;
-				str = CkMarshal.XToString((XString*)((nint)m_impl + 1680));
-				return str;
+				return CkMarshal.XToString((XString*)((nint)m_impl + 1680));
 			}
 		}
 
@@ -395,13 +389,9 @@ namespace Chilkat
 		unsafe public byte [] ResponseBody
 		{
 			get {
-				byte [] out_arr;
-				out_arr = null;
 				// Copies the native buffer into a new managed array on every read, sized by the
 				// buffer's current byte count.
-				out_arr = CkMarshal.UnmanagedToManaged(CkApi.XML_bd_getBinary((DataBuffer *)((nint)m_impl + 1648)), (int)CkApi.XML_bd_getSize((DataBuffer *)((nint)m_impl + 1648)));
-				byte [] out_retval = out_arr;
-				return out_retval;
+				return CkMarshal.UnmanagedToManaged(CkApi.XML_bd_getBinary((DataBuffer *)((nint)m_impl + 1648)), (int)CkApi.XML_bd_getSize((DataBuffer *)((nint)m_impl + 1648)));
 			}
 		}
 
