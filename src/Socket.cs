@@ -141,27 +141,27 @@ public class Socket : IDisposable
     public unsafe Cert GetMyCert()
     {
         ClsCert *retObj;
-        Cert __FnReturnVal;
+        Cert cert;
         retObj = Module.ChilkatSocket_GetMyCert(m_impl);
         if (retObj == null) {
-            __FnReturnVal = null;
+            cert = null;
         } else {
-            __FnReturnVal = new Cert(retObj);
+            cert = new Cert(retObj);
         }
-        return __FnReturnVal;
+        return cert;
     }
     
     public unsafe Cert GetSslServerCert()
     {
         ClsCert *retObj;
-        Cert __FnReturnVal;
+        Cert cert;
         retObj = Module.ChilkatSocket_GetSslServerCert(m_impl);
         if (retObj == null) {
-            __FnReturnVal = null;
+            cert = null;
         } else {
-            __FnReturnVal = new Cert(retObj);
+            cert = new Cert(retObj);
         }
-        return __FnReturnVal;
+        return cert;
     }
     
     [return : MarshalAs(UnmanagedType.I1)]
@@ -276,13 +276,13 @@ public class Socket : IDisposable
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool TakeSocket(Socket sock)
     {
-        ClsSocket *a0;
+        ClsSocket *sockImpl;
         bool retVal;
         if (sock == null) {
             retVal = false;
         } else {
-            a0 = (ClsSocket *)sock.GetImplementation();
-            retVal = Module.ChilkatSocket_TakeSocket(m_impl, a0);
+            sockImpl = (ClsSocket *)sock.GetImplementation();
+            retVal = Module.ChilkatSocket_TakeSocket(m_impl, sockImpl);
         }
         return retVal;
     }
@@ -380,7 +380,7 @@ public class Socket : IDisposable
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool AsyncReceiveBytesN(uint numBytes)
     {
-        return Module.ChilkatSocket_AsyncReceiveBytesN(m_impl, numBytes, (void *)((long)0), false);
+        return Module.ChilkatSocket_AsyncReceiveBytesN(m_impl, numBytes, null, false);
     }
     
     [return : MarshalAs(UnmanagedType.I1)]
@@ -415,18 +415,18 @@ public class Socket : IDisposable
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool InitSslServer(Cert cert)
     {
-        ClsCert *a0;
+        ClsCert *certImpl;
         bool retVal;
         // Both a null Cert and a Cert with no native object yield false without calling native
         // code.
         if (cert == null) {
             retVal = false;
         } else {
-            a0 = (ClsCert *)cert.GetImplementation();
-            if (a0 == null) {
+            certImpl = (ClsCert *)cert.GetImplementation();
+            if (certImpl == null) {
                 retVal = false;
             } else {
-                retVal = Module.ChilkatSocket_InitSslServer(m_impl, a0);
+                retVal = Module.ChilkatSocket_InitSslServer(m_impl, certImpl);
             }
         }
         return retVal;
@@ -554,14 +554,14 @@ public class Socket : IDisposable
     public unsafe Socket AsyncAcceptSocket()
     {
         ClsSocket *retObj;
-        Socket __FnReturnVal;
+        Socket accepted;
         retObj = Module.ChilkatSocket_AsyncAcceptSocket(m_impl);
         if (retObj == null) {
-            __FnReturnVal = null;
+            accepted = null;
         } else {
-            __FnReturnVal = new Socket(retObj);
+            accepted = new Socket(retObj);
         }
-        return __FnReturnVal;
+        return accepted;
     }
     
     public unsafe int SendPacketSize { 
