@@ -371,10 +371,7 @@ public class Socket : IDisposable
     public unsafe bool AsyncReceiveBytes()
     {
         // A null callback is passed, so no progress events reach the native receive.
-        _SocketCallback *a0 = null;
-        bool retVal;
-        retVal = Module.ChilkatSocket_AsyncReceiveBytes(m_impl, (ProgressEvent *)a0);
-        return retVal;
+        return Module.ChilkatSocket_AsyncReceiveBytes(m_impl, null);
     }
     
     [return : MarshalAs(UnmanagedType.I1)]
@@ -386,19 +383,13 @@ public class Socket : IDisposable
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool AsyncReceiveString()
     {
-        _SocketCallback *a0 = null;
-        bool retVal;
-        retVal = Module.ChilkatSocket_AsyncReceiveString(m_impl, (ProgressEvent *)a0);
-        return retVal;
+        return Module.ChilkatSocket_AsyncReceiveString(m_impl, null);
     }
     
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool AsyncReceiveToCRLF()
     {
-        _SocketCallback *a0 = null;
-        bool retVal;
-        retVal = Module.ChilkatSocket_AsyncReceiveToCRLF(m_impl, (ProgressEvent *)a0);
-        return retVal;
+        return Module.ChilkatSocket_AsyncReceiveToCRLF(m_impl, null);
     }
     
     public unsafe void AsyncReceiveAbort()
