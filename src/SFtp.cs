@@ -23,20 +23,15 @@ namespace Chilkat {
 
 		public int GetMyHashCode()
 		{
-			int hash = m_myHashCode;
-			return hash;
+			return m_myHashCode;
 		}
 
 		public static SFtp LookupObject(int hashCode)
 		{
-			SFtp retval = null;
-			object key = null;
-
-			retval = null;
-			key = (object)hashCode;
+			SFtp retval;
 
 			System.Threading.Monitor.Enter(m_lockObject);
-			retval = (SFtp) m_objects[key];
+			retval = (SFtp) m_objects[hashCode];
 			System.Threading.Monitor.Exit(m_lockObject);
 
 			return retval;
@@ -53,8 +48,6 @@ namespace Chilkat {
 
 		public virtual unsafe void Dispose()
 		{
-			object key = null;
-
 			System.Threading.Monitor.Enter(m_lockObject);
 
 			// Native callbacks are cancelled under the same lock that LookupObject uses, so no
@@ -63,8 +56,7 @@ namespace Chilkat {
 				Module.Chilkat_SFtp_X_cancelCallbacks(m_impl);
 			}
 
-			key = m_myHashCode;
-			m_objects.Remove(key);
+			m_objects.Remove(m_myHashCode);
 
 			System.Threading.Monitor.Exit(m_lockObject);
 		}
@@ -90,8 +82,7 @@ namespace Chilkat {
 		public bool EnableEvents {
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				bool retval = m_enableEvents;
-				return retval;
+				return m_enableEvents;
 			}
 		}
 
@@ -352,10 +343,10 @@ namespace Chilkat {
 		/// wait until the handlers return.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnUploadRate(System.Object i1, DataRateEventArgs i2)
+		protected void raise_OnUploadRate(System.Object sender, DataRateEventArgs args)
 		{
 			if (UploadRateEvent != null) {
-				UploadRateEvent(i1, i2);
+				UploadRateEvent(sender, args);
 			}
 		}
 
@@ -372,10 +363,10 @@ namespace Chilkat {
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnDownloadRate(System.Object i1, DataRateEventArgs i2)
+		protected void raise_OnDownloadRate(System.Object sender, DataRateEventArgs args)
 		{
 			if (DownloadRateEvent != null) {
-				DownloadRateEvent(i1, i2);
+				DownloadRateEvent(sender, args);
 			}
 		}
 
@@ -392,10 +383,10 @@ namespace Chilkat {
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(System.Object i1, AbortCheckEventArgs i2)
+		protected void raise_OnAbortCheck(System.Object sender, AbortCheckEventArgs args)
 		{
 			if (AbortCheckEvent != null) {
-				AbortCheckEvent(i1, i2);
+				AbortCheckEvent(sender, args);
 			}
 		}
 
@@ -416,10 +407,10 @@ namespace Chilkat {
 		/// subscription on other threads.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnPercentDone(System.Object i1, PercentDoneEventArgs i2)
+		protected void raise_OnPercentDone(System.Object sender, PercentDoneEventArgs args)
 		{
 			if (PercentDoneEvent != null) {
-				PercentDoneEvent(i1, i2);
+				PercentDoneEvent(sender, args);
 			}
 		}
 

@@ -17,10 +17,10 @@ public class Socket : IDisposable
     /// unsubscribing on another thread.
     /// </summary>
     [MethodImpl(MethodImplOptions.Synchronized)]
-    protected void raise_OnPercentDone(object i1, PercentDoneEventArgs i2) {
+    protected void raise_OnPercentDone(object sender, PercentDoneEventArgs args) {
         // Raising with no subscribers does nothing instead of throwing.
         if (OnPercentDone != null)
-            OnPercentDone(i1,i2);
+            OnPercentDone(sender,args);
     }
     /// <summary>
     /// Public entry point for raising OnPercentDone from outside the class; it takes the same
@@ -32,9 +32,9 @@ public class Socket : IDisposable
       }
     [method: MethodImpl(MethodImplOptions.Synchronized)] public event AbortCheckEventHandler OnAbortCheck;
     [MethodImpl(MethodImplOptions.Synchronized)]
-    protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
+    protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args) {
         if (OnAbortCheck != null)
-            OnAbortCheck(i1,i2);
+            OnAbortCheck(sender,args);
     }
     public void FireAbortCheck(Object sender, AbortCheckEventArgs args)
       {
@@ -74,16 +74,14 @@ public class Socket : IDisposable
     // Returns a managed Chilkat object given the Hashcode
     public static Socket LookupObject(int hashCode){
 
-        // The int key is boxed so it matches keys stored as objects; Hashtable compares boxed ints
-        // by value.
-        Object hkey=null;
-        Socket retObj=null;
-        hkey = (Object)hashCode;
+        Socket retObj;
         
         System.Threading.Monitor.Enter(m_lockObject);
         // Returns null when no entry exists for the code, since the Hashtable indexer does not
         // throw on a missing key.
-        retObj = (Socket)m_objects[hkey];
+        // The int key is boxed so it matches keys stored as objects; Hashtable compares boxed ints
+        // by value.
+        retObj = (Socket)m_objects[hashCode];
         // An exception between Enter and Exit would leave the lock held, so nothing that can throw
         // belongs here.
         System.Threading.Monitor.Exit(m_lockObject);
@@ -108,7 +106,6 @@ public class Socket : IDisposable
     /// is a no-op.
     /// </summary>
     public virtual unsafe void Dispose() { 
-        Object hkey;
         System.Threading.Monitor.Enter(m_lockObject);
         if (m_impl != null) {
             // Deletion happens under the lock, so LookupObject never returns a wrapper whose
@@ -116,8 +113,7 @@ public class Socket : IDisposable
             Module.ChilkatDelete_HCkSocket(m_impl);
             m_impl = null;
         }
-        hkey = m_myHashCode;
-        m_objects.Remove(hkey);
+        m_objects.Remove(m_myHashCode);
         System.Threading.Monitor.Exit(m_lockObject);
         
         
@@ -145,27 +141,27 @@ public class Socket : IDisposable
     public unsafe Cert GetMyCert()
     {
         ClsCert *retObj;
-        Cert __FnReturnVal;
+        Cert cert;
         retObj = Module.ChilkatSocket_GetMyCert(m_impl);
         if (retObj == null) {
-            __FnReturnVal = null;
+            cert = null;
         } else {
-            __FnReturnVal = new Cert(retObj);
+            cert = new Cert(retObj);
         }
-        return __FnReturnVal;
+        return cert;
     }
     
     public unsafe Cert GetSslServerCert()
     {
         ClsCert *retObj;
-        Cert __FnReturnVal;
+        Cert cert;
         retObj = Module.ChilkatSocket_GetSslServerCert(m_impl);
         if (retObj == null) {
-            __FnReturnVal = null;
+            cert = null;
         } else {
-            __FnReturnVal = new Cert(retObj);
+            cert = new Cert(retObj);
         }
-        return __FnReturnVal;
+        return cert;
     }
     
     [return : MarshalAs(UnmanagedType.I1)]
@@ -262,9 +258,7 @@ public class Socket : IDisposable
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool PollDataAvailable()
     {
-        bool retVal;
-        retVal = Module.ChilkatSocket_PollDataAvailable(m_impl);
-        return retVal;
+        return Module.ChilkatSocket_PollDataAvailable(m_impl);
     }
     
     public unsafe bool VerboseLogging { 
@@ -282,13 +276,13 @@ public class Socket : IDisposable
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool TakeSocket(Socket sock)
     {
-        ClsSocket *a0;
+        ClsSocket *sockImpl;
         bool retVal;
         if (sock == null) {
             retVal = false;
         } else {
-            a0 = (ClsSocket *)sock.GetImplementation();
-            retVal = Module.ChilkatSocket_TakeSocket(m_impl, a0);
+            sockImpl = (ClsSocket *)sock.GetImplementation();
+            retVal = Module.ChilkatSocket_TakeSocket(m_impl, sockImpl);
         }
         return retVal;
     }
@@ -329,11 +323,9 @@ public class Socket : IDisposable
     
     public unsafe int ElapsedSeconds { 
         get {
-        uint iTmpRet;
         // Native value is unsigned; a count above int.MaxValue would come back negative after this
         // cast.
-        iTmpRet = Module.ChilkatSocket_get_ElapsedSeconds(m_impl);
-        return (int)iTmpRet;
+        return (int)Module.ChilkatSocket_get_ElapsedSeconds(m_impl);
         }
     }
     public unsafe int HttpProxyPort { 
@@ -379,36 +371,25 @@ public class Socket : IDisposable
     public unsafe bool AsyncReceiveBytes()
     {
         // A null callback is passed, so no progress events reach the native receive.
-        _SocketCallback *a0 = null;
-        bool retVal;
-        retVal = Module.ChilkatSocket_AsyncReceiveBytes(m_impl, (ProgressEvent *)a0);
-        return retVal;
+        return Module.ChilkatSocket_AsyncReceiveBytes(m_impl, null);
     }
     
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool AsyncReceiveBytesN(uint numBytes)
     {
-        bool retVal;
-        retVal = Module.ChilkatSocket_AsyncReceiveBytesN(m_impl, numBytes, (void *)((long)0), false);
-        return retVal;
+        return Module.ChilkatSocket_AsyncReceiveBytesN(m_impl, numBytes, null, false);
     }
     
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool AsyncReceiveString()
     {
-        _SocketCallback *a0 = null;
-        bool retVal;
-        retVal = Module.ChilkatSocket_AsyncReceiveString(m_impl, (ProgressEvent *)a0);
-        return retVal;
+        return Module.ChilkatSocket_AsyncReceiveString(m_impl, null);
     }
     
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool AsyncReceiveToCRLF()
     {
-        _SocketCallback *a0 = null;
-        bool retVal;
-        retVal = Module.ChilkatSocket_AsyncReceiveToCRLF(m_impl, (ProgressEvent *)a0);
-        return retVal;
+        return Module.ChilkatSocket_AsyncReceiveToCRLF(m_impl, null);
     }
     
     public unsafe void AsyncReceiveAbort()
@@ -425,18 +406,18 @@ public class Socket : IDisposable
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool InitSslServer(Cert cert)
     {
-        ClsCert *a0;
+        ClsCert *certImpl;
         bool retVal;
         // Both a null Cert and a Cert with no native object yield false without calling native
         // code.
         if (cert == null) {
             retVal = false;
         } else {
-            a0 = (ClsCert *)cert.GetImplementation();
-            if (a0 == null) {
+            certImpl = (ClsCert *)cert.GetImplementation();
+            if (certImpl == null) {
                 retVal = false;
             } else {
-                retVal = Module.ChilkatSocket_InitSslServer(m_impl, a0);
+                retVal = Module.ChilkatSocket_InitSslServer(m_impl, certImpl);
             }
         }
         return retVal;
@@ -486,9 +467,7 @@ public class Socket : IDisposable
     [return : MarshalAs(UnmanagedType.I1)]
     public unsafe bool BindAndListen(int port, int backlog)
     {
-        bool retVal;
-        retVal = Module.ChilkatSocket_BindAndListen(m_impl, port, backlog);
-        return retVal;
+        return Module.ChilkatSocket_BindAndListen(m_impl, port, backlog);
     }
     
     public unsafe int ConnectFailReason { 
@@ -566,14 +545,14 @@ public class Socket : IDisposable
     public unsafe Socket AsyncAcceptSocket()
     {
         ClsSocket *retObj;
-        Socket __FnReturnVal;
+        Socket accepted;
         retObj = Module.ChilkatSocket_AsyncAcceptSocket(m_impl);
         if (retObj == null) {
-            __FnReturnVal = null;
+            accepted = null;
         } else {
-            __FnReturnVal = new Socket(retObj);
+            accepted = new Socket(retObj);
         }
-        return __FnReturnVal;
+        return accepted;
     }
     
     public unsafe int SendPacketSize { 

@@ -42,23 +42,18 @@ namespace Chilkat
 		/// </returns>
 		public int GetMyHashCode()
 		{
-			int retval;
-			retval = m_myHashCode;
-			return retval;
+			return m_myHashCode;
 		}
 
  		// Static lookup of .NET object based on Chilkat internal identifier.
 		public static Upload LookupObject(int hashCode)
 		{
 			Upload retval;
-			object key = null;
-			retval = null;
-			key = hashCode;
 			// The table is shared by every instance, so lookups and removals take the same static
 			// lock.
 			System.Threading.Monitor.Enter(m_lockObject);
 			// Yields null when no live object was registered under this identifier.
-			retval = (Upload)m_objects[key];
+			retval = (Upload)m_objects[hashCode];
 			System.Threading.Monitor.Exit(m_lockObject);
 			return retval;
 		}
@@ -100,12 +95,10 @@ namespace Chilkat
 		/// </summary>
 		public virtual void Dispose()
 		{
-			object key = null;
 			System.Threading.Monitor.Enter(m_lockObject);
 			// Removes this object from the static lookup, so LookupObject no longer finds it after
 			// Dispose.
-			key = m_myHashCode;
-			m_objects.Remove(key);
+			m_objects.Remove(m_myHashCode);
 			System.Threading.Monitor.Exit(m_lockObject);
 		}
 
@@ -116,9 +109,7 @@ namespace Chilkat
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				bool retval;
-				retval = m_enableEvents;
-				return retval;
+				return m_enableEvents;
 			}
 		}
 
@@ -274,11 +265,9 @@ namespace Chilkat
 		unsafe public string Path
 		{
 			get {
-				string str;
 				// The string lives inside the native object, so every get copies it into a new
 				// managed string and every set replaces the native copy.
-				str = CkMarshal.XToString((XString*)((nint)m_impl + 1512));
-				return str;
+				return CkMarshal.XToString((XString*)((nint)m_impl + 1512));
 			}
 			set {
 				CkMarshal.StringToX(value, (XString*)((nint)m_impl + 1512));
@@ -386,9 +375,7 @@ namespace Chilkat
 		unsafe public string ResponseHeader
 		{
 			get {
-				string str;
-				str = CkMarshal.XToString((XString*)((nint)m_impl + 1680));
-				return str;
+				return CkMarshal.XToString((XString*)((nint)m_impl + 1680));
 			}
 		}
 
@@ -402,13 +389,9 @@ namespace Chilkat
 		unsafe public byte [] ResponseBody
 		{
 			get {
-				byte [] out_arr;
-				out_arr = null;
 				// Copies the native buffer into a new managed array on every read, sized by the
 				// buffer's current byte count.
-				out_arr = CkMarshal.UnmanagedToManaged(CkApi.XML_bd_getBinary((DataBuffer *)((nint)m_impl + 1648)), (int)CkApi.XML_bd_getSize((DataBuffer *)((nint)m_impl + 1648)));
-				byte [] out_retval = out_arr;
-				return out_retval;
+				return CkMarshal.UnmanagedToManaged(CkApi.XML_bd_getBinary((DataBuffer *)((nint)m_impl + 1648)), (int)CkApi.XML_bd_getSize((DataBuffer *)((nint)m_impl + 1648)));
 			}
 		}
 
@@ -463,11 +446,11 @@ namespace Chilkat
 		private PercentDoneEventHandler PercentDoneEvent;
 		// Supporting method for the raising of OnPercentDone events.
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnPercentDone(object i1, PercentDoneEventArgs i2)
+		protected void raise_OnPercentDone(object sender, PercentDoneEventArgs args)
 		{
 			// Event will be null if there are no subscribers
 			if (PercentDoneEvent != null) {
-				PercentDoneEvent(i1,i2);
+				PercentDoneEvent(sender,args);
 			}
 		}
 
@@ -490,13 +473,13 @@ namespace Chilkat
 		private AbortCheckEventHandler AbortCheckEvent;
 		// Supporting method for the raising of OnAbortCheck events.
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2)
+		protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args)
 		{
 			// Event will be null if there are no subscribers
 			if (AbortCheckEvent != null) {
 				// Subscribers may set fields on the args to request an abort; the caller reads
 				// them after this returns.
-				AbortCheckEvent(i1,i2);
+				AbortCheckEvent(sender,args);
 			}
 		}
 
