@@ -27,8 +27,7 @@ public class Xml : IDisposable
     
     public unsafe void *GetImplementation()
 		{
-		void *retval = (void *)m_impl;
-		return retval;
+		return m_impl;
 		}
 
 
@@ -80,7 +79,6 @@ public class Xml : IDisposable
 	public unsafe  Xml GetRoot() {
 		Xml xml = null;
 		Monitor.Enter(m_lockImpl);
-		xml = null;
 		ClsXml *retImpl = Chilkat.Bridge.cs_GetRoot(m_impl);
 		if (retImpl != null) {
 		    xml = new Xml(retImpl);
@@ -104,7 +102,6 @@ public class Xml : IDisposable
 	public unsafe  Xml PreviousSibling() {
 		Xml xml = null;
 		Monitor.Enter(m_lockImpl);
-		xml = null;
 		ClsXml *retImpl = Chilkat.Bridge.cs_GetPreviousSibling(m_impl);
 		if (retImpl != null) {
 		    xml = new Xml(retImpl);
@@ -125,7 +122,6 @@ public class Xml : IDisposable
 	public unsafe  Xml NextSibling() {
 		Xml xml = null;
 		Monitor.Enter(m_lockImpl);
-		xml = null;
 		ClsXml *retImpl = Chilkat.Bridge.cs_GetNextSibling(m_impl);
 		if (retImpl != null) {
 		    xml = new Xml(retImpl);
@@ -138,7 +134,6 @@ public class Xml : IDisposable
 	public unsafe  Xml LastChild() {
 		Xml xml = null;
 		Monitor.Enter(m_lockImpl);
-		xml = null;
 		ClsXml *retImpl = Chilkat.Bridge.cs_GetLastChild(m_impl);
 		if (retImpl != null) {
 		    xml = new Xml(retImpl);
@@ -151,7 +146,6 @@ public class Xml : IDisposable
 	public unsafe  Xml FirstChild() {
 		Xml xml = null;
 		Monitor.Enter(m_lockImpl);
-		xml = null;
 		ClsXml *retImpl = Chilkat.Bridge.cs_GetFirstChild(m_impl);
 		if (retImpl != null) {
 		    xml = new Xml(retImpl);
@@ -189,7 +183,6 @@ public class Xml : IDisposable
 	public unsafe  Xml GetParent() {
 		Xml xml = null;
 		Monitor.Enter(m_lockImpl);
-		xml = null;
 		ClsXml *retImpl = Chilkat.Bridge.cs_GetParent(m_impl);
 		if (retImpl != null) {
 		    xml = new Xml(retImpl);
@@ -214,7 +207,6 @@ public class Xml : IDisposable
 	public unsafe  Xml ExtractChildByIndex(int index) {
 		Xml xml = null;
 		Monitor.Enter(m_lockImpl);
-		xml = null;
 		ClsXml *retImpl = Chilkat.Bridge.cs_ExtractChildByIndex(m_impl,index);
 		if (retImpl != null) {
 		    xml = new Xml(retImpl);
@@ -459,7 +451,7 @@ public class Xml : IDisposable
 		{
 		ClsXml *xml = Chilkat.Bridge.cs_GetSelf(m_impl);
 		if (xml == null) return null;
-		return new Xml((void *)xml);
+		return new Xml(xml);
 		}
 	
     }	
