@@ -21,8 +21,7 @@ namespace Chilkat {
 
 		public int GetMyHashCode()
 		{
-			int hash = m_myHashCode;
-			return hash;
+			return m_myHashCode;
 		}
 
 		/// <summary>
@@ -31,15 +30,11 @@ namespace Chilkat {
 		/// </summary>
 		public static Rss LookupObject(int hashCode)
 		{
-			Rss retval = null;
-			object key = null;
-
-			retval = null;
-			// Boxes the int so the key compares by value with the keys stored in the map.
-			key = hashCode;
+			Rss retval;
 
 			System.Threading.Monitor.Enter(m_lockObject);
-			retval = (Rss) m_objects[key];
+			// Boxes the int so the key compares by value with the keys stored in the map.
+			retval = (Rss) m_objects[hashCode];
 			System.Threading.Monitor.Exit(m_lockObject);
 
 			return retval;
@@ -60,14 +55,11 @@ namespace Chilkat {
 
 		public virtual void Dispose()
 		{
-			object key = null;
-
 			System.Threading.Monitor.Enter(m_lockObject);
 
 			// Removing a key that is absent does nothing, so calling Dispose more than once is
 			// harmless.
-			key = m_myHashCode;
-			m_objects.Remove(key);
+			m_objects.Remove(m_myHashCode);
 
 			System.Threading.Monitor.Exit(m_lockObject);
 		}
@@ -77,8 +69,7 @@ namespace Chilkat {
 		public bool EnableEvents {
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				bool retval = m_enableEvents;
-				return retval;
+				return m_enableEvents;
 			}
 		}
 
@@ -103,42 +94,42 @@ namespace Chilkat {
 		{
 			ClsRss *objHandle = Module.Chilkat_Rss_AddNewChannel(m_impl);
 			// Each call wraps the returned handle in a new Rss; a null handle gives null.
-			return (objHandle == null) ? null : new Rss((void *)objHandle);
+			return (objHandle == null) ? null : new Rss(objHandle);
 		}
 
 		// Rss AddNewImage();
 		public unsafe Rss AddNewImage()
 		{
 			ClsRss *objHandle = Module.Chilkat_Rss_AddNewImage(m_impl);
-			return (objHandle == null) ? null : new Rss((void *)objHandle);
+			return (objHandle == null) ? null : new Rss(objHandle);
 		}
 
 		// Rss AddNewItem();
 		public unsafe Rss AddNewItem()
 		{
 			ClsRss *objHandle = Module.Chilkat_Rss_AddNewItem(m_impl);
-			return (objHandle == null) ? null : new Rss((void *)objHandle);
+			return (objHandle == null) ? null : new Rss(objHandle);
 		}
 
 		// Rss GetChannel(int index);
 		public unsafe Rss GetChannel(int index)
 		{
 			ClsRss *objHandle = Module.Chilkat_Rss_GetChannel(m_impl, index);
-			return (objHandle == null) ? null : new Rss((void *)objHandle);
+			return (objHandle == null) ? null : new Rss(objHandle);
 		}
 
 		// Rss GetImage();
 		public unsafe Rss GetImage()
 		{
 			ClsRss *objHandle = Module.Chilkat_Rss_GetImage(m_impl);
-			return (objHandle == null) ? null : new Rss((void *)objHandle);
+			return (objHandle == null) ? null : new Rss(objHandle);
 		}
 
 		// Rss GetItem(int index);
 		public unsafe Rss GetItem(int index)
 		{
 			ClsRss *objHandle = Module.Chilkat_Rss_GetItem(m_impl, index);
-			return (objHandle == null) ? null : new Rss((void *)objHandle);
+			return (objHandle == null) ? null : new Rss(objHandle);
 		}
 
 		// void NewRss();
@@ -166,10 +157,10 @@ namespace Chilkat {
 		/// which needs this object's events will block.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(System.Object i1, AbortCheckEventArgs i2)
+		protected void raise_OnAbortCheck(System.Object sender, AbortCheckEventArgs args)
 		{
 			if (AbortCheckEvent != null) {
-				AbortCheckEvent(i1, i2);
+				AbortCheckEvent(sender, args);
 			}
 		}
 	}
