@@ -29,8 +29,6 @@ namespace Chilkat {
             int i;
             StringArray sa;
 
-            sa = null;
-
             sa = new StringArray();
 
             int n;
@@ -132,9 +130,7 @@ namespace Chilkat {
 		{
 		    string s;
 			s = DateToString(propVal);
-			bool retval;
-		    retval = AddSimpleStr(xml, propName, s);
-		    return retval;
+		    return AddSimpleStr(xml, propName, s);
 		}
 
 
@@ -179,8 +175,7 @@ namespace Chilkat {
 		{
 			CkApi.xmpRemoveAllEmbedded(m_impl);
 			Array.Clear(m_xml, 0, 256);
-			bool retval = true;
-			return retval;
+			return true;
 		}
 
         /// <summary>
@@ -196,8 +191,7 @@ namespace Chilkat {
 				Array.Copy(m_xml, index + 1, m_xml, index, 255 - index);
 				m_xml[255] = null;
 			}
-			bool retval = true;
-			return retval;
+			return true;
 		}
 
 
@@ -212,9 +206,7 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-					bool retval;
-					retval = m_structInnerDescrip;
-					return retval;
+					return m_structInnerDescrip;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set {
@@ -229,10 +221,8 @@ namespace Chilkat {
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool RemoveArray(Xml xml, string propName)
         {
-			bool retval;
             // Array and struct properties are removed the same way as simple properties, by name.
-            retval = RemoveSimple(xml, propName);
-            return retval;
+            return RemoveSimple(xml, propName);
         }
 
 
@@ -244,9 +234,7 @@ namespace Chilkat {
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool RemoveStruct(Xml xml, string structName)
         {
-			bool retval;
-            retval = RemoveSimple(xml, structName);
-            return retval;
+            return RemoveSimple(xml, structName);
         }
 	}
 }
