@@ -22,8 +22,7 @@ public class Charset : IDisposable
 	/// </summary>
 	public static Charset op_Assign(Charset lhs, Charset rhs)
 		{
-		Charset result = lhs;
-		return result;
+		return lhs;
 		}
 
 	public unsafe  bool SaveLast

@@ -22,10 +22,9 @@ namespace Chilkat
 		/// copied from the second argument.
 		/// </summary>
 		[System.Runtime.CompilerServices.SpecialName]
-		public static CharsetConvert op_Assign(CharsetConvert lhs, CharsetConvert _param1)
+		public static CharsetConvert op_Assign(CharsetConvert lhs, CharsetConvert rhs)
 		{
-			CharsetConvert result = lhs;
-			return result;
+			return lhs;
 		}
 		public virtual void Dispose()
 		{
