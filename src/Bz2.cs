@@ -29,16 +29,12 @@ namespace Chilkat {
       /// </summary>
       public static Bz2 LookupObject(int hashCode)
       {
-	    Bz2 retEvent;
-	    Object key = null;
-	    retEvent = null;
-
-	    key = hashCode;
+	    Bz2 retval;
 	    System.Threading.Monitor.Enter(m_lockObject);
-	    retEvent = (Bz2)m_objects[key];
+	    retval = (Bz2)m_objects[hashCode];
 	    System.Threading.Monitor.Exit(m_lockObject);
 
-	    return retEvent;
+	    return retval;
       }
       
       
@@ -67,10 +63,8 @@ namespace Chilkat {
       {
 	    // Dispose only removes this instance from the registry. Hashtable.Remove does nothing when
 	    // the key is absent.
-	    Object key = null;
-	    key = m_myHashCode;
 	    System.Threading.Monitor.Enter(m_lockObject);
-	    m_objects.Remove(key);
+	    m_objects.Remove(m_myHashCode);
 	    System.Threading.Monitor.Exit(m_lockObject);
       }
 
@@ -84,11 +78,11 @@ namespace Chilkat {
       /// Synchronized locks on this instance, so handlers for one object run one at a time.
       /// </summary>
       [MethodImpl(MethodImplOptions.Synchronized)]
-      protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2)
+      protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args)
       {
         // With no subscribers the event is null, and the raise is skipped.
         if (OnAbortCheck != null) {
-          OnAbortCheck(i1,i2);
+          OnAbortCheck(sender,args);
         }
       }
     }

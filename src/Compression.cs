@@ -26,12 +26,8 @@ public class Compression : IDisposable
         {
         Compression retval;
         
-        object key;
-        key = (int)hashCode;
-        retval = null;
-        
         Monitor.Enter(m_lockObject);
-        retval = (Chilkat.Compression)m_objects[key];
+        retval = (Chilkat.Compression)m_objects[hashCode];
         Monitor.Exit(m_lockObject);
 
         return retval;
@@ -40,8 +36,7 @@ public class Compression : IDisposable
 
     public int GetMyHashCode()
         {
-        int retval = m_myHashCode;
-        return retval;
+        return m_myHashCode;
         }
     
     static Compression()
@@ -92,10 +87,8 @@ public class Compression : IDisposable
     /// </summary>
     public virtual void Dispose()
         {
-	    object key;
 	    Monitor.Enter(m_lockObject);
-	    key = (int)m_myHashCode;
-	    m_objects.Remove(key);
+	    m_objects.Remove(m_myHashCode);
 	    Monitor.Exit(m_lockObject);
         }
 

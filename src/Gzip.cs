@@ -36,12 +36,11 @@ namespace Chilkat
 		/// </summary>
 		public static Gzip LookupObject(int hashCode)
 		{
-			Gzip retObj = null;
-			object key = (object)hashCode;
+			Gzip retObj;
 			
 			// Monitor.Enter without try/finally: if the cast throws, the lock stays held.
 			System.Threading.Monitor.Enter(m_lockObject);
-			retObj = (Gzip)m_objects[key];
+			retObj = (Gzip)m_objects[hashCode];
 			System.Threading.Monitor.Exit(m_lockObject);
 
 			return retObj;
@@ -80,10 +79,8 @@ namespace Chilkat
 		/// </summary>
 		public virtual void Dispose()
 		{
-			object key = null;
 			System.Threading.Monitor.Enter(m_lockObject);
-			key = (object)m_myHashCode;
-			m_objects.Remove(key);
+			m_objects.Remove(m_myHashCode);
 			System.Threading.Monitor.Exit(m_lockObject);
 		}
 
@@ -126,21 +123,21 @@ set { Module.Gzip_put_VerboseLogging(m_impl,value); }
 		/// time on one object.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnPercentDone(object i1, PercentDoneEventArgs i2)
+		protected void raise_OnPercentDone(object sender, PercentDoneEventArgs args)
 		{
 			// With no subscribers the notification is silently dropped.
 			if (this.OnPercentDone != null)
 			{
-				this.OnPercentDone(i1,i2);
+				this.OnPercentDone(sender,args);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2)
+		protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args)
 		{
 			if (this.OnAbortCheck != null)
 			{
-				this.OnAbortCheck(i1,i2);
+				this.OnAbortCheck(sender,args);
 			}
 		}
 
