@@ -138,9 +138,7 @@ namespace Chilkat {
         /// </summary>
         public int GetMyHashCode()
         {
-
-            int retval = m_myHashCode;
-            return retval;
+            return m_myHashCode;
         }
 
         /// <summary>
@@ -149,17 +147,13 @@ namespace Chilkat {
         public static Zip LookupZip(int hashCode)
         {
             // Returns null when no Zip is stored under this code.
-            Zip retval = null;
-            System.Object key = null;
-
-            retval = null;
-            // The int is boxed. Hashtable compares boxed ints by value, so a fresh box still finds
-            // an entry stored under an equal code.
-            key = (System.Object)hashCode;
+            Zip retval;
             // Lookup is done under the static lock so that it cannot overlap with a removal in
             // Dispose.
             System.Threading.Monitor.Enter(m_lockObject);
-            retval = (Zip)m_zipObjects[(System.Object)key];
+            // The int is boxed. Hashtable compares boxed ints by value, so a fresh box still finds
+            // an entry stored under an equal code.
+            retval = (Zip)m_zipObjects[hashCode];
             System.Threading.Monitor.Exit(m_lockObject);
 
             return retval;
@@ -526,7 +520,6 @@ namespace Chilkat {
             m_lockImpl = new System.Object();
             Module.intialHashCounter++;
             m_myHashCode = Module.intialHashCounter;
-            m_impl = null;
             // This constructor always creates its own native object and never shares one.
             m_impl = Module.C_CkZipCreate(1);
             System.Threading.Monitor.Exit(m_lockObject);
@@ -539,7 +532,7 @@ namespace Chilkat {
             // Dispose takes the static lock because it changes the shared table that LookupZip
             // reads. The handle is cleared after the release, so a second Dispose frees nothing.
             System.Threading.Monitor.Enter(m_lockObject);
-            m_zipObjects.Remove((System.Object)m_myHashCode);
+            m_zipObjects.Remove(m_myHashCode);
             Module.C_CkZipDispose(m_impl);
             m_impl = null;
             System.Threading.Monitor.Exit(m_lockObject);
@@ -561,8 +554,7 @@ namespace Chilkat {
                 // make sure the native object exists, make one native call, then release.
                 System.Threading.Monitor.Enter(m_lockImpl);
                 checkCreateImpl();
-                bool retval = false;
-                retval = Module.C_CkZipGetPasswordProtect(m_impl);
+                bool retval = Module.C_CkZipGetPasswordProtect(m_impl);
                 System.Threading.Monitor.Exit(m_lockImpl);
 
                 return retval;
@@ -722,8 +714,7 @@ namespace Chilkat {
             
                 System.Threading.Monitor.Enter(m_lockImpl);
                 checkCreateImpl();
-                bool retval = false;
-                retval = Module.C_CkZipGetAutoTemp(m_impl);
+                bool retval = Module.C_CkZipGetAutoTemp(m_impl);
                 System.Threading.Monitor.Exit(m_lockImpl);
 
                 return retval;
@@ -926,11 +917,10 @@ namespace Chilkat {
         public unsafe ZipEntry FirstEntry()
         {
             ZipEntryDn* impl;
-            ZipEntry retObj = null;
+            ZipEntry retObj;
 
             System.Threading.Monitor.Enter(m_lockImpl);
             checkCreateImpl();
-            impl = null;
             // A null result, for example from an empty catalog, is returned as null rather than as
             // an empty wrapper.
             impl = Module.C_CkZipFirstEntry(m_impl);
@@ -1009,7 +999,7 @@ namespace Chilkat {
         public unsafe ZipEntry GetEntryByID(int entryID)
         {
             ZipEntryDn* impl;
-            ZipEntry retObj = null;
+            ZipEntry retObj;
 
             System.Threading.Monitor.Enter(m_lockImpl);
             checkCreateImpl();
@@ -1046,7 +1036,7 @@ namespace Chilkat {
         public unsafe ZipEntry GetEntryByIndex(int index)
         {
             ZipEntryDn* impl;
-            ZipEntry retObj = null;
+            ZipEntry retObj;
 
             System.Threading.Monitor.Enter(m_lockImpl);
             checkCreateImpl();
@@ -1083,11 +1073,10 @@ namespace Chilkat {
             bool retval;
             // The entry's own native handle is passed, so the entry has to come from this
             // archive's catalog for the native engine to find it.
-            ZipEntryDn* empl = (ZipEntryDn*)entry.GetImplementation();
-            retval = false;
+            ZipEntryDn* entryImpl = (ZipEntryDn*)entry.GetImplementation();
             // Returns whatever the native delete reports. The ZipEntry wrapper itself stays in the
             // caller's hands.
-            retval = Module.C_CkZipDeleteEntry(m_impl,empl);
+            retval = Module.C_CkZipDeleteEntry(m_impl,entryImpl);
             System.Threading.Monitor.Exit(m_lockImpl);
 
             return retval;
@@ -1120,8 +1109,7 @@ namespace Chilkat {
             get { 
                 // Read without any lock, because it is a single bool field set only in the
                 // constructors.
-                bool retval = m_enableEvents; 
-                return retval;
+                return m_enableEvents;
             }
         }
 
