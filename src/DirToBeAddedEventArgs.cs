@@ -10,14 +10,12 @@ public class DirToBeAddedEventArgs : System.EventArgs {
   }
   public string DirName { 
     get {
-      string retval = m_dirName;
-      return retval;
+      return m_dirName;
     }
   }
   public bool Exclude { 
     get {
-      bool retval = m_exclude;
-      return retval;
+      return m_exclude;
     }
     set {
       m_exclude = value;

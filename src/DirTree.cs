@@ -30,11 +30,11 @@ public class DirTree : System.IDisposable {
     }
   }
   public unsafe bool BeginIterate( ) {
-    bool retval = (bool)(Module.bad(m_impl));
+    bool retval = Module.bad(m_impl);
     return retval;
   }
   public unsafe bool AdvancePosition( ) {
-    bool retval = (bool)(Module.bae(m_impl));
+    bool retval = Module.bae(m_impl);
     return retval;
   }
   public unsafe bool IsDirectory { 

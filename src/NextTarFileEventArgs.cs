@@ -23,16 +23,14 @@ namespace Chilkat {
       public string FileName
       {
           get {
-              string retval = m_fileName;
-              return retval;
+              return m_fileName;
            }
       }
 
       public long FileSize
       {
           get {
-              long retval = m_fileSize;
-              return retval;
+              return m_fileSize;
            }
       }
 
@@ -40,8 +38,7 @@ namespace Chilkat {
       {
           [return: MarshalAs(UnmanagedType.U1)]
           get {
-              bool retval = m_isDirectory;
-              return retval;
+              return m_isDirectory;
            }
       }
 
@@ -52,8 +49,7 @@ namespace Chilkat {
       {
           [return: MarshalAs(UnmanagedType.U1)]
           get {
-              bool retval = m_skip;
-              return retval;
+              return m_skip;
            }
           [param: MarshalAs(UnmanagedType.U1)]
           set {

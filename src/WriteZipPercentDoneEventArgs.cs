@@ -22,9 +22,7 @@ namespace Chilkat
 		public int PercentDone 
 		{
 			get {
-					int retval;
-					retval = m_percentDone;
-					return retval;
+					return m_percentDone;
 			}
 		}
 
@@ -35,9 +33,7 @@ namespace Chilkat
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-					bool retval;
-					retval = m_abort;
-					return retval;
+					return m_abort;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set {

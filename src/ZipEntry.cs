@@ -40,8 +40,7 @@ namespace Chilkat {
         public unsafe void *GetImplementation() {
         // Returns the same pointer held by this object, so the native entry is shared between the
         // caller and this wrapper.
-        ZipEntryDn *impl = m_impl;  
-        return impl;
+        return m_impl;
     }
         public unsafe uint UncompressedLength { 
             get {
@@ -139,14 +138,14 @@ namespace Chilkat {
         public unsafe ZipEntry NextEntry() {
         // Each call wraps the returned pointer in a new ZipEntry, so two calls give two distinct
         // wrappers over whatever the native side returns.
-        ZipEntryDn *tmp = Module.ewu(m_impl);
+        ZipEntryDn *impl = Module.ewu(m_impl);
         ZipEntry retObj;
         // A null native pointer maps to a null result, which marks the end of the entry chain when
         // walking with NextEntry.
-        if (tmp == null) {
+        if (impl == null) {
             retObj = null;
         } else {
-            retObj = new ZipEntry(tmp);
+            retObj = new ZipEntry(impl);
         }
         return retObj;
     }
