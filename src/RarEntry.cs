@@ -13,7 +13,7 @@ namespace Chilkat {
 			m_impl = (ClsRarEntry *)impl;
 			// This sets one module-wide field, not a per-object one, so every new entry resets it
 			// to 1.
-			unchecked { Module.Chilkat_RarEntry_X_refCount = 1; }
+			Module.Chilkat_RarEntry_X_refCount = 1;
 		}
 
 		public virtual void Dispose()

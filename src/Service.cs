@@ -25,10 +25,9 @@ namespace Chilkat {
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool Install()
 		{
-			// The native bool is copied and returned unchanged; the extra local has no effect.
+			// The native bool is returned unchanged.
 			bool retval = Module.Chilkat_Service_Install(m_impl);
-			bool boolval = retval;
-			return boolval;
+			return retval;
 		}
 
 		// bool Uninstall();
@@ -36,8 +35,7 @@ namespace Chilkat {
 		public unsafe bool Uninstall()
 		{
 			bool retval = Module.Chilkat_Service_Uninstall(m_impl);
-			bool boolval = retval;
-			return boolval;
+			return retval;
 		}
 
 		// bool Start();
@@ -45,8 +43,7 @@ namespace Chilkat {
 		public unsafe bool Start()
 		{
 			bool retval = Module.Chilkat_Service_Start(m_impl);
-			bool boolval = retval;
-			return boolval;
+			return retval;
 		}
 
 		// bool Stop();
@@ -54,8 +51,7 @@ namespace Chilkat {
 		public unsafe bool Stop()
 		{
 			bool retval = Module.Chilkat_Service_Stop(m_impl);
-			bool boolval = retval;
-			return boolval;
+			return retval;
 		}
 
 		// bool get_AutoStart();
@@ -79,8 +75,7 @@ namespace Chilkat {
 		{
 			// Returns false when the native call fails; no exception is thrown.
 			bool retval = Module.Chilkat_Service_SetAutoStart(m_impl);
-			bool boolval = retval;
-			return boolval;
+			return retval;
 		}
 
 		// bool SetDemandStart();
@@ -88,8 +83,7 @@ namespace Chilkat {
 		public unsafe bool SetDemandStart()
 		{
 			bool retval = Module.Chilkat_Service_SetDemandStart(m_impl);
-			bool boolval = retval;
-			return boolval;
+			return retval;
 		}
 
 		// bool Disable();
@@ -97,8 +91,7 @@ namespace Chilkat {
 		public unsafe bool Disable()
 		{
 			bool retval = Module.Chilkat_Service_Disable(m_impl);
-			bool boolval = retval;
-			return boolval;
+			return retval;
 		}
 
 		// int IsAutoStart();
@@ -106,37 +99,32 @@ namespace Chilkat {
 			// The native int is passed through unchanged rather than turned into bool, so callers
 			// must not assume only 0 and 1 can occur.
 			int retval = Module.Chilkat_Service_IsAutoStart(m_impl);
-			int intval = retval;
-			return intval;
+			return retval;
 		}
 
 		// int IsDemandStart();
 		public unsafe int IsDemandStart() {
 			int retval = Module.Chilkat_Service_IsDemandStart(m_impl);
-			int intval = retval;
-			return intval;
+			return retval;
 		}
 
 		// int IsDisabled();
 		public unsafe int IsDisabled() {
 			int retval = Module.Chilkat_Service_IsDisabled(m_impl);
-			int intval = retval;
-			return intval;
+			return retval;
 		}
 
 		// int IsInstalled();
 		public unsafe int IsInstalled() {
 			// Like the other Is* queries, this returns the raw native int unchanged.
 			int retval = Module.Chilkat_Service_IsInstalled(m_impl);
-			int intval = retval;
-			return intval;
+			return retval;
 		}
 
 		// int IsRunning();
 		public unsafe int IsRunning() {
 			int retval = Module.Chilkat_Service_IsRunning(m_impl);
-			int intval = retval;
-			return intval;
+			return retval;
 		}
 	}
 }
