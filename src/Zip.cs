@@ -297,14 +297,14 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnWriteZipPercentDone
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnWriteZipPercentDone(object s, WriteZipPercentDoneEventArgs args)
+        protected void raise_OnWriteZipPercentDone(object sender, WriteZipPercentDoneEventArgs args)
         {
             // The Synchronized attribute locks on this instance for the whole handler run, so
             // handlers on one Zip never overlap. A handler that waits for another thread which
             // raises an event on the same Zip will block. When nothing is subscribed, nothing
             // happens.
             if (OnWriteZipPercentDone != null)
-                OnWriteZipPercentDone(s,args);
+                OnWriteZipPercentDone(sender,args);
         }
 
         /// Occurs when percent done.
@@ -312,10 +312,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnUnzipPercentDone
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnUnzipPercentDone(object s, UnzipPercentDoneEventArgs args)
+        protected void raise_OnUnzipPercentDone(object sender, UnzipPercentDoneEventArgs args)
         {
             if (OnUnzipPercentDone != null)
-                OnUnzipPercentDone(s,args);
+                OnUnzipPercentDone(sender,args);
         }
 
         /// Occurs just before a file is added to the archive.
@@ -323,10 +323,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnToBeAdded
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnToBeAdded(object s, ToBeAddedEventArgs args)
+        protected void raise_OnToBeAdded(object sender, ToBeAddedEventArgs args)
         {
             if (OnToBeAdded != null)
-                OnToBeAdded(s,args);
+                OnToBeAdded(sender,args);
         }
 
         /// Occurs before a directory is added to the archive.
@@ -334,10 +334,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnDirToBeAdded
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnDirToBeAdded(object s, DirToBeAddedEventArgs args)
+        protected void raise_OnDirToBeAdded(object sender, DirToBeAddedEventArgs args)
         {
             if (OnDirToBeAdded != null)
-                OnDirToBeAdded(s,args);
+                OnDirToBeAdded(sender,args);
         }
 
         /// Occurs just after a file is added to the archive.
@@ -345,10 +345,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnFileAdded
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnFileAdded(object s, FileAddedEventArgs args)
+        protected void raise_OnFileAdded(object sender, FileAddedEventArgs args)
         {
             if (OnFileAdded != null)
-                OnFileAdded(s,args);
+                OnFileAdded(sender,args);
         }
 
         /// Occurs before a file is zipped.
@@ -356,10 +356,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnToBeZipped
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnToBeZipped(object s, ToBeZippedEventArgs args)
+        protected void raise_OnToBeZipped(object sender, ToBeZippedEventArgs args)
         {
             if (OnToBeZipped != null)
-                OnToBeZipped(s,args);
+                OnToBeZipped(sender,args);
         }
 
         /// Occurs after zipping a file.
@@ -367,10 +367,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnFileZipped
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnFileZipped(object s, FileZippedEventArgs args)
+        protected void raise_OnFileZipped(object sender, FileZippedEventArgs args)
         {
             if (OnFileZipped != null)
-                OnFileZipped(s,args);
+                OnFileZipped(sender,args);
         }
 
         /// Occurs before a file is unzipped.
@@ -378,10 +378,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnToBeUnzipped
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnToBeUnzipped(object s, ToBeUnzippedEventArgs args)
+        protected void raise_OnToBeUnzipped(object sender, ToBeUnzippedEventArgs args)
         {
             if (OnToBeUnzipped != null)
-                OnToBeUnzipped(s,args);
+                OnToBeUnzipped(sender,args);
         }
 
         /// Occurs after a file is unzipped.
@@ -389,10 +389,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnFileUnzipped
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnFileUnzipped(object s, FileUnzippedEventArgs args)
+        protected void raise_OnFileUnzipped(object sender, FileUnzippedEventArgs args)
         {
             if (OnFileUnzipped != null)
-                OnFileUnzipped(s,args);
+                OnFileUnzipped(sender,args);
         }
 
         /// Occurs before files are added to the archive.
@@ -400,10 +400,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnAddFilesBegin
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnAddFilesBegin(object s, EventArgs args)
+        protected void raise_OnAddFilesBegin(object sender, EventArgs args)
         {
             if (OnAddFilesBegin != null)
-                OnAddFilesBegin(s,args);
+                OnAddFilesBegin(sender,args);
         }
 
         /// Occurs after files have been added to the zip.
@@ -411,10 +411,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnAddFilesEnd
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnAddFilesEnd(object s, EventArgs args)
+        protected void raise_OnAddFilesEnd(object sender, EventArgs args)
         {
             if (OnAddFilesEnd != null)
-                OnAddFilesEnd(s,args);
+                OnAddFilesEnd(sender,args);
         }
 
         /// Occurs before writing the zip.
@@ -422,10 +422,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnWriteZipBegin
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnWriteZipBegin(object s, EventArgs args)
+        protected void raise_OnWriteZipBegin(object sender, EventArgs args)
         {
             if (OnWriteZipBegin != null)
-                OnWriteZipBegin(s,args);
+                OnWriteZipBegin(sender,args);
         }
 
         /// Gives the application the option to abort when calling Zip.AddFiles.
@@ -433,13 +433,13 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnAbortCheck
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnAbortCheck(object s, AbortCheckEventArgs args)
+        protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args)
         {
             // The same args object reaches every subscriber and is then handed back to the caller.
             // Anything a handler sets on it, such as an abort request, is visible once this
             // returns.
             if (OnAbortCheck != null)
-                OnAbortCheck(s,args);
+                OnAbortCheck(sender,args);
         }
 
         /// Occurs after writing the zip.
@@ -447,10 +447,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnWriteZipEnd
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnWriteZipEnd(object s, EventArgs args)
+        protected void raise_OnWriteZipEnd(object sender, EventArgs args)
         {
             if (OnWriteZipEnd != null)
-                OnWriteZipEnd(s,args);
+                OnWriteZipEnd(sender,args);
         }
 
         /// Occurs before unzipping.
@@ -458,10 +458,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnUnzipBegin
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnUnzipBegin(object s, EventArgs args)
+        protected void raise_OnUnzipBegin(object sender, EventArgs args)
         {
             if (OnUnzipBegin != null)
-                OnUnzipBegin(s,args);
+                OnUnzipBegin(sender,args);
         }
 
         /// Occurs after unzipping.
@@ -469,10 +469,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnUnzipEnd
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnUnzipEnd(object s, EventArgs args)
+        protected void raise_OnUnzipEnd(object sender, EventArgs args)
         {
             if (OnUnzipEnd != null)
-                OnUnzipEnd(s,args);
+                OnUnzipEnd(sender,args);
         }
 
 
