@@ -13,7 +13,7 @@ public class Compression : IDisposable
     
     /// <summary>
     /// A static registry that maps a hash code to a Compression instance so callbacks can find
-    /// their object. The static constructor re-creates it.
+    /// their object.
     /// </summary>
     private static System.Collections.Hashtable m_objects = new System.Collections.Hashtable();
     private static Object m_lockObject = new Object();
@@ -37,11 +37,6 @@ public class Compression : IDisposable
     public int GetMyHashCode()
         {
         return m_myHashCode;
-        }
-    
-    static Compression()
-        {
-        m_objects = new System.Collections.Hashtable();
         }
     
 
