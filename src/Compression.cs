@@ -13,7 +13,7 @@ public class Compression : IDisposable
     
     /// <summary>
     /// A static registry that maps a hash code to a Compression instance so callbacks can find
-    /// their object. The static constructor re-creates it.
+    /// their object.
     /// </summary>
     private static System.Collections.Hashtable m_objects = new System.Collections.Hashtable();
     private static Object m_lockObject = new Object();
@@ -26,12 +26,8 @@ public class Compression : IDisposable
         {
         Compression retval;
         
-        object key;
-        key = (int)hashCode;
-        retval = null;
-        
         Monitor.Enter(m_lockObject);
-        retval = (Chilkat.Compression)m_objects[key];
+        retval = (Chilkat.Compression)m_objects[hashCode];
         Monitor.Exit(m_lockObject);
 
         return retval;
@@ -40,13 +36,7 @@ public class Compression : IDisposable
 
     public int GetMyHashCode()
         {
-        int retval = m_myHashCode;
-        return retval;
-        }
-    
-    static Compression()
-        {
-        m_objects = new System.Collections.Hashtable();
+        return m_myHashCode;
         }
     
 
@@ -92,10 +82,8 @@ public class Compression : IDisposable
     /// </summary>
     public virtual void Dispose()
         {
-	    object key;
 	    Monitor.Enter(m_lockObject);
-	    key = (int)m_myHashCode;
-	    m_objects.Remove(key);
+	    m_objects.Remove(m_myHashCode);
 	    Monitor.Exit(m_lockObject);
         }
 

@@ -138,9 +138,7 @@ namespace Chilkat {
         /// </summary>
         public int GetMyHashCode()
         {
-
-            int retval = m_myHashCode;
-            return retval;
+            return m_myHashCode;
         }
 
         /// <summary>
@@ -149,17 +147,13 @@ namespace Chilkat {
         public static Zip LookupZip(int hashCode)
         {
             // Returns null when no Zip is stored under this code.
-            Zip retval = null;
-            System.Object key = null;
-
-            retval = null;
-            // The int is boxed. Hashtable compares boxed ints by value, so a fresh box still finds
-            // an entry stored under an equal code.
-            key = (System.Object)hashCode;
+            Zip retval;
             // Lookup is done under the static lock so that it cannot overlap with a removal in
             // Dispose.
             System.Threading.Monitor.Enter(m_lockObject);
-            retval = (Zip)m_zipObjects[(System.Object)key];
+            // The int is boxed. Hashtable compares boxed ints by value, so a fresh box still finds
+            // an entry stored under an equal code.
+            retval = (Zip)m_zipObjects[hashCode];
             System.Threading.Monitor.Exit(m_lockObject);
 
             return retval;
@@ -303,14 +297,14 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnWriteZipPercentDone
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnWriteZipPercentDone(object s, WriteZipPercentDoneEventArgs args)
+        protected void raise_OnWriteZipPercentDone(object sender, WriteZipPercentDoneEventArgs args)
         {
             // The Synchronized attribute locks on this instance for the whole handler run, so
             // handlers on one Zip never overlap. A handler that waits for another thread which
             // raises an event on the same Zip will block. When nothing is subscribed, nothing
             // happens.
             if (OnWriteZipPercentDone != null)
-                OnWriteZipPercentDone(s,args);
+                OnWriteZipPercentDone(sender,args);
         }
 
         /// Occurs when percent done.
@@ -318,10 +312,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnUnzipPercentDone
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnUnzipPercentDone(object s, UnzipPercentDoneEventArgs args)
+        protected void raise_OnUnzipPercentDone(object sender, UnzipPercentDoneEventArgs args)
         {
             if (OnUnzipPercentDone != null)
-                OnUnzipPercentDone(s,args);
+                OnUnzipPercentDone(sender,args);
         }
 
         /// Occurs just before a file is added to the archive.
@@ -329,10 +323,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnToBeAdded
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnToBeAdded(object s, ToBeAddedEventArgs args)
+        protected void raise_OnToBeAdded(object sender, ToBeAddedEventArgs args)
         {
             if (OnToBeAdded != null)
-                OnToBeAdded(s,args);
+                OnToBeAdded(sender,args);
         }
 
         /// Occurs before a directory is added to the archive.
@@ -340,10 +334,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnDirToBeAdded
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnDirToBeAdded(object s, DirToBeAddedEventArgs args)
+        protected void raise_OnDirToBeAdded(object sender, DirToBeAddedEventArgs args)
         {
             if (OnDirToBeAdded != null)
-                OnDirToBeAdded(s,args);
+                OnDirToBeAdded(sender,args);
         }
 
         /// Occurs just after a file is added to the archive.
@@ -351,10 +345,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnFileAdded
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnFileAdded(object s, FileAddedEventArgs args)
+        protected void raise_OnFileAdded(object sender, FileAddedEventArgs args)
         {
             if (OnFileAdded != null)
-                OnFileAdded(s,args);
+                OnFileAdded(sender,args);
         }
 
         /// Occurs before a file is zipped.
@@ -362,10 +356,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnToBeZipped
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnToBeZipped(object s, ToBeZippedEventArgs args)
+        protected void raise_OnToBeZipped(object sender, ToBeZippedEventArgs args)
         {
             if (OnToBeZipped != null)
-                OnToBeZipped(s,args);
+                OnToBeZipped(sender,args);
         }
 
         /// Occurs after zipping a file.
@@ -373,10 +367,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnFileZipped
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnFileZipped(object s, FileZippedEventArgs args)
+        protected void raise_OnFileZipped(object sender, FileZippedEventArgs args)
         {
             if (OnFileZipped != null)
-                OnFileZipped(s,args);
+                OnFileZipped(sender,args);
         }
 
         /// Occurs before a file is unzipped.
@@ -384,10 +378,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnToBeUnzipped
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnToBeUnzipped(object s, ToBeUnzippedEventArgs args)
+        protected void raise_OnToBeUnzipped(object sender, ToBeUnzippedEventArgs args)
         {
             if (OnToBeUnzipped != null)
-                OnToBeUnzipped(s,args);
+                OnToBeUnzipped(sender,args);
         }
 
         /// Occurs after a file is unzipped.
@@ -395,10 +389,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnFileUnzipped
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnFileUnzipped(object s, FileUnzippedEventArgs args)
+        protected void raise_OnFileUnzipped(object sender, FileUnzippedEventArgs args)
         {
             if (OnFileUnzipped != null)
-                OnFileUnzipped(s,args);
+                OnFileUnzipped(sender,args);
         }
 
         /// Occurs before files are added to the archive.
@@ -406,10 +400,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnAddFilesBegin
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnAddFilesBegin(object s, EventArgs args)
+        protected void raise_OnAddFilesBegin(object sender, EventArgs args)
         {
             if (OnAddFilesBegin != null)
-                OnAddFilesBegin(s,args);
+                OnAddFilesBegin(sender,args);
         }
 
         /// Occurs after files have been added to the zip.
@@ -417,10 +411,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnAddFilesEnd
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnAddFilesEnd(object s, EventArgs args)
+        protected void raise_OnAddFilesEnd(object sender, EventArgs args)
         {
             if (OnAddFilesEnd != null)
-                OnAddFilesEnd(s,args);
+                OnAddFilesEnd(sender,args);
         }
 
         /// Occurs before writing the zip.
@@ -428,10 +422,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnWriteZipBegin
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnWriteZipBegin(object s, EventArgs args)
+        protected void raise_OnWriteZipBegin(object sender, EventArgs args)
         {
             if (OnWriteZipBegin != null)
-                OnWriteZipBegin(s,args);
+                OnWriteZipBegin(sender,args);
         }
 
         /// Gives the application the option to abort when calling Zip.AddFiles.
@@ -439,13 +433,13 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnAbortCheck
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnAbortCheck(object s, AbortCheckEventArgs args)
+        protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args)
         {
             // The same args object reaches every subscriber and is then handed back to the caller.
             // Anything a handler sets on it, such as an abort request, is visible once this
             // returns.
             if (OnAbortCheck != null)
-                OnAbortCheck(s,args);
+                OnAbortCheck(sender,args);
         }
 
         /// Occurs after writing the zip.
@@ -453,10 +447,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnWriteZipEnd
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnWriteZipEnd(object s, EventArgs args)
+        protected void raise_OnWriteZipEnd(object sender, EventArgs args)
         {
             if (OnWriteZipEnd != null)
-                OnWriteZipEnd(s,args);
+                OnWriteZipEnd(sender,args);
         }
 
         /// Occurs before unzipping.
@@ -464,10 +458,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnUnzipBegin
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnUnzipBegin(object s, EventArgs args)
+        protected void raise_OnUnzipBegin(object sender, EventArgs args)
         {
             if (OnUnzipBegin != null)
-                OnUnzipBegin(s,args);
+                OnUnzipBegin(sender,args);
         }
 
         /// Occurs after unzipping.
@@ -475,10 +469,10 @@ namespace Chilkat {
 
         /// Invoke subscriber's delegate for OnUnzipEnd
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        protected void raise_OnUnzipEnd(object s, EventArgs args)
+        protected void raise_OnUnzipEnd(object sender, EventArgs args)
         {
             if (OnUnzipEnd != null)
-                OnUnzipEnd(s,args);
+                OnUnzipEnd(sender,args);
         }
 
 
@@ -526,7 +520,6 @@ namespace Chilkat {
             m_lockImpl = new System.Object();
             Module.intialHashCounter++;
             m_myHashCode = Module.intialHashCounter;
-            m_impl = null;
             // This constructor always creates its own native object and never shares one.
             m_impl = Module.C_CkZipCreate(1);
             System.Threading.Monitor.Exit(m_lockObject);
@@ -539,7 +532,7 @@ namespace Chilkat {
             // Dispose takes the static lock because it changes the shared table that LookupZip
             // reads. The handle is cleared after the release, so a second Dispose frees nothing.
             System.Threading.Monitor.Enter(m_lockObject);
-            m_zipObjects.Remove((System.Object)m_myHashCode);
+            m_zipObjects.Remove(m_myHashCode);
             Module.C_CkZipDispose(m_impl);
             m_impl = null;
             System.Threading.Monitor.Exit(m_lockObject);
@@ -561,8 +554,7 @@ namespace Chilkat {
                 // make sure the native object exists, make one native call, then release.
                 System.Threading.Monitor.Enter(m_lockImpl);
                 checkCreateImpl();
-                bool retval = false;
-                retval = Module.C_CkZipGetPasswordProtect(m_impl);
+                bool retval = Module.C_CkZipGetPasswordProtect(m_impl);
                 System.Threading.Monitor.Exit(m_lockImpl);
 
                 return retval;
@@ -722,8 +714,7 @@ namespace Chilkat {
             
                 System.Threading.Monitor.Enter(m_lockImpl);
                 checkCreateImpl();
-                bool retval = false;
-                retval = Module.C_CkZipGetAutoTemp(m_impl);
+                bool retval = Module.C_CkZipGetAutoTemp(m_impl);
                 System.Threading.Monitor.Exit(m_lockImpl);
 
                 return retval;
@@ -926,11 +917,10 @@ namespace Chilkat {
         public unsafe ZipEntry FirstEntry()
         {
             ZipEntryDn* impl;
-            ZipEntry retObj = null;
+            ZipEntry retObj;
 
             System.Threading.Monitor.Enter(m_lockImpl);
             checkCreateImpl();
-            impl = null;
             // A null result, for example from an empty catalog, is returned as null rather than as
             // an empty wrapper.
             impl = Module.C_CkZipFirstEntry(m_impl);
@@ -1009,7 +999,7 @@ namespace Chilkat {
         public unsafe ZipEntry GetEntryByID(int entryID)
         {
             ZipEntryDn* impl;
-            ZipEntry retObj = null;
+            ZipEntry retObj;
 
             System.Threading.Monitor.Enter(m_lockImpl);
             checkCreateImpl();
@@ -1046,7 +1036,7 @@ namespace Chilkat {
         public unsafe ZipEntry GetEntryByIndex(int index)
         {
             ZipEntryDn* impl;
-            ZipEntry retObj = null;
+            ZipEntry retObj;
 
             System.Threading.Monitor.Enter(m_lockImpl);
             checkCreateImpl();
@@ -1083,11 +1073,10 @@ namespace Chilkat {
             bool retval;
             // The entry's own native handle is passed, so the entry has to come from this
             // archive's catalog for the native engine to find it.
-            ZipEntryDn* empl = (ZipEntryDn*)entry.GetImplementation();
-            retval = false;
+            ZipEntryDn* entryImpl = (ZipEntryDn*)entry.GetImplementation();
             // Returns whatever the native delete reports. The ZipEntry wrapper itself stays in the
             // caller's hands.
-            retval = Module.C_CkZipDeleteEntry(m_impl,empl);
+            retval = Module.C_CkZipDeleteEntry(m_impl,entryImpl);
             System.Threading.Monitor.Exit(m_lockImpl);
 
             return retval;
@@ -1120,8 +1109,7 @@ namespace Chilkat {
             get { 
                 // Read without any lock, because it is a single bool field set only in the
                 // constructors.
-                bool retval = m_enableEvents; 
-                return retval;
+                return m_enableEvents;
             }
         }
 
