@@ -46,24 +46,17 @@ namespace Chilkat {
 		{
 			// BEGIN CLP2NET_NOTE: Method is specific for .NET
 
-			Chilkat.Imap retObj = default(Chilkat.Imap);
-
-			retObj = null;
-
-			System.Object tempObj = null;
-
-			// The int is boxed so it can serve as a Hashtable key. Lookup then matches by value,
-			// so Dispose can build its own boxed copy and still remove the same entry.
-			tempObj = hashCode;
-
+			Chilkat.Imap retObj;
 
 			// Monitor.Exit is not in a finally block. If the indexer or the cast throws, the lock
 			// stays held and later lookups and Dispose calls block forever.
 			System.Threading.Monitor.Enter(Chilkat.Imap.m_lockObject);
 
+			// The int is boxed so it can serve as a Hashtable key. Lookup then matches by value,
+			// so Dispose can build its own boxed copy and still remove the same entry.
 			// A missing key returns null from the Hashtable indexer, so an unknown or already
 			// disposed hash code yields null. It does not throw.
-			retObj = (Chilkat.Imap)Chilkat.Imap.m_objects[tempObj];
+			retObj = (Chilkat.Imap)Chilkat.Imap.m_objects[hashCode];
 
 			System.Threading.Monitor.Exit(Chilkat.Imap.m_lockObject);
 
@@ -95,9 +88,6 @@ namespace Chilkat {
 		{
 			// BEGIN CLP2NET_NOTE: Method is specific for .NET
 
-			System.Object key	=	null;
-
-
 			// The native object is released and the registry entry removed under one lock, so
 			// LookupObject cannot hand out an instance while it is being torn down.
 			System.Threading.Monitor.Enter(Chilkat.Imap.m_lockObject);
@@ -109,9 +99,7 @@ namespace Chilkat {
 
 			// Removing a key that is absent is a no-op in Hashtable, so calling Dispose twice does
 			// not throw at this step.
-			key = m_myHashCode;
-
-			Chilkat.Imap.m_objects.Remove(key);
+			Chilkat.Imap.m_objects.Remove(m_myHashCode);
 
 			System.Threading.Monitor.Exit(Chilkat.Imap.m_lockObject);
 

@@ -46,26 +46,22 @@ namespace Chilkat {
 		/// </summary>
 		public int GetMyHashCode()
 		{
-			int retval = this.m_myHashCode;
-			return retval;
+			return m_myHashCode;
 		}
 
 		// Lookup a MailMan object by its hashCode
 		public static MailMan LookupMailMan(int hashCode)
 		{
-			MailMan mm = null;
-			object key = null;
+			MailMan mm;
 
 			// Why the lock?  A hashed collection is not synchronized;
 			// it is dangerous because multiple threads can get
 			// a reference to the same object.  This case, though, is
 			// simple.  Lock the collection, read the reference, and unlock.
-			mm = null;
-			// Boxes the int so the lookup uses the same key type that Dispose removes, an int
-			// boxed as object.
-			key = hashCode;
 			lock (m_lockObject) {
-				mm = (MailMan)m_mmObjects[key];
+				// Boxes the int so the lookup uses the same key type that Dispose removes, an int
+				// boxed as object.
+				mm = (MailMan)m_mmObjects[hashCode];
 			}
 			return mm;
 		}
@@ -101,15 +97,13 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe virtual void Dispose()
 		{
-			object key = null;
 			lock (m_lockObject) {
 				// The native release is skipped for a null pointer, but the registry entry is
 				// still removed.
 				if (m_impl != null) 
 				brivaDex4.Module.cnl(m_impl);
 				m_impl = null;
-				key = m_myHashCode;
-				m_mmObjects.Remove(key);
+				m_mmObjects.Remove(m_myHashCode);
 			}
 		}
 
