@@ -560,17 +560,17 @@ namespace Chilkat {
 		private PercentDoneEventHandler ePercentDone;
 	
 		/// <summary>Raises the <see cref="OnPercentDone"/> event</summary>
-		/// <param name="i1">The source of the event.</param>
-		/// <param name="i2">A <see cref="PercentDoneEventArgs"/> that contains the event data.</param>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="args">A <see cref="PercentDoneEventArgs"/> that contains the event data.</param>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnPercentDone(System.Object i1, Chilkat.PercentDoneEventArgs i2)
+		protected void raise_OnPercentDone(System.Object sender, Chilkat.PercentDoneEventArgs args)
 		{
 			// BEGIN CLP2NET_NOTE: Method is specific for .NET
 			if (this.ePercentDone != null)
 			{
 				// The raise runs under the same instance lock, so a handler that blocks on another
 				// thread trying to subscribe will deadlock.
-				this.ePercentDone(i1, i2);
+				this.ePercentDone(sender, args);
 			}
 			// END CLP2NET_NOTE: Method is specific for .NET
 		}
@@ -601,17 +601,17 @@ namespace Chilkat {
 		private AbortCheckEventHandler eAbortCheck;
 	
 		/// <summary>Raises the <see cref="OnAbortCheck"/> event</summary>
-		/// <param name="i1">The source of the event.</param>
-		/// <param name="i2">A <see cref="AbortCheckEventArgs"/> that contains the event data.</param>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="args">A <see cref="AbortCheckEventArgs"/> that contains the event data.</param>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(System.Object i1, Chilkat.AbortCheckEventArgs i2)
+		protected void raise_OnAbortCheck(System.Object sender, Chilkat.AbortCheckEventArgs args)
 		{
 			// BEGIN CLP2NET_NOTE: Method is specific for .NET
 			if (this.eAbortCheck != null)
 			{
 				// The handlers can set fields on the args object, and the caller reads them after
 				// this call returns.
-				this.eAbortCheck(i1, i2);
+				this.eAbortCheck(sender, args);
 			}
 			// END CLP2NET_NOTE: Method is specific for .NET
 		}

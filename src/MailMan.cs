@@ -788,12 +788,12 @@ namespace Chilkat {
 		/// handler that waits on another thread needing the same lock will block.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnSendPercentDone(System.Object i1, Chilkat.MailPercentDoneEventArgs i2)
+		protected void raise_OnSendPercentDone(System.Object sender, Chilkat.MailPercentDoneEventArgs args)
 		{
 			// A handler list with no subscribers is null, so the check avoids a
 			// NullReferenceException.
 			if (OnSendPercentDone != null) {
-				OnSendPercentDone(i1,i2);
+				OnSendPercentDone(sender,args);
 			}
 		}
 
@@ -802,10 +802,10 @@ namespace Chilkat {
 		public event ReadPercentDoneEventHandler OnReadPercentDone;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnReadPercentDone(System.Object i1, Chilkat.MailPercentDoneEventArgs i2)
+		protected void raise_OnReadPercentDone(System.Object sender, Chilkat.MailPercentDoneEventArgs args)
 		{
 			if (OnReadPercentDone != null) {
-				OnReadPercentDone(i1,i2);
+				OnReadPercentDone(sender,args);
 			}
 		}
 
@@ -814,10 +814,10 @@ namespace Chilkat {
 		public event EmailReceivedEventHandler OnEmailReceived;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnEmailReceived(System.Object i1, Chilkat.EmailEventArgs i2)
+		protected void raise_OnEmailReceived(System.Object sender, Chilkat.EmailEventArgs args)
 		{
 			if (OnEmailReceived != null) {
-				OnEmailReceived(i1,i2);
+				OnEmailReceived(sender,args);
 			}
 		}
 
@@ -826,10 +826,10 @@ namespace Chilkat {
 		public event AbortCheckEventHandler OnAbortCheck;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(System.Object i1, Chilkat.AbortCheckEventArgs i2)
+		protected void raise_OnAbortCheck(System.Object sender, Chilkat.AbortCheckEventArgs args)
 		{
 			if (OnAbortCheck != null) {
-				OnAbortCheck(i1,i2);
+				OnAbortCheck(sender,args);
 			}
 		}
 		
