@@ -46,8 +46,7 @@ namespace Chilkat {
 	  if (m_lockImpl != null)
 	    System.Threading.Monitor.Enter(m_lockImpl);
 
-	  IntPtr chilkatImpl = m_impl;
-	  return (void*)chilkatImpl;
+	  return (void*)m_impl;
 	}
 
 	/// <summary>
@@ -185,9 +184,7 @@ namespace Chilkat {
 		// value is not read outside the lock.
 		bool boolResult = Chilkat.ChilkatNative.Email_HasHtmlBody(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		bool tmp = boolResult;
-		return tmp;
+		return boolResult;
 	}
 
         //! <summary>
@@ -199,9 +196,7 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		bool boolResult = Chilkat.ChilkatNative.Email_HasPlainTextBody(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		bool tmp = boolResult;
-		return tmp;
+		return boolResult;
 	}
 
         //! <summary>
@@ -213,9 +208,7 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		bool boolResult = Chilkat.ChilkatNative.Email_IsMultipartReport(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		bool tmp = boolResult;
-		return tmp;
+		return boolResult;
 	}
 
         //! <summary>
@@ -531,9 +524,7 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		bool boolResult = Chilkat.ChilkatNative.Email_UnzipAttachments(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		bool tmp = boolResult;
-		return tmp;
+		return boolResult;
 	}
 
         //! <summary>

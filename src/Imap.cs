@@ -360,8 +360,7 @@ namespace Chilkat {
 			get
 			{
 				bool val = Chilkat.Module.cio(m_impl);
-				bool retval = val;
-				return retval;
+				return val;
 			}
 		}
 

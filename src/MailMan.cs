@@ -113,8 +113,7 @@ namespace Chilkat {
 		public bool EnableEvents {
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				bool retval = m_enableEvents;
-				return retval;
+				return m_enableEvents;
 			}
 		}
 
@@ -439,8 +438,7 @@ namespace Chilkat {
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
 				bool retval = brivaDex4.Module.cnr(m_impl);
-				bool ret = retval;
-				return ret;
+				return retval;
 
 			}
 		}
@@ -472,8 +470,7 @@ namespace Chilkat {
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
 				bool retval = brivaDex4.Module.cnt(m_impl);
-				bool ret = retval;
-				return ret;
+				return retval;
 
 			}
 		}

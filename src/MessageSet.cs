@@ -30,11 +30,9 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe void *GetImpl()
 		{
-			void * retval;
 			// Returns the same pointer that was passed to the constructor, so callers share the
 			// native set with this wrapper.
-			retval = (void *)(Chilkat.ClsMessageSet *)m_impl;
-			return retval;
+			return m_impl;
 		}
 
 		/// <summary>
@@ -42,9 +40,7 @@ namespace Chilkat {
 		/// </summary>
 		public bool ContainsId(int id)
 		{
-			bool retval;
-			retval = Chilkat.Module.cuc(m_impl,id);
-			return retval;
+			return Chilkat.Module.cuc(m_impl,id);
 		}
 
 		/// <summary>
@@ -84,9 +80,7 @@ namespace Chilkat {
 		/// </summary>
 		public int GetId(int index)
 		{
-			int retval;
-			retval = Chilkat.Module.cuh(m_impl,index);
-			return retval;
+			return Chilkat.Module.cuh(m_impl,index);
 		}
 
 		/// <summary>

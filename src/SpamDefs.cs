@@ -21,8 +21,7 @@ namespace Chilkat
 		/// </summary>
 		public unsafe void* GetImplementation()
 		{
-			SpamDef* value = m_defs;
-			return value;
+			return m_defs;
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
