@@ -148,7 +148,7 @@ namespace Chilkat {
         {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		// The index is passed to the native side as given, with no range check in this wrapper.
-		Chilkat.ChilkatNative.Email_DropRelatedItem(m_impl, (int)index);
+		Chilkat.ChilkatNative.Email_DropRelatedItem(m_impl, index);
 		System.Threading.Monitor.Exit(m_lockImpl);
 	}
 

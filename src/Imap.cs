@@ -277,7 +277,7 @@ namespace Chilkat {
 		public int GetMailNumAttach(Chilkat.Email email)
 		{
 			int retval;
-			Chilkat.ClsEmail *cpp_email = null;
+			Chilkat.ClsEmail *cpp_email;
 			// A null email counts as zero attachments, so a null email cannot be told apart from
 			// one with no attachments.
 			if ( email == null ) return 0;
@@ -295,7 +295,7 @@ namespace Chilkat {
 		public int GetMailAttachSize(Chilkat.Email email, int attachIndex)
 		{
 			int retval;
-			Chilkat.ClsEmail *cpp_email = null;
+			Chilkat.ClsEmail *cpp_email;
 			// A null email gives size 0, the same result as an empty attachment.
 			if ( email == null ) return 0;
 			cpp_email = (Chilkat.ClsEmail *)email.LockImpl();
@@ -371,7 +371,7 @@ namespace Chilkat {
 		{
 			Chilkat.ClsCert *cPtr = Chilkat.Module.cip(m_impl);
 			if (null == cPtr) return null;
-			return new Chilkat.Cert((void *)cPtr);
+			return new Chilkat.Cert(cPtr);
 		}
 
 		/// <for internal use>

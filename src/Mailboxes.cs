@@ -30,7 +30,7 @@ namespace Chilkat {
 		public bool IsMarked(int index)
 		{
 			bool retval;
-			Chilkat.ClsMailbox *cpp_obj_ptr = null;
+			Chilkat.ClsMailbox *cpp_obj_ptr;
 			// An index out of range yields a null pointer here, so every query reports false for
 			// it instead of throwing.
 			cpp_obj_ptr = Chilkat.Module.ctu(m_boxes,index);
@@ -44,7 +44,7 @@ namespace Chilkat {
 		public bool HasInferiors(int index)
 		{
 			bool retval;
-			Chilkat.ClsMailbox *cpp_obj_ptr = null;
+			Chilkat.ClsMailbox *cpp_obj_ptr;
 			cpp_obj_ptr = Chilkat.Module.ctu(m_boxes,index);
 			if (cpp_obj_ptr == null) return false;
 			retval = Chilkat.Module.ctv(cpp_obj_ptr);
@@ -56,7 +56,7 @@ namespace Chilkat {
 		public bool IsSelectable(int index)
 		{
 			bool retval;
-			Chilkat.ClsMailbox *cpp_obj_ptr = null;
+			Chilkat.ClsMailbox *cpp_obj_ptr;
 			cpp_obj_ptr = Chilkat.Module.ctu(m_boxes,index);
 			if (cpp_obj_ptr == null) return false;
 			retval = Chilkat.Module.ctw(cpp_obj_ptr);
