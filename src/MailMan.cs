@@ -502,25 +502,22 @@ namespace Chilkat {
 		public unsafe bool SetDecryptCert2(Chilkat.Cert cert, Chilkat.PrivateKey key) {
 			bool result;
 			if (cert == null) {
-				result = false;
-				return result;
+				return false;
 			}
 			if (key == null) {
-				result = false;
-				return result;
+				return false;
 			}
-			ClsCert* m_certImpl = (ClsCert*)cert.GetImplementation();
-			ClsPrivateKey* m_keyImpl = (ClsPrivateKey*)key.GetImplementation();
+			ClsCert* certImpl = (ClsCert*)cert.GetImplementation();
+			ClsPrivateKey* keyImpl = (ClsPrivateKey*)key.GetImplementation();
 
-			if ((m_certImpl == null) || (m_keyImpl == null)) {
-				result = false;
-				return result;
+			if ((certImpl == null) || (keyImpl == null)) {
+				return false;
 			}
 
 			// The lock covers only the native call, after all the argument checks have passed.
 			lock (m_lockImpl) {
 
-				result = brivaDex4.Module.cmx(m_impl,m_certImpl,m_keyImpl);
+				result = brivaDex4.Module.cmx(m_impl,certImpl,keyImpl);
 
 
 			}
@@ -565,28 +562,25 @@ namespace Chilkat {
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool SendQ(Chilkat.Email email) {
-			bool result;
 			if (email == null) {
-				result = false;
-				return result;
+				return false;
 			}
 			bool retval;
 
 			// Reserves the email's native object for the duration of the send. ReleaseImpl below
 			// must follow every LockImpl.
-			ClsEmail* m_emailImpl = (ClsEmail*)email.LockImpl();
+			ClsEmail* emailImpl = (ClsEmail*)email.LockImpl();
 
 			lock (m_lockImpl) {
-				retval = brivaDex4.Module.csb(m_impl,m_emailImpl);
+				retval = brivaDex4.Module.csb(m_impl,emailImpl);
 
 
 			}
 			// Runs after the instance lock is released, so the two locks are never released in the
 			// opposite order.
 			email.ReleaseImpl();
-			result = retval;
 
-			return result;
+			return retval;
 		}
 
 
@@ -743,10 +737,8 @@ namespace Chilkat {
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool SetCSP(Chilkat.Csp csp) {
-			bool result;
 			if (csp == null) {
-				result = false;
-				return result;
+				return false;
 			}
 			bool retval;
 			// The lock is not taken here. The CSP's native pointer is passed as is.
@@ -754,9 +746,7 @@ namespace Chilkat {
 
 			retval = brivaDex4.Module.ctq(m_impl,cspImpl);
 
-			result = retval;
-
-			return result;
+			return retval;
 		}
 
 
