@@ -37,11 +37,9 @@ namespace Chilkat {
                     email.ReleaseImpl();
                     retVal = false;
                 } else {
-		    bool boolResult = Chilkat.ChilkatNative.Bounce_ExamineEmail(m_impl, emailImpl);
+		    retVal = Chilkat.ChilkatNative.Bounce_ExamineEmail(m_impl, emailImpl);
 
 		    email.ReleaseImpl();
-
-		    retVal = boolResult;
                 }
             }
 		return retVal;

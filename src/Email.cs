@@ -542,10 +542,8 @@ namespace Chilkat {
 		// held during the native call.
 		IntPtr cspImpl = (IntPtr) csp.GetImplementation();
 		System.Threading.Monitor.Enter(m_lockImpl);
-		bool boolResult = Chilkat.ChilkatNative.Email_SetCSP(m_impl, cspImpl);
+		retVal = Chilkat.ChilkatNative.Email_SetCSP(m_impl, cspImpl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		retVal = boolResult;
             }
 		return retVal;
 	}
@@ -594,10 +592,8 @@ namespace Chilkat {
             else {
 		IntPtr certImpl = (IntPtr) cert.GetImplementation();
 		System.Threading.Monitor.Enter(m_lockImpl);
-		bool boolResult = Chilkat.ChilkatNative.Email_SetEncryptCert(m_impl, certImpl);
+		retVal = Chilkat.ChilkatNative.Email_SetEncryptCert(m_impl, certImpl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		retVal = boolResult;
             }
 		return retVal;
 	}
@@ -614,10 +610,8 @@ namespace Chilkat {
             else {
 		IntPtr certImpl = (IntPtr) cert.GetImplementation();
 		System.Threading.Monitor.Enter(m_lockImpl);
-		bool boolResult = Chilkat.ChilkatNative.Email_SetSigningCert(m_impl, certImpl);
+		retVal = Chilkat.ChilkatNative.Email_SetSigningCert(m_impl, certImpl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		retVal = boolResult;
             }
 		return retVal;
 	}
@@ -644,10 +638,8 @@ namespace Chilkat {
                     retVal = false;
                 else {
                     System.Threading.Monitor.Enter(m_lockImpl);
-                    bool boolResult = Chilkat.ChilkatNative.Email_SetSigningCert2(m_impl, certImpl, keyImpl);
+                    retVal = Chilkat.ChilkatNative.Email_SetSigningCert2(m_impl, certImpl, keyImpl);
                     System.Threading.Monitor.Exit(m_lockImpl);
-
-                    retVal = boolResult;
                 }
             }
 		return retVal;
@@ -738,10 +730,8 @@ namespace Chilkat {
 		// comparison. This object's m_lockImpl is not entered here. The matching ReleaseImpl
 		// follows immediately.
 		IntPtr eImpl = (IntPtr) e.LockImpl();
-        	bool boolResult = Chilkat.ChilkatNative.Email_UidlEquals(m_impl, eImpl);
+        	retVal = Chilkat.ChilkatNative.Email_UidlEquals(m_impl, eImpl);
 		e.ReleaseImpl();
-
-		retVal = boolResult;
             }
 		return retVal;
 	}
@@ -821,9 +811,7 @@ namespace Chilkat {
             else {
 		IntPtr certImpl = (IntPtr) cert.GetImplementation();
         	// No lock is taken here. The cert handle is obtained and passed straight through.
-        	bool boolResult = Chilkat.ChilkatNative.Email_AddEncryptCert(m_impl, certImpl);
-
-		retVal = boolResult;
+        	retVal = Chilkat.ChilkatNative.Email_AddEncryptCert(m_impl, certImpl);
             }
 		return retVal;
 	}
