@@ -97,14 +97,14 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_Clone(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Email tmp;
+		Email retObj;
 		// A zero pointer from the native side means no copy was produced, and the caller gets null
 		// instead of a wrapper around a zero handle.
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Email((void*)retPtr);
-		return tmp;
+		  retObj = new Email((void*)retPtr);
+		return retObj;
 	}
 	
         //! <summary>
@@ -116,12 +116,12 @@ namespace Chilkat {
 		// Same pattern as Clone. A zero result becomes null rather than an Email instance.
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_CreateForward(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Email tmp;
+		Email retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Email((void*)retPtr);
-		return tmp;
+		  retObj = new Email((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -133,12 +133,12 @@ namespace Chilkat {
 		// Same pattern as Clone. A zero result becomes null rather than an Email instance.
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_CreateReply(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Email tmp;
+		Email retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Email((void*)retPtr);
-		return tmp;
+		  retObj = new Email((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -475,12 +475,12 @@ namespace Chilkat {
 		// certificate is available.
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetSignedByCert(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Cert tmp;
+		Cert retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Cert((void*)retPtr);
-		return tmp;
+		  retObj = new Cert((void*)retPtr);
+		return retObj;
 	}
 	
         //! <summary>
@@ -491,12 +491,12 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetEncryptedByCert(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Cert tmp;
+		Cert retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Cert((void*)retPtr);
-		return tmp;
+		  retObj = new Cert((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -507,12 +507,12 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetMimeObject(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Mime tmp;
+		Mime retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Mime((void*)retPtr);
-		return tmp;
+		  retObj = new Mime((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -556,12 +556,12 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetEncryptCert(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Cert tmp;
+		Cert retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Cert((void*)retPtr);
-		return tmp;
+		  retObj = new Cert((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -572,12 +572,12 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetSigningCert(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Cert tmp;
+		Cert retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Cert((void*)retPtr);
-		return tmp;
+		  retObj = new Cert((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -668,12 +668,12 @@ namespace Chilkat {
 		// becomes null.
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetAttachedMessage(m_impl, index);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Email tmp;
+		Email retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Email((void*)retPtr);
-		return tmp;
+		  retObj = new Email((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -752,12 +752,12 @@ namespace Chilkat {
         {
 		// Null is returned when the native side yields no list.
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetDsnFinalRecipients(m_impl);
-		StringArray tmp;
+		StringArray retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new StringArray((void*)retPtr);
-		return tmp;
+		  retObj = new StringArray((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
