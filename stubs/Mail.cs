@@ -32,7 +32,7 @@ namespace Chilkat
     {
         public bool Signed, Encrypted, Decrypted, Valid = true;
         public List<X509Certificate2> Signers = new List<X509Certificate2>(), Decryptors = new List<X509Certificate2>();
-        public List<bool> Times = new List<bool>();
+        public List<bool> HasSigningTime = new List<bool>();
     }
 
     internal class BundleObj : NativeObject { public List<EmailObj> Emails = new List<EmailObj>(); }
@@ -306,7 +306,7 @@ namespace Chilkat
         public static void dcd(ClsMime* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
         public static int dck(ClsMime* a0) => Native.Prop<int>((void*)a0, "Pkcs7KeyLength");
         public static void dcl(ClsMime* a0, int a1) => Native.Set((void*)a0, "Pkcs7KeyLength", a1);
-        public static bool dcp(ClsMime* a0, int a1) => Native.At(Native.Get<MimeObj>(a0).Found.Times, a1);
+        public static bool dcp(ClsMime* a0, int a1) => Native.At(Native.Get<MimeObj>(a0).Found.HasSigningTime, a1);
         public static bool cyo(ClsMime* a0) => Native.Prop<bool>((void*)a0, "UnwrapExtras");
         public static void cyp(ClsMime* a0, bool a1) => Native.Set((void*)a0, "UnwrapExtras", a1);
         public static int cze(ClsMime* a0) => (MailCore.Ent(a0) as Multipart)?.Count ?? 0;
@@ -922,7 +922,7 @@ namespace Chilkat
                 var c = s.SignerCertificate as SecureMimeDigitalCertificate;
                 if (c == null) continue;
                 f.Signers.Add(new X509Certificate2(c.Certificate.GetEncoded()));
-                f.Times.Add(s.CreationDate != default(DateTime));
+                f.HasSigningTime.Add(s.CreationDate != default(DateTime));
             }
         }
 
