@@ -46,8 +46,7 @@ namespace Chilkat {
 	  if (m_lockImpl != null)
 	    System.Threading.Monitor.Enter(m_lockImpl);
 
-	  IntPtr chilkatImpl = m_impl;
-	  return (void*)chilkatImpl;
+	  return (void*)m_impl;
 	}
 
 	/// <summary>
@@ -98,14 +97,14 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_Clone(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Email tmp;
+		Email retObj;
 		// A zero pointer from the native side means no copy was produced, and the caller gets null
 		// instead of a wrapper around a zero handle.
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Email((void*)retPtr);
-		return tmp;
+		  retObj = new Email((void*)retPtr);
+		return retObj;
 	}
 	
         //! <summary>
@@ -117,12 +116,12 @@ namespace Chilkat {
 		// Same pattern as Clone. A zero result becomes null rather than an Email instance.
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_CreateForward(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Email tmp;
+		Email retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Email((void*)retPtr);
-		return tmp;
+		  retObj = new Email((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -134,12 +133,12 @@ namespace Chilkat {
 		// Same pattern as Clone. A zero result becomes null rather than an Email instance.
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_CreateReply(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Email tmp;
+		Email retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Email((void*)retPtr);
-		return tmp;
+		  retObj = new Email((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -149,7 +148,7 @@ namespace Chilkat {
         {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		// The index is passed to the native side as given, with no range check in this wrapper.
-		Chilkat.ChilkatNative.Email_DropRelatedItem(m_impl, (int)index);
+		Chilkat.ChilkatNative.Email_DropRelatedItem(m_impl, index);
 		System.Threading.Monitor.Exit(m_lockImpl);
 	}
 
@@ -185,9 +184,7 @@ namespace Chilkat {
 		// value is not read outside the lock.
 		bool boolResult = Chilkat.ChilkatNative.Email_HasHtmlBody(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		bool tmp = boolResult;
-		return tmp;
+		return boolResult;
 	}
 
         //! <summary>
@@ -199,9 +196,7 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		bool boolResult = Chilkat.ChilkatNative.Email_HasPlainTextBody(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		bool tmp = boolResult;
-		return tmp;
+		return boolResult;
 	}
 
         //! <summary>
@@ -213,9 +208,7 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		bool boolResult = Chilkat.ChilkatNative.Email_IsMultipartReport(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		bool tmp = boolResult;
-		return tmp;
+		return boolResult;
 	}
 
         //! <summary>
@@ -482,12 +475,12 @@ namespace Chilkat {
 		// certificate is available.
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetSignedByCert(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Cert tmp;
+		Cert retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Cert((void*)retPtr);
-		return tmp;
+		  retObj = new Cert((void*)retPtr);
+		return retObj;
 	}
 	
         //! <summary>
@@ -498,12 +491,12 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetEncryptedByCert(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Cert tmp;
+		Cert retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Cert((void*)retPtr);
-		return tmp;
+		  retObj = new Cert((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -514,12 +507,12 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetMimeObject(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Mime tmp;
+		Mime retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Mime((void*)retPtr);
-		return tmp;
+		  retObj = new Mime((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -531,9 +524,7 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		bool boolResult = Chilkat.ChilkatNative.Email_UnzipAttachments(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		bool tmp = boolResult;
-		return tmp;
+		return boolResult;
 	}
 
         //! <summary>
@@ -551,10 +542,8 @@ namespace Chilkat {
 		// held during the native call.
 		IntPtr cspImpl = (IntPtr) csp.GetImplementation();
 		System.Threading.Monitor.Enter(m_lockImpl);
-		bool boolResult = Chilkat.ChilkatNative.Email_SetCSP(m_impl, cspImpl);
+		retVal = Chilkat.ChilkatNative.Email_SetCSP(m_impl, cspImpl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		retVal = boolResult;
             }
 		return retVal;
 	}
@@ -567,12 +556,12 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetEncryptCert(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Cert tmp;
+		Cert retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Cert((void*)retPtr);
-		return tmp;
+		  retObj = new Cert((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -583,12 +572,12 @@ namespace Chilkat {
 		System.Threading.Monitor.Enter(m_lockImpl);
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetSigningCert(m_impl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Cert tmp;
+		Cert retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Cert((void*)retPtr);
-		return tmp;
+		  retObj = new Cert((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -603,10 +592,8 @@ namespace Chilkat {
             else {
 		IntPtr certImpl = (IntPtr) cert.GetImplementation();
 		System.Threading.Monitor.Enter(m_lockImpl);
-		bool boolResult = Chilkat.ChilkatNative.Email_SetEncryptCert(m_impl, certImpl);
+		retVal = Chilkat.ChilkatNative.Email_SetEncryptCert(m_impl, certImpl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		retVal = boolResult;
             }
 		return retVal;
 	}
@@ -623,10 +610,8 @@ namespace Chilkat {
             else {
 		IntPtr certImpl = (IntPtr) cert.GetImplementation();
 		System.Threading.Monitor.Enter(m_lockImpl);
-		bool boolResult = Chilkat.ChilkatNative.Email_SetSigningCert(m_impl, certImpl);
+		retVal = Chilkat.ChilkatNative.Email_SetSigningCert(m_impl, certImpl);
 		System.Threading.Monitor.Exit(m_lockImpl);
-
-		retVal = boolResult;
             }
 		return retVal;
 	}
@@ -653,10 +638,8 @@ namespace Chilkat {
                     retVal = false;
                 else {
                     System.Threading.Monitor.Enter(m_lockImpl);
-                    bool boolResult = Chilkat.ChilkatNative.Email_SetSigningCert2(m_impl, certImpl, keyImpl);
+                    retVal = Chilkat.ChilkatNative.Email_SetSigningCert2(m_impl, certImpl, keyImpl);
                     System.Threading.Monitor.Exit(m_lockImpl);
-
-                    retVal = boolResult;
                 }
             }
 		return retVal;
@@ -685,12 +668,12 @@ namespace Chilkat {
 		// becomes null.
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetAttachedMessage(m_impl, index);
 		System.Threading.Monitor.Exit(m_lockImpl);
-		Email tmp;
+		Email retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new Email((void*)retPtr);
-		return tmp;
+		  retObj = new Email((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -747,10 +730,8 @@ namespace Chilkat {
 		// comparison. This object's m_lockImpl is not entered here. The matching ReleaseImpl
 		// follows immediately.
 		IntPtr eImpl = (IntPtr) e.LockImpl();
-        	bool boolResult = Chilkat.ChilkatNative.Email_UidlEquals(m_impl, eImpl);
+        	retVal = Chilkat.ChilkatNative.Email_UidlEquals(m_impl, eImpl);
 		e.ReleaseImpl();
-
-		retVal = boolResult;
             }
 		return retVal;
 	}
@@ -771,12 +752,12 @@ namespace Chilkat {
         {
 		// Null is returned when the native side yields no list.
 		IntPtr retPtr = Chilkat.ChilkatNative.Email_GetDsnFinalRecipients(m_impl);
-		StringArray tmp;
+		StringArray retObj;
 		if (retPtr == IntPtr.Zero)
-		  tmp = null;
+		  retObj = null;
 		else 
-		  tmp = new StringArray((void*)retPtr);
-		return tmp;
+		  retObj = new StringArray((void*)retPtr);
+		return retObj;
 	}
 
         //! <summary>
@@ -830,9 +811,7 @@ namespace Chilkat {
             else {
 		IntPtr certImpl = (IntPtr) cert.GetImplementation();
         	// No lock is taken here. The cert handle is obtained and passed straight through.
-        	bool boolResult = Chilkat.ChilkatNative.Email_AddEncryptCert(m_impl, certImpl);
-
-		retVal = boolResult;
+        	retVal = Chilkat.ChilkatNative.Email_AddEncryptCert(m_impl, certImpl);
             }
 		return retVal;
 	}

@@ -46,24 +46,17 @@ namespace Chilkat {
 		{
 			// BEGIN CLP2NET_NOTE: Method is specific for .NET
 
-			Chilkat.Imap retObj = default(Chilkat.Imap);
-
-			retObj = null;
-
-			System.Object tempObj = null;
-
-			// The int is boxed so it can serve as a Hashtable key. Lookup then matches by value,
-			// so Dispose can build its own boxed copy and still remove the same entry.
-			tempObj = hashCode;
-
+			Chilkat.Imap retObj;
 
 			// Monitor.Exit is not in a finally block. If the indexer or the cast throws, the lock
 			// stays held and later lookups and Dispose calls block forever.
 			System.Threading.Monitor.Enter(Chilkat.Imap.m_lockObject);
 
+			// The int is boxed so it can serve as a Hashtable key. Lookup then matches by value,
+			// so Dispose can build its own boxed copy and still remove the same entry.
 			// A missing key returns null from the Hashtable indexer, so an unknown or already
 			// disposed hash code yields null. It does not throw.
-			retObj = (Chilkat.Imap)Chilkat.Imap.m_objects[tempObj];
+			retObj = (Chilkat.Imap)Chilkat.Imap.m_objects[hashCode];
 
 			System.Threading.Monitor.Exit(Chilkat.Imap.m_lockObject);
 
@@ -95,9 +88,6 @@ namespace Chilkat {
 		{
 			// BEGIN CLP2NET_NOTE: Method is specific for .NET
 
-			System.Object key	=	null;
-
-
 			// The native object is released and the registry entry removed under one lock, so
 			// LookupObject cannot hand out an instance while it is being torn down.
 			System.Threading.Monitor.Enter(Chilkat.Imap.m_lockObject);
@@ -109,9 +99,7 @@ namespace Chilkat {
 
 			// Removing a key that is absent is a no-op in Hashtable, so calling Dispose twice does
 			// not throw at this step.
-			key = m_myHashCode;
-
-			Chilkat.Imap.m_objects.Remove(key);
+			Chilkat.Imap.m_objects.Remove(m_myHashCode);
 
 			System.Threading.Monitor.Exit(Chilkat.Imap.m_lockObject);
 
@@ -289,7 +277,7 @@ namespace Chilkat {
 		public int GetMailNumAttach(Chilkat.Email email)
 		{
 			int retval;
-			Chilkat.ClsEmail *cpp_email = null;
+			Chilkat.ClsEmail *cpp_email;
 			// A null email counts as zero attachments, so a null email cannot be told apart from
 			// one with no attachments.
 			if ( email == null ) return 0;
@@ -307,7 +295,7 @@ namespace Chilkat {
 		public int GetMailAttachSize(Chilkat.Email email, int attachIndex)
 		{
 			int retval;
-			Chilkat.ClsEmail *cpp_email = null;
+			Chilkat.ClsEmail *cpp_email;
 			// A null email gives size 0, the same result as an empty attachment.
 			if ( email == null ) return 0;
 			cpp_email = (Chilkat.ClsEmail *)email.LockImpl();
@@ -372,8 +360,7 @@ namespace Chilkat {
 			get
 			{
 				bool val = Chilkat.Module.cio(m_impl);
-				bool retval = val;
-				return retval;
+				return val;
 			}
 		}
 
@@ -384,7 +371,7 @@ namespace Chilkat {
 		{
 			Chilkat.ClsCert *cPtr = Chilkat.Module.cip(m_impl);
 			if (null == cPtr) return null;
-			return new Chilkat.Cert((void *)cPtr);
+			return new Chilkat.Cert(cPtr);
 		}
 
 		/// <for internal use>
@@ -572,17 +559,17 @@ namespace Chilkat {
 		private PercentDoneEventHandler ePercentDone;
 	
 		/// <summary>Raises the <see cref="OnPercentDone"/> event</summary>
-		/// <param name="i1">The source of the event.</param>
-		/// <param name="i2">A <see cref="PercentDoneEventArgs"/> that contains the event data.</param>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="args">A <see cref="PercentDoneEventArgs"/> that contains the event data.</param>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnPercentDone(System.Object i1, Chilkat.PercentDoneEventArgs i2)
+		protected void raise_OnPercentDone(System.Object sender, Chilkat.PercentDoneEventArgs args)
 		{
 			// BEGIN CLP2NET_NOTE: Method is specific for .NET
 			if (this.ePercentDone != null)
 			{
 				// The raise runs under the same instance lock, so a handler that blocks on another
 				// thread trying to subscribe will deadlock.
-				this.ePercentDone(i1, i2);
+				this.ePercentDone(sender, args);
 			}
 			// END CLP2NET_NOTE: Method is specific for .NET
 		}
@@ -613,17 +600,17 @@ namespace Chilkat {
 		private AbortCheckEventHandler eAbortCheck;
 	
 		/// <summary>Raises the <see cref="OnAbortCheck"/> event</summary>
-		/// <param name="i1">The source of the event.</param>
-		/// <param name="i2">A <see cref="AbortCheckEventArgs"/> that contains the event data.</param>
+		/// <param name="sender">The source of the event.</param>
+		/// <param name="args">A <see cref="AbortCheckEventArgs"/> that contains the event data.</param>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(System.Object i1, Chilkat.AbortCheckEventArgs i2)
+		protected void raise_OnAbortCheck(System.Object sender, Chilkat.AbortCheckEventArgs args)
 		{
 			// BEGIN CLP2NET_NOTE: Method is specific for .NET
 			if (this.eAbortCheck != null)
 			{
 				// The handlers can set fields on the args object, and the caller reads them after
 				// this call returns.
-				this.eAbortCheck(i1, i2);
+				this.eAbortCheck(sender, args);
 			}
 			// END CLP2NET_NOTE: Method is specific for .NET
 		}

@@ -46,26 +46,22 @@ namespace Chilkat {
 		/// </summary>
 		public int GetMyHashCode()
 		{
-			int retval = this.m_myHashCode;
-			return retval;
+			return m_myHashCode;
 		}
 
 		// Lookup a MailMan object by its hashCode
 		public static MailMan LookupMailMan(int hashCode)
 		{
-			MailMan mm = null;
-			object key = null;
+			MailMan mm;
 
 			// Why the lock?  A hashed collection is not synchronized;
 			// it is dangerous because multiple threads can get
 			// a reference to the same object.  This case, though, is
 			// simple.  Lock the collection, read the reference, and unlock.
-			mm = null;
-			// Boxes the int so the lookup uses the same key type that Dispose removes, an int
-			// boxed as object.
-			key = hashCode;
 			lock (m_lockObject) {
-				mm = (MailMan)m_mmObjects[key];
+				// Boxes the int so the lookup uses the same key type that Dispose removes, an int
+				// boxed as object.
+				mm = (MailMan)m_mmObjects[hashCode];
 			}
 			return mm;
 		}
@@ -101,15 +97,13 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe virtual void Dispose()
 		{
-			object key = null;
 			lock (m_lockObject) {
 				// The native release is skipped for a null pointer, but the registry entry is
 				// still removed.
 				if (m_impl != null) 
 				brivaDex4.Module.cnl(m_impl);
 				m_impl = null;
-				key = m_myHashCode;
-				m_mmObjects.Remove(key);
+				m_mmObjects.Remove(m_myHashCode);
 			}
 		}
 
@@ -119,8 +113,7 @@ namespace Chilkat {
 		public bool EnableEvents {
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				bool retval = m_enableEvents;
-				return retval;
+				return m_enableEvents;
 			}
 		}
 
@@ -445,8 +438,7 @@ namespace Chilkat {
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
 				bool retval = brivaDex4.Module.cnr(m_impl);
-				bool ret = retval;
-				return ret;
+				return retval;
 
 			}
 		}
@@ -478,8 +470,7 @@ namespace Chilkat {
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
 				bool retval = brivaDex4.Module.cnt(m_impl);
-				bool ret = retval;
-				return ret;
+				return retval;
 
 			}
 		}
@@ -511,25 +502,22 @@ namespace Chilkat {
 		public unsafe bool SetDecryptCert2(Chilkat.Cert cert, Chilkat.PrivateKey key) {
 			bool result;
 			if (cert == null) {
-				result = false;
-				return result;
+				return false;
 			}
 			if (key == null) {
-				result = false;
-				return result;
+				return false;
 			}
-			ClsCert* m_certImpl = (ClsCert*)cert.GetImplementation();
-			ClsPrivateKey* m_keyImpl = (ClsPrivateKey*)key.GetImplementation();
+			ClsCert* certImpl = (ClsCert*)cert.GetImplementation();
+			ClsPrivateKey* keyImpl = (ClsPrivateKey*)key.GetImplementation();
 
-			if ((m_certImpl == null) || (m_keyImpl == null)) {
-				result = false;
-				return result;
+			if ((certImpl == null) || (keyImpl == null)) {
+				return false;
 			}
 
 			// The lock covers only the native call, after all the argument checks have passed.
 			lock (m_lockImpl) {
 
-				result = brivaDex4.Module.cmx(m_impl,m_certImpl,m_keyImpl);
+				result = brivaDex4.Module.cmx(m_impl,certImpl,keyImpl);
 
 
 			}
@@ -574,28 +562,25 @@ namespace Chilkat {
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool SendQ(Chilkat.Email email) {
-			bool result;
 			if (email == null) {
-				result = false;
-				return result;
+				return false;
 			}
 			bool retval;
 
 			// Reserves the email's native object for the duration of the send. ReleaseImpl below
 			// must follow every LockImpl.
-			ClsEmail* m_emailImpl = (ClsEmail*)email.LockImpl();
+			ClsEmail* emailImpl = (ClsEmail*)email.LockImpl();
 
 			lock (m_lockImpl) {
-				retval = brivaDex4.Module.csb(m_impl,m_emailImpl);
+				retval = brivaDex4.Module.csb(m_impl,emailImpl);
 
 
 			}
 			// Runs after the instance lock is released, so the two locks are never released in the
 			// opposite order.
 			email.ReleaseImpl();
-			result = retval;
 
-			return result;
+			return retval;
 		}
 
 
@@ -752,10 +737,8 @@ namespace Chilkat {
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool SetCSP(Chilkat.Csp csp) {
-			bool result;
 			if (csp == null) {
-				result = false;
-				return result;
+				return false;
 			}
 			bool retval;
 			// The lock is not taken here. The CSP's native pointer is passed as is.
@@ -763,9 +746,7 @@ namespace Chilkat {
 
 			retval = brivaDex4.Module.ctq(m_impl,cspImpl);
 
-			result = retval;
-
-			return result;
+			return retval;
 		}
 
 
@@ -794,12 +775,12 @@ namespace Chilkat {
 		/// handler that waits on another thread needing the same lock will block.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnSendPercentDone(System.Object i1, Chilkat.MailPercentDoneEventArgs i2)
+		protected void raise_OnSendPercentDone(System.Object sender, Chilkat.MailPercentDoneEventArgs args)
 		{
 			// A handler list with no subscribers is null, so the check avoids a
 			// NullReferenceException.
 			if (OnSendPercentDone != null) {
-				OnSendPercentDone(i1,i2);
+				OnSendPercentDone(sender,args);
 			}
 		}
 
@@ -808,10 +789,10 @@ namespace Chilkat {
 		public event ReadPercentDoneEventHandler OnReadPercentDone;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnReadPercentDone(System.Object i1, Chilkat.MailPercentDoneEventArgs i2)
+		protected void raise_OnReadPercentDone(System.Object sender, Chilkat.MailPercentDoneEventArgs args)
 		{
 			if (OnReadPercentDone != null) {
-				OnReadPercentDone(i1,i2);
+				OnReadPercentDone(sender,args);
 			}
 		}
 
@@ -820,10 +801,10 @@ namespace Chilkat {
 		public event EmailReceivedEventHandler OnEmailReceived;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnEmailReceived(System.Object i1, Chilkat.EmailEventArgs i2)
+		protected void raise_OnEmailReceived(System.Object sender, Chilkat.EmailEventArgs args)
 		{
 			if (OnEmailReceived != null) {
-				OnEmailReceived(i1,i2);
+				OnEmailReceived(sender,args);
 			}
 		}
 
@@ -832,10 +813,10 @@ namespace Chilkat {
 		public event AbortCheckEventHandler OnAbortCheck;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		protected void raise_OnAbortCheck(System.Object i1, Chilkat.AbortCheckEventArgs i2)
+		protected void raise_OnAbortCheck(System.Object sender, Chilkat.AbortCheckEventArgs args)
 		{
 			if (OnAbortCheck != null) {
-				OnAbortCheck(i1,i2);
+				OnAbortCheck(sender,args);
 			}
 		}
 		
