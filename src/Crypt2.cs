@@ -10,21 +10,17 @@ public class Crypt2 : System.IDisposable {
   private bool m_enableEvents;
   private unsafe ClsCrypt *m_impl;
   public int GetMyHashCode()  {
-    int retval = m_myHashCode;
-    return retval;
+    return m_myHashCode;
   }
   /// <summary>
   /// Returns null when no object is registered under the code; the cast needs the stored value to
   /// be a Crypt2.
   /// </summary>
   public static Crypt2 LookupObject(int hashCode)  {
-    Crypt2 retval = null;
-    object hashKey = null;
-    retval = null;
-    hashKey = (object)hashCode;
+    Crypt2 retval;
     // Monitor.Exit is not in a finally block, so an exception inside would leave the lock held.
     System.Threading.Monitor.Enter(m_lockObject);
-    retval = (Crypt2)m_objects[hashKey];
+    retval = (Crypt2)m_objects[hashCode];
     System.Threading.Monitor.Exit(m_lockObject);
     return retval;
   }
@@ -45,10 +41,8 @@ public class Crypt2 : System.IDisposable {
   /// Only removes the table entry; the native handle is not released by this method.
   /// </summary>
   public virtual void Dispose() {
-    object hashKey = null;
     System.Threading.Monitor.Enter(m_lockObject);
-    hashKey = (object)m_myHashCode;
-    m_objects.Remove(hashKey);
+    m_objects.Remove(m_myHashCode);
     System.Threading.Monitor.Exit(m_lockObject);
   }
   public unsafe void * GetImplementation() {

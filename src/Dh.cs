@@ -9,16 +9,12 @@ public class Dh : System.IDisposable {
   private bool m_enableEvents;
   private unsafe ClsDh *m_impl;
   public int GetMyHashCode()  {
-    int retval = m_myHashCode;
-    return retval;
+    return m_myHashCode;
   }
   public static Dh LookupObject(int hashCode)  {
-    Dh retval = null;
-    object hashKey = null;
-    retval = null;
-    hashKey = (object)hashCode;
+    Dh retval;
     System.Threading.Monitor.Enter(m_lockObject);
-    retval = (Dh)m_objects[hashKey];
+    retval = (Dh)m_objects[hashCode];
     System.Threading.Monitor.Exit(m_lockObject);
     return retval;
   }
@@ -33,10 +29,8 @@ public class Dh : System.IDisposable {
   	m_impl = Module.Dh_Create();
   }
   public virtual void Dispose() {
-    object hashKey = null;
     System.Threading.Monitor.Enter(m_lockObject);
-    hashKey = (object)m_myHashCode;
-    m_objects.Remove(hashKey);
+    m_objects.Remove(m_myHashCode);
     System.Threading.Monitor.Exit(m_lockObject);
   }
   public bool EnableEvents { 

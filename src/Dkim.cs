@@ -9,16 +9,12 @@ public class Dkim : System.IDisposable {
   private bool m_enableEvents;
   private unsafe ClsDkim *m_impl;
   public int GetMyHashCode()  {
-    int retval = m_myHashCode;
-    return retval;
+    return m_myHashCode;
   }
   public static Dkim LookupObject(int hashCode)  {
-    Dkim retval = null;
-    object hashKey = null;
-    retval = null;
-    hashKey = (object)hashCode;
+    Dkim retval;
     System.Threading.Monitor.Enter(m_lockObject);
-    retval = (Dkim)m_objects[hashKey];
+    retval = (Dkim)m_objects[hashCode];
     System.Threading.Monitor.Exit(m_lockObject);
     return retval;
   }
@@ -34,13 +30,11 @@ public class Dkim : System.IDisposable {
   /// frees nothing.
   /// </summary>
   public virtual unsafe void Dispose() {
-    object hashKey = null;
     System.Threading.Monitor.Enter(m_lockObject);
     if (m_impl != null)
         Module.ban(m_impl);
     m_impl = null;
-    hashKey = (object)m_myHashCode;
-    m_objects.Remove(hashKey);
+    m_objects.Remove(m_myHashCode);
     System.Threading.Monitor.Exit(m_lockObject);
   }
   public void FireAbortCheck(object sender, AbortCheckEventArgs args) {

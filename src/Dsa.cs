@@ -9,16 +9,12 @@ public class Dsa : System.IDisposable {
   private bool m_enableEvents;
   private unsafe ClsDsa *m_impl;
   public int GetMyHashCode()  {
-    int retval = m_myHashCode;
-    return retval;
+    return m_myHashCode;
   }
   public static Dsa LookupObject(int hashCode)  {
-    Dsa retval = null;
-    object hashKey = null;
-    retval = null;
-    hashKey = (object)hashCode;
+    Dsa retval;
     System.Threading.Monitor.Enter(m_lockObject);
-    retval = (Dsa)m_objects[hashKey];
+    retval = (Dsa)m_objects[hashCode];
     System.Threading.Monitor.Exit(m_lockObject);
     return retval;
   }
@@ -33,10 +29,8 @@ public class Dsa : System.IDisposable {
   	m_impl = Module.Dsa_Create();
   }
   public virtual void Dispose() {
-    object hashKey = null;
     System.Threading.Monitor.Enter(m_lockObject);
-    hashKey = (object)m_myHashCode;
-    m_objects.Remove(hashKey);
+    m_objects.Remove(m_myHashCode);
     System.Threading.Monitor.Exit(m_lockObject);
   }
   public bool EnableEvents { 

@@ -35,20 +35,12 @@ namespace Chilkat {
 		{
 			// BEGIN CLP2NET_NOTE: Method is specific for .NET
 
-			Chilkat.SshKey retObj = default(Chilkat.SshKey);
-
-			retObj = null;
-
-			System.Object tempObj = null;
-
-			// Boxed so the key matches the boxed int that Dispose builds for removal.
-			tempObj = (System.Object)hashCode;
-
+			Chilkat.SshKey retObj;
 
 			// Same lock discipline as Imap. An exception before Exit leaves the lock held.
 			System.Threading.Monitor.Enter(Chilkat.SshKey.m_lockObject);
 
-			retObj = (Chilkat.SshKey)Chilkat.SshKey.m_objects[tempObj];
+			retObj = (Chilkat.SshKey)Chilkat.SshKey.m_objects[hashCode];
 
 			System.Threading.Monitor.Exit(Chilkat.SshKey.m_lockObject);
 
@@ -77,9 +69,6 @@ namespace Chilkat {
 		{
 			// BEGIN CLP2NET_NOTE: Method is specific for .NET
 
-			System.Object key	=	null;
-
-
 			// The native key is released and m_impl cleared, so a second call frees nothing.
 			System.Threading.Monitor.Enter(Chilkat.SshKey.m_lockObject);
 
@@ -88,9 +77,7 @@ namespace Chilkat {
 
 			m_impl = null;
 
-			key = m_myHashCode;
-
-			Chilkat.SshKey.m_objects.Remove(key);
+			Chilkat.SshKey.m_objects.Remove(m_myHashCode);
 
 			System.Threading.Monitor.Exit(Chilkat.SshKey.m_lockObject);
 
