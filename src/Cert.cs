@@ -28,8 +28,7 @@ public class Cert : IDisposable
     
     public unsafe void *GetImplementation()
 		{
-		void *retval = (void *)m_impl;
-		return retval;
+		return m_impl;
 		}
 
 	public unsafe  int CheckRevoked()

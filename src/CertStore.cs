@@ -26,8 +26,7 @@ public class CertStore : IDisposable
 
 	public unsafe void *GetImplementation()
 		{
-		void *retval = (void *)m_impl;
-		return retval;
+		return m_impl;
 		}
 
     public unsafe Cert GetEmailCert(int index) {

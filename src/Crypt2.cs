@@ -46,8 +46,7 @@ public class Crypt2 : System.IDisposable {
     System.Threading.Monitor.Exit(m_lockObject);
   }
   public unsafe void * GetImplementation() {
-    ClsCrypt *retval = m_impl;
-    return (void *)retval;
+    return m_impl;
   }
   public unsafe bool SetCSP( Csp csp ) {
     if (csp == null)
@@ -185,8 +184,7 @@ public class Crypt2 : System.IDisposable {
   /// </summary>
   public bool EnableEvents { 
     get {
-      bool retval = m_enableEvents;
-      return retval;
+      return m_enableEvents;
     }
   }
   public unsafe bool IncludeCertChain { 

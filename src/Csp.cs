@@ -10,8 +10,7 @@ public class Csp : System.IDisposable {
   public virtual void Dispose() {
   }
   public unsafe void * GetImplementation() {
-    ClsCSP *retval = m_impl;
-    return (void *)retval;
+    return m_impl;
   }
   public unsafe bool Initialize( ) {
     bool ret = Module.ayd(m_impl);

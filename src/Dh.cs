@@ -35,8 +35,7 @@ public class Dh : System.IDisposable {
   }
   public bool EnableEvents { 
     get {
-      bool retval = m_enableEvents;
-      return retval;
+      return m_enableEvents;
     }
   }
   /// <summary>

@@ -42,8 +42,7 @@ public class Dkim : System.IDisposable {
   }
   public bool EnableEvents { 
     get {
-      bool retval = m_enableEvents;
-      return retval;
+      return m_enableEvents;
     }
   }
   /// <summary>

@@ -16,8 +16,7 @@ public class PrivateKey : IDisposable
 
     public unsafe void *GetImplementation()
 		{
-		void *retval = (void *)m_impl;
-		return retval;
+		return m_impl;
 		}
 
 	public virtual void Dispose()

@@ -16,8 +16,7 @@ public class PublicKey : IDisposable
 
     public unsafe void *GetImplementation()
 		{
-		void *retval = (void *)m_key;
-		return retval;
+		return m_key;
 		}
 
 	public virtual void Dispose()

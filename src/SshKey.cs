@@ -87,9 +87,7 @@ namespace Chilkat {
 		/// <for internal use>
 		public unsafe void *GetImplementation()
 		{
-			void * retval;
-			retval = (void *)(Chilkat.ClsSshKey *)m_impl;
-			return retval;
+			return m_impl;
 		}
 
 		/// <for internal use>
