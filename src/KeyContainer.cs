@@ -53,11 +53,9 @@ namespace Chilkat {
 		/// </summary>
 		public bool DeleteContainer()
 		{
-			bool retval;
 			// The native call both closes the container and deletes it, so there is no need to
 			// call CloseContainer first.
-			retval = Chilkat.Module.cmn(m_impl);
-			return retval;
+			return Chilkat.Module.cmn(m_impl);
 		}
 
 		/// <summary>
@@ -73,9 +71,7 @@ namespace Chilkat {
 		/// </summary>
 		public bool GenerateKeyPair(bool bKeyExchangePair, int keyLengthInBits)
 		{
-			bool retval;
-			retval = Chilkat.Module.cmp(m_impl,bKeyExchangePair,keyLengthInBits);
-			return retval;
+			return Chilkat.Module.cmp(m_impl,bKeyExchangePair,keyLengthInBits);
 		}
 
 		/// <summary>
@@ -83,8 +79,7 @@ namespace Chilkat {
 		/// </summary>
 		public Chilkat.PrivateKey GetPrivateKey(bool bKeyExchangePair)
 		{
-			Chilkat.ClsPrivateKey *cpp_obj_ptr = null;
-			cpp_obj_ptr = Chilkat.Module.cmq(m_impl,bKeyExchangePair);
+			Chilkat.ClsPrivateKey *cpp_obj_ptr = Chilkat.Module.cmq(m_impl,bKeyExchangePair);
 			// A null native result, meaning no key for that pair, becomes a null return rather
 			// than an empty key object.
 			if (cpp_obj_ptr == null) return null;
@@ -96,8 +91,7 @@ namespace Chilkat {
 		/// </summary>
 		public Chilkat.PublicKey GetPublicKey(bool bKeyExchangePair)
 		{
-			Chilkat.ClsPublicKey *cpp_obj_ptr = null;
-			cpp_obj_ptr = Chilkat.Module.cmr(m_impl,bKeyExchangePair);
+			Chilkat.ClsPublicKey *cpp_obj_ptr = Chilkat.Module.cmr(m_impl,bKeyExchangePair);
 			// A null native result becomes a null return rather than an empty key object.
 			if (cpp_obj_ptr == null) return null;
 			return new Chilkat.PublicKey((void *)cpp_obj_ptr);
@@ -108,14 +102,12 @@ namespace Chilkat {
 		/// </summary>
 		public bool ImportPublicKey(Chilkat.PublicKey key, bool bKeyExchangePair)
 		{
-			bool retval;
 			if ( key == null ) return false;
 			Chilkat.ClsPublicKey *cpp_key = (Chilkat.ClsPublicKey *)key.GetImplementation();
 			// A key object with no native implementation is rejected with false before it reaches
 			// the container.
 			if ( cpp_key == null ) return false;
-			retval = Chilkat.Module.cms(m_impl,cpp_key,bKeyExchangePair);
-			return retval;
+			return Chilkat.Module.cms(m_impl,cpp_key,bKeyExchangePair);
 		}
 
 		/// <summary>
@@ -123,14 +115,12 @@ namespace Chilkat {
 		/// </summary>
 		public bool ImportPrivateKey(Chilkat.PrivateKey key, bool bKeyExchangePair)
 		{
-			bool retval;
 			if ( key == null ) return false;
 			Chilkat.ClsPrivateKey *cpp_key = (Chilkat.ClsPrivateKey *)key.GetImplementation();
 			// A key object with no native implementation is rejected with false before it reaches
 			// the container.
 			if ( cpp_key == null ) return false;
-			retval = Chilkat.Module.cmt(m_impl,cpp_key,bKeyExchangePair);
-			return retval;
+			return Chilkat.Module.cmt(m_impl,cpp_key,bKeyExchangePair);
 		}
 
 		/// <summary>
@@ -138,9 +128,7 @@ namespace Chilkat {
 		/// </summary>
 		public bool FetchContainerNames(bool bMachineKeyset)
 		{
-			bool retval;
-			retval = Chilkat.Module.cmu(m_impl,bMachineKeyset);
-			return retval;
+			return Chilkat.Module.cmu(m_impl,bMachineKeyset);
 		}
 
 		/// <summary>
@@ -148,11 +136,9 @@ namespace Chilkat {
 		/// </summary>
 		public int GetNumContainers(bool bMachineKeyset)
 		{
-			int retval;
 			// The count comes from the last FetchContainerNames call, and the bMachineKeyset
 			// argument selects which keyset's list is read.
-			retval = Chilkat.Module.cmv(m_impl,bMachineKeyset);
-			return retval;
+			return Chilkat.Module.cmv(m_impl,bMachineKeyset);
 		}
 
 	}

@@ -41,15 +41,14 @@ namespace Chilkat {
 			// Generates a key, then checks it by importing the private key XML into a CSP key. A
 			// key that fails to import is regenerated, while native generation keeps succeeding,
 			// up to ten attempts in all.
-			bool tryAgain = false;
+			bool tryAgain;
 			bool success = false;
 			int attempts = 0;
-			System.Security.Cryptography.RSACryptoServiceProvider rsaKey = null;
+			System.Security.Cryptography.RSACryptoServiceProvider rsaKey;
 
-			System.Security.Cryptography.CspParameters rsaParams = null;
 			// Provider type 1 is passed to the CSP constructor; every attempt reuses the same
 			// parameters.
-			rsaParams = new System.Security.Cryptography.CspParameters(1);
+			System.Security.Cryptography.CspParameters rsaParams = new System.Security.Cryptography.CspParameters(1);
 			do {
 
 				// Assigns the native result to tryAgain, so a native failure ends the loop even if
@@ -68,8 +67,7 @@ namespace Chilkat {
 				}
 			} while (!success && tryAgain && ++attempts < 10);
 			// True only when the last native generation succeeded and its key imported.
-			bool retval = tryAgain && success;
-			return retval;
+			return tryAgain && success;
 		}
 
 		// The private key as the XML that RSACryptoServiceProvider.FromXmlString reads.

@@ -137,11 +137,9 @@ namespace Chilkat {
 		/// </summary>
 		public bool GenerateRsaKey(int numBits, int exponent)
 		{
-			bool retval;
 			// The trailing 0 is passed as the final argument on every call. For example,
 			// GenerateRsaKey(2048, 65537) asks for a 2048-bit key with that public exponent.
-			retval = Chilkat.Module.eds(m_impl,numBits,exponent,0);
-			return retval;
+			return Chilkat.Module.eds(m_impl,numBits,exponent,0);
 		}
 
 		/// <summary>
@@ -149,10 +147,8 @@ namespace Chilkat {
 		/// </summary>
 		public bool GenerateDsaKey(int numBits)
 		{
-			bool retval;
 			// Passes the same fixed trailing 0 as GenerateRsaKey.
-			retval = Chilkat.Module.edt(m_impl,numBits,0);
-			return retval;
+			return Chilkat.Module.edt(m_impl,numBits,0);
 		}
 
 	}
