@@ -259,15 +259,15 @@ public class Crypt2 : System.IDisposable {
   /// Synchronized locks on this instance, so handlers for one object never run at the same time.
   /// </summary>
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-  protected void raise_OnPercentDone(object i1, PercentDoneEventArgs i2) {
+  protected void raise_OnPercentDone(object sender, PercentDoneEventArgs args) {
     // Reads the event field once, since subscribe and unsubscribe do not take the method lock.
-    OnPercentDone?.Invoke(i1, i2);
+    OnPercentDone?.Invoke(sender, args);
   }
   public event AbortCheckEventHandler OnAbortCheck;
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-  protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
-    OnAbortCheck?.Invoke(i1, i2);
+  protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args) {
+    OnAbortCheck?.Invoke(sender, args);
   }
 }
 }

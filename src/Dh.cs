@@ -55,15 +55,15 @@ public class Dh : System.IDisposable {
   /// success flag.
   /// </summary>
   public unsafe bool GenPG( int numBits, int g ) {
-    bool retval = (bool)(Module.azu(m_impl,numBits,g, 0));
+    bool retval = Module.azu(m_impl,numBits,g, 0);
     return retval;
   }
   public delegate void AbortCheckEventHandler(object sender, AbortCheckEventArgs args);
   public event AbortCheckEventHandler OnAbortCheck;
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-  protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
-    if (OnAbortCheck != null) OnAbortCheck(i1, i2);
+  protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args) {
+    if (OnAbortCheck != null) OnAbortCheck(sender, args);
   }
 }
 }

@@ -62,8 +62,8 @@ public class Dkim : System.IDisposable {
   public event AbortCheckEventHandler OnAbortCheck;
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-  protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
-    OnAbortCheck?.Invoke(i1, i2);
+  protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args) {
+    OnAbortCheck?.Invoke(sender, args);
   }
 }
 }

@@ -48,26 +48,26 @@ public class Dsa : System.IDisposable {
     }
   }
   public unsafe bool VerifyKey( ) {
-    bool retval = (bool)(Module.bcm(m_impl));
+    bool retval = Module.bcm(m_impl);
     return retval;
   }
   /// <summary>
   /// Operates on state already loaded into the native object and returns only a success flag.
   /// </summary>
   public unsafe bool SignHash( ) {
-    bool retval = (bool)(Module.bdi(m_impl));
+    bool retval = Module.bdi(m_impl);
     return retval;
   }
   public unsafe bool Verify( ) {
-    bool retval = (bool)(Module.bdj(m_impl));
+    bool retval = Module.bdj(m_impl);
     return retval;
   }
   public delegate void AbortCheckEventHandler(object sender, AbortCheckEventArgs args);
   public event AbortCheckEventHandler OnAbortCheck;
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-  protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
-    if (OnAbortCheck != null) OnAbortCheck(i1, i2);
+  protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args) {
+    if (OnAbortCheck != null) OnAbortCheck(sender, args);
   }
 }
 }
