@@ -115,14 +115,14 @@ public class Cert : IDisposable
 		{
 		ClsPrivateKey *privKey = Chilkat.Bridge.cs_ExportPrivateKey(m_impl);
 		if (privKey == null) return null;
-		return new PrivateKey((void *)privKey);
+		return new PrivateKey(privKey);
 		}
 
 	public unsafe  PublicKey ExportPublicKey()
 		{
 		ClsPublicKey *pubKey = Chilkat.Bridge.cs_ExportPublicKey(m_impl);
 		if (pubKey == null) return null;
-		return new PublicKey((void *)pubKey);
+		return new PublicKey(pubKey);
 		}
 
 	public unsafe  int IntendedKeyUsage
@@ -202,7 +202,7 @@ public class Cert : IDisposable
 		unsafe {
 			ClsCert *c = Chilkat.Bridge.cs_CertFindIssuer(m_impl);
 			if (c == null) return null;
-			return new Cert((void *)c);
+			return new Cert(c);
 			}
 	    }
 

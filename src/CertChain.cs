@@ -26,7 +26,7 @@ public class CertChain : IDisposable
 	public unsafe Cert GetCert(int index) {
 	    ClsCert *certImpl = Chilkat.Bridge.cs_CertChainGetCert(m_chain,index);
 	    if (certImpl == null) return null;
-	    return new Cert((void *)certImpl);
+	    return new Cert(certImpl);
 	    }
 
 	/// <summary>

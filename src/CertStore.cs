@@ -32,13 +32,13 @@ public class CertStore : IDisposable
     public unsafe Cert GetEmailCert(int index) {
 	    ClsCert *certImpl = Chilkat.Bridge.cs_GetEmailCert(m_impl,index);
 	    if (certImpl == null) return null;
-	    return new Cert((void *)certImpl);
+	    return new Cert(certImpl);
 	    }
 
     public unsafe Cert GetCertificate(int index) {
 	    ClsCert *certImpl = Chilkat.Bridge.cs_GetCertificate(m_impl,index);
 	    if (certImpl == null) return null;
-	    return new Cert((void *)certImpl);
+	    return new Cert(certImpl);
 	    }
 
 	/// <summary>

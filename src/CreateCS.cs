@@ -35,32 +35,27 @@ public class CreateCS : IDisposable
 		// yields a CertStore; its GetImplementation() returns null, and its Dispose passes null to
 		// native disposal.
 		ClsCertStore *pvtData = Chilkat.Bridge.cs_CS_CreateMemoryStore(m_ccs);
-		CertStore certStore = new CertStore((void *)pvtData);
-		return certStore;
+		return new CertStore(pvtData);
 	    }
 
 	public unsafe CertStore OpenChilkatStore() {
 		ClsCertStore *pvtData = Chilkat.Bridge.cs_CS_OpenChilkatStore(m_ccs);
-		CertStore certStore = new CertStore((void *)pvtData);
-		return certStore;
+		return new CertStore(pvtData);
 	    }
 
 	public unsafe CertStore OpenOutlookStore() {
 		ClsCertStore *pvtData = Chilkat.Bridge.cs_CS_OpenOutlookStore(m_ccs);
-		CertStore certStore = new CertStore((void *)pvtData);
-		return certStore;
+		return new CertStore(pvtData);
 	    }
 
 	public unsafe CertStore OpenLocalSystemStore() {
 		ClsCertStore *pvtData = Chilkat.Bridge.cs_CS_OpenLocalSystemStore(m_ccs);
-		CertStore certStore = new CertStore((void *)pvtData);
-		return certStore;
+		return new CertStore(pvtData);
 	    }
 
 	public unsafe CertStore OpenCurrentUserStore() {
 		ClsCertStore *pvtData = Chilkat.Bridge.cs_CS_OpenCurrentUserStore(m_ccs);
-		CertStore certStore = new CertStore((void *)pvtData);
-		return certStore;
+		return new CertStore(pvtData);
 	    }
 
     }	

@@ -74,7 +74,7 @@ public class Crypt : System.IDisposable {
       ClsCert *retval = Module.aqb(m_crypt);
       if (retval == null)
         return null;
-      return new Cert((void *)retval);
+      return new Cert(retval);
     }
   }
   /// <summary>

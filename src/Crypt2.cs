@@ -60,7 +60,7 @@ public class Crypt2 : System.IDisposable {
     ClsCert *retval = Module.aqb(m_impl);
     if (retval == null)
       return null;
-    return new Cert((void *)retval);
+    return new Cert(retval);
   }
   public unsafe void SetEncryptCert( Cert cert ) {
     if (cert == null)
@@ -249,7 +249,7 @@ public class Crypt2 : System.IDisposable {
     ClsCert *retval = Module.axf(m_impl,index);
     if (retval == null)
       return null;
-    return new Cert((void *)retval);
+    return new Cert(retval);
   }
   public delegate void PercentDoneEventHandler(object sender, PercentDoneEventArgs args);
   public delegate void AbortCheckEventHandler(object sender, AbortCheckEventArgs args);

@@ -108,7 +108,7 @@ public class Csp : System.IDisposable {
     ClsStringArray *retval = Module.aye(m_impl);
     if (retval == null)
       return null;
-    return new StringArray((void *)retval);
+    return new StringArray(retval);
   }
   /// <summary>
   /// The index is passed to native code unchecked; no range test is made here.

@@ -83,7 +83,7 @@ namespace Chilkat {
 			// A null native result, meaning no key for that pair, becomes a null return rather
 			// than an empty key object.
 			if (cpp_obj_ptr == null) return null;
-			return new Chilkat.PrivateKey((void *)cpp_obj_ptr);
+			return new Chilkat.PrivateKey(cpp_obj_ptr);
 		}
 
 		/// <summary>
@@ -94,7 +94,7 @@ namespace Chilkat {
 			Chilkat.ClsPublicKey *cpp_obj_ptr = Chilkat.Module.cmr(m_impl,bKeyExchangePair);
 			// A null native result becomes a null return rather than an empty key object.
 			if (cpp_obj_ptr == null) return null;
-			return new Chilkat.PublicKey((void *)cpp_obj_ptr);
+			return new Chilkat.PublicKey(cpp_obj_ptr);
 		}
 
 		/// <summary>
