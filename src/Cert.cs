@@ -199,11 +199,9 @@ public class Cert : IDisposable
 	/// Returns null when the native call finds no issuer.
 	/// </summary>
 	public unsafe  Cert FindIssuer() {
-		unsafe {
-			ClsCert *c = Chilkat.Bridge.cs_CertFindIssuer(m_impl);
-			if (c == null) return null;
-			return new Cert(c);
-			}
+		ClsCert *c = Chilkat.Bridge.cs_CertFindIssuer(m_impl);
+		if (c == null) return null;
+		return new Cert(c);
 	    }
 
 	public unsafe  bool SelfSigned

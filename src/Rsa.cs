@@ -1,8 +1,6 @@
 namespace Chilkat {
 	using System;
-	using System.Reflection;
 	using System.Runtime.InteropServices;
-	using System.Security.Cryptography.X509Certificates;
 
 	public partial class Rsa : IDisposable
 	{
