@@ -51,7 +51,7 @@ public class Dkim : System.IDisposable {
   /// </summary>
   public unsafe int DkimBodyLengthCount { 
     get {
-      uint ret = (uint)(Module.bbi(m_impl));
+      uint ret = Module.bbi(m_impl);
       return (int)ret;
     }
     set {
