@@ -28,8 +28,7 @@ public class Cert : IDisposable
     
     public unsafe void *GetImplementation()
 		{
-		void *retval = (void *)m_impl;
-		return retval;
+		return m_impl;
 		}
 
 	public unsafe  int CheckRevoked()
@@ -116,14 +115,14 @@ public class Cert : IDisposable
 		{
 		ClsPrivateKey *privKey = Chilkat.Bridge.cs_ExportPrivateKey(m_impl);
 		if (privKey == null) return null;
-		return new PrivateKey((void *)privKey);
+		return new PrivateKey(privKey);
 		}
 
 	public unsafe  PublicKey ExportPublicKey()
 		{
 		ClsPublicKey *pubKey = Chilkat.Bridge.cs_ExportPublicKey(m_impl);
 		if (pubKey == null) return null;
-		return new PublicKey((void *)pubKey);
+		return new PublicKey(pubKey);
 		}
 
 	public unsafe  int IntendedKeyUsage
@@ -200,11 +199,9 @@ public class Cert : IDisposable
 	/// Returns null when the native call finds no issuer.
 	/// </summary>
 	public unsafe  Cert FindIssuer() {
-		unsafe {
-			ClsCert *c = Chilkat.Bridge.cs_CertFindIssuer(m_impl);
-			if (c == null) return null;
-			return new Cert((void *)c);
-			}
+		ClsCert *c = Chilkat.Bridge.cs_CertFindIssuer(m_impl);
+		if (c == null) return null;
+		return new Cert(c);
 	    }
 
 	public unsafe  bool SelfSigned

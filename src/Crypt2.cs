@@ -10,21 +10,17 @@ public class Crypt2 : System.IDisposable {
   private bool m_enableEvents;
   private unsafe ClsCrypt *m_impl;
   public int GetMyHashCode()  {
-    int retval = m_myHashCode;
-    return retval;
+    return m_myHashCode;
   }
   /// <summary>
   /// Returns null when no object is registered under the code; the cast needs the stored value to
   /// be a Crypt2.
   /// </summary>
   public static Crypt2 LookupObject(int hashCode)  {
-    Crypt2 retval = null;
-    object hashKey = null;
-    retval = null;
-    hashKey = (object)hashCode;
+    Crypt2 retval;
     // Monitor.Exit is not in a finally block, so an exception inside would leave the lock held.
     System.Threading.Monitor.Enter(m_lockObject);
-    retval = (Crypt2)m_objects[hashKey];
+    retval = (Crypt2)m_objects[hashCode];
     System.Threading.Monitor.Exit(m_lockObject);
     return retval;
   }
@@ -45,15 +41,12 @@ public class Crypt2 : System.IDisposable {
   /// Only removes the table entry; the native handle is not released by this method.
   /// </summary>
   public virtual void Dispose() {
-    object hashKey = null;
     System.Threading.Monitor.Enter(m_lockObject);
-    hashKey = (object)m_myHashCode;
-    m_objects.Remove(hashKey);
+    m_objects.Remove(m_myHashCode);
     System.Threading.Monitor.Exit(m_lockObject);
   }
   public unsafe void * GetImplementation() {
-    ClsCrypt *retval = m_impl;
-    return (void *)retval;
+    return m_impl;
   }
   public unsafe bool SetCSP( Csp csp ) {
     if (csp == null)
@@ -67,7 +60,7 @@ public class Crypt2 : System.IDisposable {
     ClsCert *retval = Module.aqb(m_impl);
     if (retval == null)
       return null;
-    return new Cert((void *)retval);
+    return new Cert(retval);
   }
   public unsafe void SetEncryptCert( Cert cert ) {
     if (cert == null)
@@ -191,8 +184,7 @@ public class Crypt2 : System.IDisposable {
   /// </summary>
   public bool EnableEvents { 
     get {
-      bool retval = m_enableEvents;
-      return retval;
+      return m_enableEvents;
     }
   }
   public unsafe bool IncludeCertChain { 
@@ -257,7 +249,7 @@ public class Crypt2 : System.IDisposable {
     ClsCert *retval = Module.axf(m_impl,index);
     if (retval == null)
       return null;
-    return new Cert((void *)retval);
+    return new Cert(retval);
   }
   public delegate void PercentDoneEventHandler(object sender, PercentDoneEventArgs args);
   public delegate void AbortCheckEventHandler(object sender, AbortCheckEventArgs args);
@@ -267,15 +259,15 @@ public class Crypt2 : System.IDisposable {
   /// Synchronized locks on this instance, so handlers for one object never run at the same time.
   /// </summary>
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-  protected void raise_OnPercentDone(object i1, PercentDoneEventArgs i2) {
+  protected void raise_OnPercentDone(object sender, PercentDoneEventArgs args) {
     // Reads the event field once, since subscribe and unsubscribe do not take the method lock.
-    OnPercentDone?.Invoke(i1, i2);
+    OnPercentDone?.Invoke(sender, args);
   }
   public event AbortCheckEventHandler OnAbortCheck;
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-  protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
-    OnAbortCheck?.Invoke(i1, i2);
+  protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args) {
+    OnAbortCheck?.Invoke(sender, args);
   }
 }
 }

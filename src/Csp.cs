@@ -10,8 +10,7 @@ public class Csp : System.IDisposable {
   public virtual void Dispose() {
   }
   public unsafe void * GetImplementation() {
-    ClsCSP *retval = m_impl;
-    return (void *)retval;
+    return m_impl;
   }
   public unsafe bool Initialize( ) {
     bool ret = Module.ayd(m_impl);
@@ -109,7 +108,7 @@ public class Csp : System.IDisposable {
     ClsStringArray *retval = Module.aye(m_impl);
     if (retval == null)
       return null;
-    return new StringArray((void *)retval);
+    return new StringArray(retval);
   }
   /// <summary>
   /// The index is passed to native code unchecked; no range test is made here.

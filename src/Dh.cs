@@ -9,16 +9,12 @@ public class Dh : System.IDisposable {
   private bool m_enableEvents;
   private unsafe ClsDh *m_impl;
   public int GetMyHashCode()  {
-    int retval = m_myHashCode;
-    return retval;
+    return m_myHashCode;
   }
   public static Dh LookupObject(int hashCode)  {
-    Dh retval = null;
-    object hashKey = null;
-    retval = null;
-    hashKey = (object)hashCode;
+    Dh retval;
     System.Threading.Monitor.Enter(m_lockObject);
-    retval = (Dh)m_objects[hashKey];
+    retval = (Dh)m_objects[hashCode];
     System.Threading.Monitor.Exit(m_lockObject);
     return retval;
   }
@@ -33,16 +29,13 @@ public class Dh : System.IDisposable {
   	m_impl = Module.Dh_Create();
   }
   public virtual void Dispose() {
-    object hashKey = null;
     System.Threading.Monitor.Enter(m_lockObject);
-    hashKey = (object)m_myHashCode;
-    m_objects.Remove(hashKey);
+    m_objects.Remove(m_myHashCode);
     System.Threading.Monitor.Exit(m_lockObject);
   }
   public bool EnableEvents { 
     get {
-      bool retval = m_enableEvents;
-      return retval;
+      return m_enableEvents;
     }
   }
   /// <summary>
@@ -62,15 +55,15 @@ public class Dh : System.IDisposable {
   /// success flag.
   /// </summary>
   public unsafe bool GenPG( int numBits, int g ) {
-    bool retval = (bool)(Module.azu(m_impl,numBits,g, 0));
+    bool retval = Module.azu(m_impl,numBits,g, 0);
     return retval;
   }
   public delegate void AbortCheckEventHandler(object sender, AbortCheckEventArgs args);
   public event AbortCheckEventHandler OnAbortCheck;
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-  protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
-    if (OnAbortCheck != null) OnAbortCheck(i1, i2);
+  protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args) {
+    if (OnAbortCheck != null) OnAbortCheck(sender, args);
   }
 }
 }

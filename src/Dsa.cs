@@ -9,16 +9,12 @@ public class Dsa : System.IDisposable {
   private bool m_enableEvents;
   private unsafe ClsDsa *m_impl;
   public int GetMyHashCode()  {
-    int retval = m_myHashCode;
-    return retval;
+    return m_myHashCode;
   }
   public static Dsa LookupObject(int hashCode)  {
-    Dsa retval = null;
-    object hashKey = null;
-    retval = null;
-    hashKey = (object)hashCode;
+    Dsa retval;
     System.Threading.Monitor.Enter(m_lockObject);
-    retval = (Dsa)m_objects[hashKey];
+    retval = (Dsa)m_objects[hashCode];
     System.Threading.Monitor.Exit(m_lockObject);
     return retval;
   }
@@ -33,16 +29,13 @@ public class Dsa : System.IDisposable {
   	m_impl = Module.Dsa_Create();
   }
   public virtual void Dispose() {
-    object hashKey = null;
     System.Threading.Monitor.Enter(m_lockObject);
-    hashKey = (object)m_myHashCode;
-    m_objects.Remove(hashKey);
+    m_objects.Remove(m_myHashCode);
     System.Threading.Monitor.Exit(m_lockObject);
   }
   public bool EnableEvents { 
     get {
-      bool retval = m_enableEvents;
-      return retval;
+      return m_enableEvents;
     }
   }
   public unsafe int GroupSize { 
@@ -55,26 +48,26 @@ public class Dsa : System.IDisposable {
     }
   }
   public unsafe bool VerifyKey( ) {
-    bool retval = (bool)(Module.bcm(m_impl));
+    bool retval = Module.bcm(m_impl);
     return retval;
   }
   /// <summary>
   /// Operates on state already loaded into the native object and returns only a success flag.
   /// </summary>
   public unsafe bool SignHash( ) {
-    bool retval = (bool)(Module.bdi(m_impl));
+    bool retval = Module.bdi(m_impl);
     return retval;
   }
   public unsafe bool Verify( ) {
-    bool retval = (bool)(Module.bdj(m_impl));
+    bool retval = Module.bdj(m_impl);
     return retval;
   }
   public delegate void AbortCheckEventHandler(object sender, AbortCheckEventArgs args);
   public event AbortCheckEventHandler OnAbortCheck;
 
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-  protected void raise_OnAbortCheck(object i1, AbortCheckEventArgs i2) {
-    if (OnAbortCheck != null) OnAbortCheck(i1, i2);
+  protected void raise_OnAbortCheck(object sender, AbortCheckEventArgs args) {
+    if (OnAbortCheck != null) OnAbortCheck(sender, args);
   }
 }
 }

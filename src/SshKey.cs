@@ -35,20 +35,12 @@ namespace Chilkat {
 		{
 			// BEGIN CLP2NET_NOTE: Method is specific for .NET
 
-			Chilkat.SshKey retObj = default(Chilkat.SshKey);
-
-			retObj = null;
-
-			System.Object tempObj = null;
-
-			// Boxed so the key matches the boxed int that Dispose builds for removal.
-			tempObj = (System.Object)hashCode;
-
+			Chilkat.SshKey retObj;
 
 			// Same lock discipline as Imap. An exception before Exit leaves the lock held.
 			System.Threading.Monitor.Enter(Chilkat.SshKey.m_lockObject);
 
-			retObj = (Chilkat.SshKey)Chilkat.SshKey.m_objects[tempObj];
+			retObj = (Chilkat.SshKey)Chilkat.SshKey.m_objects[hashCode];
 
 			System.Threading.Monitor.Exit(Chilkat.SshKey.m_lockObject);
 
@@ -77,9 +69,6 @@ namespace Chilkat {
 		{
 			// BEGIN CLP2NET_NOTE: Method is specific for .NET
 
-			System.Object key	=	null;
-
-
 			// The native key is released and m_impl cleared, so a second call frees nothing.
 			System.Threading.Monitor.Enter(Chilkat.SshKey.m_lockObject);
 
@@ -88,9 +77,7 @@ namespace Chilkat {
 
 			m_impl = null;
 
-			key = m_myHashCode;
-
-			Chilkat.SshKey.m_objects.Remove(key);
+			Chilkat.SshKey.m_objects.Remove(m_myHashCode);
 
 			System.Threading.Monitor.Exit(Chilkat.SshKey.m_lockObject);
 
@@ -100,9 +87,7 @@ namespace Chilkat {
 		/// <for internal use>
 		public unsafe void *GetImplementation()
 		{
-			void * retval;
-			retval = (void *)(Chilkat.ClsSshKey *)m_impl;
-			return retval;
+			return m_impl;
 		}
 
 		/// <for internal use>
@@ -152,11 +137,9 @@ namespace Chilkat {
 		/// </summary>
 		public bool GenerateRsaKey(int numBits, int exponent)
 		{
-			bool retval;
 			// The trailing 0 is passed as the final argument on every call. For example,
 			// GenerateRsaKey(2048, 65537) asks for a 2048-bit key with that public exponent.
-			retval = Chilkat.Module.eds(m_impl,numBits,exponent,0);
-			return retval;
+			return Chilkat.Module.eds(m_impl,numBits,exponent,0);
 		}
 
 		/// <summary>
@@ -164,10 +147,8 @@ namespace Chilkat {
 		/// </summary>
 		public bool GenerateDsaKey(int numBits)
 		{
-			bool retval;
 			// Passes the same fixed trailing 0 as GenerateRsaKey.
-			retval = Chilkat.Module.edt(m_impl,numBits,0);
-			return retval;
+			return Chilkat.Module.edt(m_impl,numBits,0);
 		}
 
 	}
