@@ -86,18 +86,18 @@ namespace Chilkat
     }
     internal unsafe partial class Module
     {
-        public static bool baa(ClsDirTree* a0) => Native.Prop<bool>((void*)a0, "Recurse");
-        public static void bab(ClsDirTree* a0, bool a1) => Native.Set((void*)a0, "Recurse", a1);
+        public static bool baa(ClsDirTree* a0) => Native.Prop<bool>(a0, "Recurse");
+        public static void bab(ClsDirTree* a0, bool a1) => Native.Set(a0, "Recurse", a1);
         public static bool bac(ClsDirTree* a0) => Arc.D(a0).Done;
         public static bool bad(ClsDirTree* a0) { DirTreeObj d = Arc.D(a0); d.Items.Clear(); d.Pos = 0; try { d.List(new DirectoryInfo(Directory.GetCurrentDirectory()), baa(a0)); } catch (Exception) { d.Items.Clear(); return false; } return !d.Done; }
         public static bool bae(ClsDirTree* a0) { DirTreeObj d = Arc.D(a0); if (!d.Done) d.Pos++; return !d.Done; }
         public static bool baf(ClsDirTree* a0) => Arc.D(a0).Current is DirectoryInfo;
         public static int baj(ClsDirTree* a0) => unchecked((int)bak(a0));
         public static long bak(ClsDirTree* a0) => (Arc.D(a0).Current as FileInfo)?.Length ?? 0;
-        public static bool Gzip_get_UseCurrentDate(ClsGzip* a0) => Native.Prop<bool>((void*)a0, "UseCurrentDate");
-        public static void Gzip_put_UseCurrentDate(ClsGzip* a0, bool a1) => Native.Set((void*)a0, "UseCurrentDate", a1);
-        public static bool Gzip_get_VerboseLogging(ClsGzip* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
-        public static void Gzip_put_VerboseLogging(ClsGzip* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
+        public static bool Gzip_get_UseCurrentDate(ClsGzip* a0) => Native.Prop<bool>(a0, "UseCurrentDate");
+        public static void Gzip_put_UseCurrentDate(ClsGzip* a0, bool a1) => Native.Set(a0, "UseCurrentDate", a1);
+        public static bool Gzip_get_VerboseLogging(ClsGzip* a0) => Native.Prop<bool>(a0, "VerboseLogging");
+        public static void Gzip_put_VerboseLogging(ClsGzip* a0, bool a1) => Native.Set(a0, "VerboseLogging", a1);
         public static bool Gzip_IsUnlocked(ClsGzip* a0) { return false; }
         public static bool Chilkat_Rar_Close(ClsRar* a0) { Arc.R(a0).Entries.Clear(); return true; }
         public static uint Chilkat_Rar_get_NumEntries(ClsRar* a0) => (uint)Arc.R(a0).Entries.Count;
@@ -109,66 +109,66 @@ namespace Chilkat
         public static bool Chilkat_RarEntry_get_IsReadOnly(ClsRarEntry* a0) => Arc.E(a0).ReadOnly;
         public static void Tar_C_Dispose(ClsTar* a0) => Native.Free(a0);
         public static int Tar_get_NumDirRoots(ClsTar* a0) => Native.Get<TarObj>(a0).DirRoots.Count;
-        public static int Tar_get_UserId(ClsTar* a0) => Native.Prop<int>((void*)a0, "UserId");
-        public static void Tar_put_UserId(ClsTar* a0, int a1) => Native.Set((void*)a0, "UserId", a1);
-        public static int Tar_get_GroupId(ClsTar* a0) => Native.Prop<int>((void*)a0, "GroupId");
-        public static void Tar_put_GroupId(ClsTar* a0, int a1) => Native.Set((void*)a0, "GroupId", a1);
-        public static int Tar_get_DirMode(ClsTar* a0) => Native.Prop<int>((void*)a0, "DirMode");
-        public static void Tar_put_DirMode(ClsTar* a0, int a1) => Native.Set((void*)a0, "DirMode", a1);
-        public static int Tar_get_FileMode(ClsTar* a0) => Native.Prop<int>((void*)a0, "FileMode");
-        public static void Tar_put_FileMode(ClsTar* a0, int a1) => Native.Set((void*)a0, "FileMode", a1);
-        public static bool Tar_get_VerboseLogging(ClsTar* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
-        public static void Tar_put_VerboseLogging(ClsTar* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
-        public static int Tar_get_HeartbeatMs(ClsTar* a0) => Native.Prop<int>((void*)a0, "HeartbeatMs");
-        public static void Tar_put_HeartbeatMs(ClsTar* a0, int a1) => Native.Set((void*)a0, "HeartbeatMs", a1);
-        public static int Tar_get_ScriptFileMode(ClsTar* a0) => Native.Prop<int>((void*)a0, "ScriptFileMode");
-        public static void Tar_put_ScriptFileMode(ClsTar* a0, int a1) => Native.Set((void*)a0, "ScriptFileMode", a1);
+        public static int Tar_get_UserId(ClsTar* a0) => Native.Prop<int>(a0, "UserId");
+        public static void Tar_put_UserId(ClsTar* a0, int a1) => Native.Set(a0, "UserId", a1);
+        public static int Tar_get_GroupId(ClsTar* a0) => Native.Prop<int>(a0, "GroupId");
+        public static void Tar_put_GroupId(ClsTar* a0, int a1) => Native.Set(a0, "GroupId", a1);
+        public static int Tar_get_DirMode(ClsTar* a0) => Native.Prop<int>(a0, "DirMode");
+        public static void Tar_put_DirMode(ClsTar* a0, int a1) => Native.Set(a0, "DirMode", a1);
+        public static int Tar_get_FileMode(ClsTar* a0) => Native.Prop<int>(a0, "FileMode");
+        public static void Tar_put_FileMode(ClsTar* a0, int a1) => Native.Set(a0, "FileMode", a1);
+        public static bool Tar_get_VerboseLogging(ClsTar* a0) => Native.Prop<bool>(a0, "VerboseLogging");
+        public static void Tar_put_VerboseLogging(ClsTar* a0, bool a1) => Native.Set(a0, "VerboseLogging", a1);
+        public static int Tar_get_HeartbeatMs(ClsTar* a0) => Native.Prop<int>(a0, "HeartbeatMs");
+        public static void Tar_put_HeartbeatMs(ClsTar* a0, int a1) => Native.Set(a0, "HeartbeatMs", a1);
+        public static int Tar_get_ScriptFileMode(ClsTar* a0) => Native.Prop<int>(a0, "ScriptFileMode");
+        public static void Tar_put_ScriptFileMode(ClsTar* a0, int a1) => Native.Set(a0, "ScriptFileMode", a1);
         public static bool Z_IsUnlocked(ClsZ* a0) { return false; }
         public static ZipEntryDn* C_CkZipGetEntryByID(ZipDn* a0, int a1) => (ZipEntryDn*)Arc.Z(a0).Entries.Find(p => Arc.E(p).Id == a1);
         public static void C_CkZipCloseZip(ZipDn* a0) { ZipObj z = Arc.Z(a0); z.Entries.Clear(); z.LastId = 0; z.FormatErrors = false; }
         public static ZipEntryDn* C_CkZipGetEntryByIndex(ZipDn* a0, int a1) => (ZipEntryDn*)Native.At(Arc.Z(a0).Entries, a1);
         public static bool C_CkZipDeleteEntry(ZipDn* a0, ZipEntryDn* a1) => Arc.Z(a0).Entries.Remove((IntPtr)a1);
         public static bool C_CkZipIsUnlocked(ZipDn* a0) { return false; }
-        public static bool C_CkZipGetCaseSensitive(ZipDn* a0) => Native.Prop<bool>((void*)a0, "CaseSensitive", true);
-        public static void C_CkZipSetCaseSensitive(ZipDn* a0, bool a1) => Native.Set((void*)a0, "CaseSensitive", a1);
+        public static bool C_CkZipGetCaseSensitive(ZipDn* a0) => Native.Prop<bool>(a0, "CaseSensitive", true);
+        public static void C_CkZipSetCaseSensitive(ZipDn* a0, bool a1) => Native.Set(a0, "CaseSensitive", a1);
         public static bool C_CkZipVerifyPassword(ZipDn* a0) { ZipObj z = Arc.Z(a0); return z.Entries.TrueForAll(p => Arc.E(p).Password == null || Arc.E(p).Password == z.Password); }
-        public static bool C_CkZipGetOverwriteExisting(ZipDn* a0) => Native.Prop<bool>((void*)a0, "OverwriteExisting");
-        public static void C_CkZipSetOverwriteExisting(ZipDn* a0, bool a1) => Native.Set((void*)a0, "OverwriteExisting", a1);
-        public static bool C_CkZipGetVerboseLogging(ZipDn* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
-        public static void C_CkZipSetVerboseLogging(ZipDn* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
-        public static bool C_CkZipGetIgnoreAccessDenied(ZipDn* a0) => Native.Prop<bool>((void*)a0, "IgnoreAccessDenied");
-        public static void C_CkZipSetIgnoreAccessDenied(ZipDn* a0, bool a1) => Native.Set((void*)a0, "IgnoreAccessDenied", a1);
-        public static bool C_CkZipGetClearReadOnlyAttr(ZipDn* a0) => Native.Prop<bool>((void*)a0, "ClearReadOnlyAttr");
-        public static void C_CkZipSetClearReadOnlyAttr(ZipDn* a0, bool a1) => Native.Set((void*)a0, "ClearReadOnlyAttr", a1);
+        public static bool C_CkZipGetOverwriteExisting(ZipDn* a0) => Native.Prop<bool>(a0, "OverwriteExisting");
+        public static void C_CkZipSetOverwriteExisting(ZipDn* a0, bool a1) => Native.Set(a0, "OverwriteExisting", a1);
+        public static bool C_CkZipGetVerboseLogging(ZipDn* a0) => Native.Prop<bool>(a0, "VerboseLogging");
+        public static void C_CkZipSetVerboseLogging(ZipDn* a0, bool a1) => Native.Set(a0, "VerboseLogging", a1);
+        public static bool C_CkZipGetIgnoreAccessDenied(ZipDn* a0) => Native.Prop<bool>(a0, "IgnoreAccessDenied");
+        public static void C_CkZipSetIgnoreAccessDenied(ZipDn* a0, bool a1) => Native.Set(a0, "IgnoreAccessDenied", a1);
+        public static bool C_CkZipGetClearReadOnlyAttr(ZipDn* a0) => Native.Prop<bool>(a0, "ClearReadOnlyAttr");
+        public static void C_CkZipSetClearReadOnlyAttr(ZipDn* a0, bool a1) => Native.Set(a0, "ClearReadOnlyAttr", a1);
         public static ZipDn* C_CkZipCreate(int a0) => (ZipDn*)Native.Create(new ZipObj());
         public static void C_CkZipDispose(ZipDn* a0) => Native.Free(a0);
-        public static bool C_CkZipGetPasswordProtect(ZipDn* a0) => Native.Prop<bool>((void*)a0, "PasswordProtect");
-        public static void C_CkZipSetPasswordProtect(ZipDn* a0, bool a1) => Native.Set((void*)a0, "PasswordProtect", a1);
+        public static bool C_CkZipGetPasswordProtect(ZipDn* a0) => Native.Prop<bool>(a0, "PasswordProtect");
+        public static void C_CkZipSetPasswordProtect(ZipDn* a0, bool a1) => Native.Set(a0, "PasswordProtect", a1);
         public static bool C_CkZipGetHasZipFormatErrors(ZipDn* a0) => Arc.Z(a0).FormatErrors;
-        public static int C_CkZipGetEncryption(ZipDn* a0) => Native.Prop<int>((void*)a0, "Encryption");
-        public static void C_CkZipSetEncryption(ZipDn* a0, int a1) => Native.Set((void*)a0, "Encryption", a1);
-        public static int C_CkZipGetEncryptKeyLength(ZipDn* a0) => Native.Prop<int>((void*)a0, "EncryptKeyLength", 128);
-        public static void C_CkZipSetEncryptKeyLength(ZipDn* a0, int a1) => Native.Set((void*)a0, "EncryptKeyLength", a1);
-        public static int C_CkZipGetOemCodePage(ZipDn* a0) => Native.Prop<int>((void*)a0, "OemCodePage");
-        public static void C_CkZipSetOemCodePage(ZipDn* a0, int a1) => Native.Set((void*)a0, "OemCodePage", a1);
+        public static int C_CkZipGetEncryption(ZipDn* a0) => Native.Prop<int>(a0, "Encryption");
+        public static void C_CkZipSetEncryption(ZipDn* a0, int a1) => Native.Set(a0, "Encryption", a1);
+        public static int C_CkZipGetEncryptKeyLength(ZipDn* a0) => Native.Prop<int>(a0, "EncryptKeyLength", 128);
+        public static void C_CkZipSetEncryptKeyLength(ZipDn* a0, int a1) => Native.Set(a0, "EncryptKeyLength", a1);
+        public static int C_CkZipGetOemCodePage(ZipDn* a0) => Native.Prop<int>(a0, "OemCodePage");
+        public static void C_CkZipSetOemCodePage(ZipDn* a0, int a1) => Native.Set(a0, "OemCodePage", a1);
         public static int C_CkZipGetNumEntries(ZipDn* a0) => Arc.Z(a0).Entries.Count;
         public static int C_CkZipGetFileCount(ZipDn* a0) => Arc.Z(a0).Entries.FindAll(p => !Arc.E(p).IsDir).Count;
-        public static bool C_CkZipGetAutoTemp(ZipDn* a0) => Native.Prop<bool>((void*)a0, "AutoTemp");
-        public static void C_CkZipSetAutoTemp(ZipDn* a0, bool a1) => Native.Set((void*)a0, "AutoTemp", a1);
-        public static bool C_CkZipGetClearArchiveAttribute(ZipDn* a0) => Native.Prop<bool>((void*)a0, "ClearArchiveAttribute");
-        public static void C_CkZipSetClearArchiveAttribute(ZipDn* a0, bool a1) => Native.Set((void*)a0, "ClearArchiveAttribute", a1);
-        public static bool C_CkZipGetTextFlag(ZipDn* a0) => Native.Prop<bool>((void*)a0, "TextFlag");
-        public static void C_CkZipSetTextFlag(ZipDn* a0, bool a1) => Native.Set((void*)a0, "TextFlag", a1);
-        public static bool C_CkZipGetDiscardPaths(ZipDn* a0) => Native.Prop<bool>((void*)a0, "DiscardPaths");
-        public static void C_CkZipSetDiscardPaths(ZipDn* a0, bool a1) => Native.Set((void*)a0, "DiscardPaths", a1);
-        public static bool C_CkZipGetExeNoInterface(ZipDn* a0) => Native.Prop<bool>((void*)a0, "ExeNoInterface");
-        public static void C_CkZipSetExeNoInterface(ZipDn* a0, bool a1) => Native.Set((void*)a0, "ExeNoInterface", a1);
-        public static bool C_CkZipGetExeWaitForSetup(ZipDn* a0) => Native.Prop<bool>((void*)a0, "ExeWaitForSetup");
-        public static void C_CkZipSetExeWaitForSetup(ZipDn* a0, bool a1) => Native.Set((void*)a0, "ExeWaitForSetup", a1);
-        public static bool C_CkZipGetExeSilentProgress(ZipDn* a0) => Native.Prop<bool>((void*)a0, "ExeSilentProgress");
-        public static void C_CkZipSetExeSilentProgress(ZipDn* a0, bool a1) => Native.Set((void*)a0, "ExeSilentProgress", a1);
-        public static bool C_CkZipGetExeFinishNotifier(ZipDn* a0) => Native.Prop<bool>((void*)a0, "ExeFinishNotifier");
-        public static void C_CkZipSetExeFinishNotifier(ZipDn* a0, bool a1) => Native.Set((void*)a0, "ExeFinishNotifier", a1);
+        public static bool C_CkZipGetAutoTemp(ZipDn* a0) => Native.Prop<bool>(a0, "AutoTemp");
+        public static void C_CkZipSetAutoTemp(ZipDn* a0, bool a1) => Native.Set(a0, "AutoTemp", a1);
+        public static bool C_CkZipGetClearArchiveAttribute(ZipDn* a0) => Native.Prop<bool>(a0, "ClearArchiveAttribute");
+        public static void C_CkZipSetClearArchiveAttribute(ZipDn* a0, bool a1) => Native.Set(a0, "ClearArchiveAttribute", a1);
+        public static bool C_CkZipGetTextFlag(ZipDn* a0) => Native.Prop<bool>(a0, "TextFlag");
+        public static void C_CkZipSetTextFlag(ZipDn* a0, bool a1) => Native.Set(a0, "TextFlag", a1);
+        public static bool C_CkZipGetDiscardPaths(ZipDn* a0) => Native.Prop<bool>(a0, "DiscardPaths");
+        public static void C_CkZipSetDiscardPaths(ZipDn* a0, bool a1) => Native.Set(a0, "DiscardPaths", a1);
+        public static bool C_CkZipGetExeNoInterface(ZipDn* a0) => Native.Prop<bool>(a0, "ExeNoInterface");
+        public static void C_CkZipSetExeNoInterface(ZipDn* a0, bool a1) => Native.Set(a0, "ExeNoInterface", a1);
+        public static bool C_CkZipGetExeWaitForSetup(ZipDn* a0) => Native.Prop<bool>(a0, "ExeWaitForSetup");
+        public static void C_CkZipSetExeWaitForSetup(ZipDn* a0, bool a1) => Native.Set(a0, "ExeWaitForSetup", a1);
+        public static bool C_CkZipGetExeSilentProgress(ZipDn* a0) => Native.Prop<bool>(a0, "ExeSilentProgress");
+        public static void C_CkZipSetExeSilentProgress(ZipDn* a0, bool a1) => Native.Set(a0, "ExeSilentProgress", a1);
+        public static bool C_CkZipGetExeFinishNotifier(ZipDn* a0) => Native.Prop<bool>(a0, "ExeFinishNotifier");
+        public static void C_CkZipSetExeFinishNotifier(ZipDn* a0, bool a1) => Native.Set(a0, "ExeFinishNotifier", a1);
         public static ZipEntryDn* C_CkZipFirstEntry(ZipDn* a0) => C_CkZipGetEntryByIndex(a0, 0);
         public static void C_CkZipSetCompressionLevel(ZipDn* a0, int a1) { ZipObj z = Arc.Z(a0); z.Level = a1; foreach (IntPtr p in z.Entries) Native.Set(p, "CompressionLevel", a1); }
         public static void C_CkZipSetExclusions(ZipDn* a0, ClsStringArray* a1) => Arc.Z(a0).Exclusions = new List<string>(Native.Get<StringArrayObj>(a1).Items);
@@ -183,12 +183,12 @@ namespace Chilkat
         public static long ewv(ZipEntryDn* a0) => Arc.E((IntPtr)a0).Packed;
         public static long eww(ZipEntryDn* a0) => Arc.E((IntPtr)a0).Size;
         public static uint evw(ZipEntryDn* a0) => (uint)Arc.E((IntPtr)a0).Size;
-        public static bool evs(ZipEntryDn* a0) => Native.Prop<bool>((void*)a0, "TextFlag");
-        public static void evt(ZipEntryDn* a0, bool a1) => Native.Set((void*)a0, "TextFlag", a1);
-        public static int evx(ZipEntryDn* a0) => Native.Prop<int>((void*)a0, "CompressionLevel");
-        public static void evy(ZipEntryDn* a0, int a1) => Native.Set((void*)a0, "CompressionLevel", a1);
-        public static int evz(ZipEntryDn* a0) => Native.Prop<int>((void*)a0, "CompressionMethod");
-        public static void ewa(ZipEntryDn* a0, int a1) => Native.Set((void*)a0, "CompressionMethod", a1);
+        public static bool evs(ZipEntryDn* a0) => Native.Prop<bool>(a0, "TextFlag");
+        public static void evt(ZipEntryDn* a0, bool a1) => Native.Set(a0, "TextFlag", a1);
+        public static int evx(ZipEntryDn* a0) => Native.Prop<int>(a0, "CompressionLevel");
+        public static void evy(ZipEntryDn* a0, int a1) => Native.Set(a0, "CompressionLevel", a1);
+        public static int evz(ZipEntryDn* a0) => Native.Prop<int>(a0, "CompressionMethod");
+        public static void ewa(ZipEntryDn* a0, int a1) => Native.Set(a0, "CompressionMethod", a1);
         public static uint ewb(ZipEntryDn* a0) => (uint)Arc.E((IntPtr)a0).Packed;
     }
     internal unsafe partial class Module

@@ -11,10 +11,10 @@ namespace Chilkat
 {
     internal static unsafe partial class Bridge
     {
-        public static bool cs_get_SaveLast(ClsCharset* a0) => Native.Prop<bool>((void*)a0, "SaveLast");
-        public static void cs_put_SaveLast(ClsCharset* a0, bool a1) => Native.Set((void*)a0, "SaveLast", a1);
-        public static int cs_get_ErrorAction(ClsCharset* a0) => Native.Prop<int>((void*)a0, "ErrorAction");
-        public static void cs_put_ErrorAction(ClsCharset* a0, int a1) => Native.Set((void*)a0, "ErrorAction", a1);
+        public static bool cs_get_SaveLast(ClsCharset* a0) => Native.Prop<bool>(a0, "SaveLast");
+        public static void cs_put_SaveLast(ClsCharset* a0, bool a1) => Native.Set(a0, "SaveLast", a1);
+        public static int cs_get_ErrorAction(ClsCharset* a0) => Native.Prop<int>(a0, "ErrorAction");
+        public static void cs_put_ErrorAction(ClsCharset* a0, int a1) => Native.Set(a0, "ErrorAction", a1);
     }
     internal unsafe partial class Module
     {
@@ -74,7 +74,7 @@ namespace Chilkat
         public static void aef(ClsCharset* a0) => CharsetWork.Pick(a0, false, "GB2312");
         public static void aeg(ClsCharset* a0) => CharsetWork.Pick(a0, false, "EUC-KR");
         public static void aeh(ClsCharset* a0) => CharsetWork.Pick(a0, false, "EUC-CN");
-        public static bool aae(ClsBase* a0, sbyte* a1) => CharsetWork.SaveError(Native.Get<CharsetObj>((void*)a0), CkMarshal.p2s(a1));
+        public static bool aae(ClsBase* a0, sbyte* a1) => CharsetWork.SaveError(Native.Get<CharsetObj>(a0), CkMarshal.p2s(a1));
         public static void aei(ClsCharset* a0) => CharsetWork.Pick(a0, false, "EUC-JP");
         public static void aej(ClsCharset* a0) => CharsetWork.Pick(a0, false, "ISO-2022-KR");
         public static void aek(ClsCharset* a0) => CharsetWork.Pick(a0, false, "ISO-2022-JP");
@@ -82,8 +82,8 @@ namespace Chilkat
         public static bool aer(ClsCharset* a0, sbyte* a1, sbyte* a2) => CharsetWork.Convert(CharsetWork.St(a0), CkMarshal.p2s(a1), CkMarshal.p2s(a2), false);
         public static bool aev(ClsCharset* a0, sbyte* a1, sbyte* a2) => CharsetWork.Convert(CharsetWork.St(a0), CkMarshal.p2s(a1), CkMarshal.p2s(a2), true);
         public static bool afe(ClsCharset* a0) => CharsetWork.St(a0).Failed;
-        public static bool afd(ClsCharset* a0) => Native.Prop<bool>((void*)a0, "SaveLast");
-        public static void aff(ClsCharset* a0, bool a1) => Native.Set((void*)a0, "SaveLast", a1);
+        public static bool afd(ClsCharset* a0) => Native.Prop<bool>(a0, "SaveLast");
+        public static void aff(ClsCharset* a0, bool a1) => Native.Set(a0, "SaveLast", a1);
         public static void acc(ClsCharset* a0) => CharsetWork.Pick(a0, false, "US-ASCII");
     }
     internal static unsafe partial class Bridge

@@ -273,8 +273,8 @@ namespace Chilkat
         // A root is a self-signed certificate that may act as a CA (one without basic constraints,
         // such as a version 1 certificate, may).
         public static bool cs_get_IsRoot(ClsCert* a0) => Pki.Fact(a0, c => Pki.SignedBy(c, c) && c.Extensions.OfType<X509BasicConstraintsExtension>().All(b => b.CertificateAuthority));
-        public static bool cs_get_VerboseLogging(ClsCert* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
-        public static void cs_put_VerboseLogging(ClsCert* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
+        public static bool cs_get_VerboseLogging(ClsCert* a0) => Native.Prop<bool>(a0, "VerboseLogging");
+        public static void cs_put_VerboseLogging(ClsCert* a0, bool a1) => Native.Set(a0, "VerboseLogging", a1);
         public static int cs_get_CertVersion(ClsCert* a0) => Pki.Cert(a0)?.Version ?? 0;
 
         // Takes the key only when it is a private key whose public half is the certificate's.
@@ -291,8 +291,8 @@ namespace Chilkat
         public static ClsCert* cs_CertFindIssuer(ClsCert* a0) { X509Certificate2 c = Pki.Cert(a0); return c == null ? null : Pki.NewCert(Pki.Issuer(c)); }
         public static bool cs_get_SelfSigned(ClsCert* a0) => Pki.Fact(a0, c => Pki.SignedBy(c, c));
         public static bool cs_get_PrivateKeyExportable(ClsCert* a0) => Pki.Fact(a0, Pki.Exportable);
-        public static bool cs_get_AvoidWindowsPkAccess(ClsCert* a0) => Native.Prop<bool>((void*)a0, "AvoidWindowsPkAccess");
-        public static void cs_put_AvoidWindowsPkAccess(ClsCert* a0, bool a1) => Native.Set((void*)a0, "AvoidWindowsPkAccess", a1);
+        public static bool cs_get_AvoidWindowsPkAccess(ClsCert* a0) => Native.Prop<bool>(a0, "AvoidWindowsPkAccess");
+        public static void cs_put_AvoidWindowsPkAccess(ClsCert* a0, bool a1) => Native.Set(a0, "AvoidWindowsPkAccess", a1);
         public static void cs_DisposeCert(ClsCert* a0) { Native.Free(a0); }
 
         // -1: revocation cannot be checked here, since no revocation server is reachable.
@@ -321,10 +321,10 @@ namespace Chilkat
         }
 
         public static int cs_CertChainGetNumCerts(ClsCertChain* a0) => Pki.Chain(a0).Certs.Count;
-        public static bool cs_get_VerboseLogging(ClsCertStore* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
-        public static void cs_put_VerboseLogging(ClsCertStore* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
-        public static bool cs_get_AvoidWindowsPkAccess(ClsCertStore* a0) => Native.Prop<bool>((void*)a0, "AvoidWindowsPkAccess");
-        public static void cs_put_AvoidWindowsPkAccess(ClsCertStore* a0, bool a1) => Native.Set((void*)a0, "AvoidWindowsPkAccess", a1);
+        public static bool cs_get_VerboseLogging(ClsCertStore* a0) => Native.Prop<bool>(a0, "VerboseLogging");
+        public static void cs_put_VerboseLogging(ClsCertStore* a0, bool a1) => Native.Set(a0, "VerboseLogging", a1);
+        public static bool cs_get_AvoidWindowsPkAccess(ClsCertStore* a0) => Native.Prop<bool>(a0, "AvoidWindowsPkAccess");
+        public static void cs_put_AvoidWindowsPkAccess(ClsCertStore* a0, bool a1) => Native.Set(a0, "AvoidWindowsPkAccess", a1);
         public static void cs_DisposeCertStore(ClsCertStore* a0) { if (Native.Live(a0)) Pki.Store(a0)?.Machine?.Close(); Native.Free(a0); }
         public static ClsCert* cs_GetEmailCert(ClsCertStore* a0, int a1) => Pki.NewCert(Native.At(Pki.EmailCerts(a0), a1));
         public static ClsCert* cs_GetCertificate(ClsCertStore* a0, int a1) => Pki.NewCert(Native.At(Pki.Store(a0).Certs, a1));
@@ -352,8 +352,8 @@ namespace Chilkat
         public static int cs_get_NumCertificates(ClsCertStore* a0) => Pki.Store(a0).Certs.Count;
         public static bool cs_CreateMemoryStore(ClsCertStore* a0) => Pki.Open(a0, null, 0, false);
         public static bool cs_OpenCurrentUserStore(ClsCertStore* a0, bool a1) => Pki.Open(a0, StoreName.My, StoreLocation.CurrentUser, a1);
-        public static bool cs_CS_get_ReadOnly(ClsCreateCS* a0) => Native.Prop<bool>((void*)a0, "ReadOnly");
-        public static void cs_CS_put_ReadOnly(ClsCreateCS* a0, bool a1) => Native.Set((void*)a0, "ReadOnly", a1);
+        public static bool cs_CS_get_ReadOnly(ClsCreateCS* a0) => Native.Prop<bool>(a0, "ReadOnly");
+        public static void cs_CS_put_ReadOnly(ClsCreateCS* a0, bool a1) => Native.Set(a0, "ReadOnly", a1);
         public static ClsCertStore* cs_CS_CreateMemoryStore(ClsCreateCS* a0) => Pki.NewStore(null, 0, false);
         // The local machine's certificates are its trusted roots.
         public static ClsCertStore* cs_CS_OpenLocalSystemStore(ClsCreateCS* a0) => Pki.NewStore(StoreName.Root, StoreLocation.LocalMachine, cs_CS_get_ReadOnly(a0));
@@ -371,34 +371,34 @@ namespace Chilkat
         public static void apz(ClsCrypt* a0, ClsCert* a1) { Pki.Crypt(a0).SigningCert = Pki.Cert(a1); }
         public static ClsCert* aqb(ClsCrypt* a0) => Pki.NewCert(Pki.Crypt(a0).Signers.LastOrDefault());
         public static void art(ClsCrypt* a0, int a1) { Pki.Crypt(a0).Ecb = a1 == 1; }
-        public static int aqm(ClsCrypt* a0) => Native.Prop<int>((void*)a0, "KeyLength");
-        public static void aqn(ClsCrypt* a0, int a1) => Native.Set((void*)a0, "KeyLength", a1);
+        public static int aqm(ClsCrypt* a0) => Native.Prop<int>(a0, "KeyLength");
+        public static void aqn(ClsCrypt* a0, int a1) => Native.Set(a0, "KeyLength", a1);
         public static void aru(ClsCrypt* a0) { Pki.Crypt(a0).Iv = Pki.Random(Pki.Crypt(a0).Block); }
         public static bool asa(ClsCrypt* a0, ClsCert* a1, ClsPrivateKey* a2) => Pki.Pair(a1, a2, (c, k) => { Pki.Crypt(a0).SigningCert = c; Pki.Crypt(a0).SigningKey = k; });
         public static bool asb(ClsCrypt* a0, ClsCert* a1, ClsPrivateKey* a2) => Pki.Pair(a1, a2, (c, k) => { Pki.Crypt(a0).DecryptCert = c; Pki.Crypt(a0).DecryptKey = k; });
         public static void atb(ClsCrypt* a0) => aru(a0);
-        public static bool ase(ClsCrypt* a0) => Native.Prop<bool>((void*)a0, "FirstChunk");
-        public static void asf(ClsCrypt* a0, bool a1) => Native.Set((void*)a0, "FirstChunk", a1);
-        public static bool asg(ClsCrypt* a0) => Native.Prop<bool>((void*)a0, "LastChunk");
-        public static void ash(ClsCrypt* a0, bool a1) => Native.Set((void*)a0, "LastChunk", a1);
+        public static bool ase(ClsCrypt* a0) => Native.Prop<bool>(a0, "FirstChunk");
+        public static void asf(ClsCrypt* a0, bool a1) => Native.Set(a0, "FirstChunk", a1);
+        public static bool asg(ClsCrypt* a0) => Native.Prop<bool>(a0, "LastChunk");
+        public static void ash(ClsCrypt* a0, bool a1) => Native.Set(a0, "LastChunk", a1);
         public static int asi(ClsCrypt* a0) => Pki.Crypt(a0).Block;
-        public static int asz(ClsCrypt* a0) => Native.Prop<int>((void*)a0, "PaddingScheme");
-        public static void ata(ClsCrypt* a0, int a1) => Native.Set((void*)a0, "PaddingScheme", a1);
-        public static int asc(ClsCrypt* a0) => Native.Prop<int>((void*)a0, "Rc2EffectiveKeyLength");
-        public static void asd(ClsCrypt* a0, int a1) => Native.Set((void*)a0, "Rc2EffectiveKeyLength", a1);
-        public static int asj(ClsCrypt* a0) => Native.Prop<int>((void*)a0, "HavalRounds");
-        public static void ask(ClsCrypt* a0, int a1) => Native.Set((void*)a0, "HavalRounds", a1);
-        public static bool avl(ClsCrypt* a0) => Native.Prop<bool>((void*)a0, "IncludeCertChain");
-        public static void avm(ClsCrypt* a0, bool a1) => Native.Set((void*)a0, "IncludeCertChain", a1);
+        public static int asz(ClsCrypt* a0) => Native.Prop<int>(a0, "PaddingScheme");
+        public static void ata(ClsCrypt* a0, int a1) => Native.Set(a0, "PaddingScheme", a1);
+        public static int asc(ClsCrypt* a0) => Native.Prop<int>(a0, "Rc2EffectiveKeyLength");
+        public static void asd(ClsCrypt* a0, int a1) => Native.Set(a0, "Rc2EffectiveKeyLength", a1);
+        public static int asj(ClsCrypt* a0) => Native.Prop<int>(a0, "HavalRounds");
+        public static void ask(ClsCrypt* a0, int a1) => Native.Set(a0, "HavalRounds", a1);
+        public static bool avl(ClsCrypt* a0) => Native.Prop<bool>(a0, "IncludeCertChain");
+        public static void avm(ClsCrypt* a0, bool a1) => Native.Set(a0, "IncludeCertChain", a1);
         public static bool avq(ClsCrypt* a0, ClsCert* a1) { X509Certificate2 c = Pki.Cert(a1); if (c != null) Pki.Crypt(a0).DecryptCert = c; return c != null; }
         // KeyLength is in bits.
         public static void avu(ClsCrypt* a0) { Pki.Crypt(a0).Key = Pki.Random(aqm(a0) / 8); }
         public static void avv(ClsCrypt* a0, ClsCert* a1) { X509Certificate2 c = Pki.Cert(a1); if (c != null) Pki.Crypt(a0).EncryptCerts.Add(c); }
         public static void avw(ClsCrypt* a0) { Pki.Crypt(a0).EncryptCerts.Clear(); }
-        public static int awe(ClsCrypt* a0) => Native.Prop<int>((void*)a0, "IterationCount");
-        public static void awf(ClsCrypt* a0, int a1) => Native.Set((void*)a0, "IterationCount", a1);
-        public static bool awy(ClsCrypt* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
-        public static void awz(ClsCrypt* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
+        public static int awe(ClsCrypt* a0) => Native.Prop<int>(a0, "IterationCount");
+        public static void awf(ClsCrypt* a0, int a1) => Native.Set(a0, "IterationCount", a1);
+        public static bool awy(ClsCrypt* a0) => Native.Prop<bool>(a0, "VerboseLogging");
+        public static void awz(ClsCrypt* a0, bool a1) => Native.Set(a0, "VerboseLogging", a1);
         public static int axe(ClsCrypt* a0) => Pki.Crypt(a0).Signers.Count;
         public static ClsCert* axf(ClsCrypt* a0, int a1) => Pki.NewCert(Native.At(Pki.Crypt(a0).Signers, a1));
         public static void arz(ClsCrypt* a0, ClsCert* a1) { Pki.Crypt(a0).VerifyCert = Pki.Cert(a1); }
@@ -426,10 +426,10 @@ namespace Chilkat
         }
 
         public static void ban(ClsDkim* a0) { Native.Free(a0); }
-        public static uint bbi(ClsDkim* a0) => Native.Prop<uint>((void*)a0, "DkimBodyLengthCount");
-        public static void bbj(ClsDkim* a0, uint a1) => Native.Set((void*)a0, "DkimBodyLengthCount", a1);
-        public static int bcc(ClsDsa* a0) => Native.Prop<int>((void*)a0, "GroupSize");
-        public static void bcd(ClsDsa* a0, int a1) => Native.Set((void*)a0, "GroupSize", a1);
+        public static uint bbi(ClsDkim* a0) => Native.Prop<uint>(a0, "DkimBodyLengthCount");
+        public static void bbj(ClsDkim* a0, uint a1) => Native.Set(a0, "DkimBodyLengthCount", a1);
+        public static int bcc(ClsDsa* a0) => Native.Prop<int>(a0, "GroupSize");
+        public static void bcd(ClsDsa* a0, int a1) => Native.Set(a0, "GroupSize", a1);
         public static bool bcm(ClsDsa* a0) { DsaObj o = Pki.Dsa(a0); return o.Key is DSA d && Pki.Try(() => Pki.DsaKeySound(d, o.IsPrivate)); }
 
         public static bool bdi(ClsDsa* a0)
@@ -439,16 +439,16 @@ namespace Chilkat
         }
 
         public static bool bdj(ClsDsa* a0) { DsaObj o = Pki.Dsa(a0); return o.Key is DSA d && o.Hash != null && o.Signature != null && Pki.Try(() => d.VerifySignature(o.Hash, o.Signature)); }
-        public static bool Chilkat_Rsa_get_NoUnpad(ClsRsa* a0) => Native.Prop<bool>((void*)a0, "NoUnpad");
-        public static void Chilkat_Rsa_put_NoUnpad(ClsRsa* a0, bool a1) => Native.Set((void*)a0, "NoUnpad", a1);
-        public static bool Chilkat_Rsa_get_LittleEndian(ClsRsa* a0) => Native.Prop<bool>((void*)a0, "LittleEndian");
-        public static void Chilkat_Rsa_put_LittleEndian(ClsRsa* a0, bool a1) => Native.Set((void*)a0, "LittleEndian", a1);
+        public static bool Chilkat_Rsa_get_NoUnpad(ClsRsa* a0) => Native.Prop<bool>(a0, "NoUnpad");
+        public static void Chilkat_Rsa_put_NoUnpad(ClsRsa* a0, bool a1) => Native.Set(a0, "NoUnpad", a1);
+        public static bool Chilkat_Rsa_get_LittleEndian(ClsRsa* a0) => Native.Prop<bool>(a0, "LittleEndian");
+        public static void Chilkat_Rsa_put_LittleEndian(ClsRsa* a0, bool a1) => Native.Set(a0, "LittleEndian", a1);
         public static bool Chilkat_Rsa_GenerateKey(ClsRsa* a0, int a1) => Pki.Hold(a0, Pki.NewRsa(a1));
         public static int Chilkat_Rsa_get_NumBits(ClsRsa* a0) => Pki.Key(a0).Key?.KeySize ?? 0;
-        public static bool Chilkat_Rsa_get_OaepPadding(ClsRsa* a0) => Native.Prop<bool>((void*)a0, "OaepPadding");
-        public static void Chilkat_Rsa_put_OaepPadding(ClsRsa* a0, bool a1) => Native.Set((void*)a0, "OaepPadding", a1);
-        public static bool Chilkat_Rsa_get_VerboseLogging(ClsRsa* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
-        public static void Chilkat_Rsa_put_VerboseLogging(ClsRsa* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
+        public static bool Chilkat_Rsa_get_OaepPadding(ClsRsa* a0) => Native.Prop<bool>(a0, "OaepPadding");
+        public static void Chilkat_Rsa_put_OaepPadding(ClsRsa* a0, bool a1) => Native.Set(a0, "OaepPadding", a1);
+        public static bool Chilkat_Rsa_get_VerboseLogging(ClsRsa* a0) => Native.Prop<bool>(a0, "VerboseLogging");
+        public static void Chilkat_Rsa_put_VerboseLogging(ClsRsa* a0, bool a1) => Native.Set(a0, "VerboseLogging", a1);
         public static bool edc(ClsSshKey* a0) => Pki.Key(a0).Key is RSA;
         public static bool edd(ClsSshKey* a0) => Pki.Key(a0).Key is DSA;
         public static bool ede(ClsSshKey* a0) => Pki.Key(a0).IsPrivate;

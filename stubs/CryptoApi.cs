@@ -92,8 +92,8 @@ namespace Chilkat
             return true;
         }
 
-        public static bool axh(ClsCSP* a0) => Native.Prop<bool>((void*)a0, "MachineKeyset");
-        public static void axi(ClsCSP* a0, bool a1) => Native.Set((void*)a0, "MachineKeyset", a1);
+        public static bool axh(ClsCSP* a0) => Native.Prop<bool>(a0, "MachineKeyset");
+        public static void axi(ClsCSP* a0, bool a1) => Native.Set(a0, "MachineKeyset", a1);
         public static int axj(ClsCSP* a0) => Capi.Csp(a0).Provider == null ? 0 : int.Parse(Capi.Csp(a0).Provider[0]);
         public static int axk(ClsCSP* a0) => Capi.InUse(a0, 0, 0);
         public static int axl(ClsCSP* a0) => Capi.InUse(a0, 1, 0);

@@ -28,7 +28,7 @@ namespace Chilkat
 
     internal unsafe partial class Module
     {
-        public static int del(ClsOmaDrm* a0) => Native.Prop<int>((void*)a0, "DrmContentVersion");
+        public static int del(ClsOmaDrm* a0) => Native.Prop<int>(a0, "DrmContentVersion");
         public static int Chilkat_Service_IsAutoStart(ClsService* a0) => ServiceObj.Of(a0).Is(ServiceObj.Auto);
         public static int Chilkat_Service_IsDemandStart(ClsService* a0) => ServiceObj.Of(a0).Is(ServiceObj.Demand);
         public static int Chilkat_Service_IsDisabled(ClsService* a0) => ServiceObj.Of(a0).Is(ServiceObj.Disabled);

@@ -344,38 +344,38 @@ namespace Chilkat
             lock (s.Accepted) foreach (TcpSockObj a in s.Accepted) a.CloseConn();
             Native.Free(a0);
         }
-        public static bool ChilkatSocket_get_Ssl(ClsSocket* a0) => Native.Prop<bool>((void*)a0, "Ssl");
-        public static void ChilkatSocket_put_Ssl(ClsSocket* a0, bool a1) => Native.Set((void*)a0, "Ssl", a1);
+        public static bool ChilkatSocket_get_Ssl(ClsSocket* a0) => Native.Prop<bool>(a0, "Ssl");
+        public static void ChilkatSocket_put_Ssl(ClsSocket* a0, bool a1) => Native.Set(a0, "Ssl", a1);
         public static ClsCert* ChilkatSocket_GetMyCert(ClsSocket* a0) { ClsCert* c = NewCert(S(a0).ServerCert); S(a0).Done(c != null); return c; }
         public static ClsCert* ChilkatSocket_GetSslServerCert(ClsSocket* a0) { ClsCert* c = NewCert((S(a0).Stream as SslStream)?.RemoteCertificate); S(a0).Done(c != null); return c; }
         public static bool ChilkatSocket_IsUnlocked(ClsSocket* a0) { return false; } // the licence check stays in force
-        public static bool ChilkatSocket_get_KeepSessionLog(ClsSocket* a0) => Native.Prop<bool>((void*)a0, "KeepSessionLog");
-        public static void ChilkatSocket_put_KeepSessionLog(ClsSocket* a0, bool a1) => Native.Set((void*)a0, "KeepSessionLog", a1);
+        public static bool ChilkatSocket_get_KeepSessionLog(ClsSocket* a0) => Native.Prop<bool>(a0, "KeepSessionLog");
+        public static void ChilkatSocket_put_KeepSessionLog(ClsSocket* a0, bool a1) => Native.Set(a0, "KeepSessionLog", a1);
         public static void ChilkatSocket_ClearSessionLog(ClsSocket* a0) { } // no member of this surface reads a session log, so none is kept
         public static bool ChilkatSocket_get_LastMethodFailed(ClsSocket* a0) => S(a0).Failed;
-        public static int ChilkatSocket_get_SoSndBuf(ClsSocket* a0) => Native.Prop<int>((void*)a0, "SoSndBuf");
-        public static void ChilkatSocket_put_SoSndBuf(ClsSocket* a0, int a1) { Native.Set((void*)a0, "SoSndBuf", a1); Apply(a0); }
-        public static int ChilkatSocket_get_SoRcvBuf(ClsSocket* a0) => Native.Prop<int>((void*)a0, "SoRcvBuf");
-        public static void ChilkatSocket_put_SoRcvBuf(ClsSocket* a0, int a1) { Native.Set((void*)a0, "SoRcvBuf", a1); Apply(a0); }
-        public static int ChilkatSocket_get_ClientPort(ClsSocket* a0) => Native.Prop<int>((void*)a0, "ClientPort");
-        public static void ChilkatSocket_put_ClientPort(ClsSocket* a0, int a1) => Native.Set((void*)a0, "ClientPort", a1);
+        public static int ChilkatSocket_get_SoSndBuf(ClsSocket* a0) => Native.Prop<int>(a0, "SoSndBuf");
+        public static void ChilkatSocket_put_SoSndBuf(ClsSocket* a0, int a1) { Native.Set(a0, "SoSndBuf", a1); Apply(a0); }
+        public static int ChilkatSocket_get_SoRcvBuf(ClsSocket* a0) => Native.Prop<int>(a0, "SoRcvBuf");
+        public static void ChilkatSocket_put_SoRcvBuf(ClsSocket* a0, int a1) { Native.Set(a0, "SoRcvBuf", a1); Apply(a0); }
+        public static int ChilkatSocket_get_ClientPort(ClsSocket* a0) => Native.Prop<int>(a0, "ClientPort");
+        public static void ChilkatSocket_put_ClientPort(ClsSocket* a0, int a1) => Native.Set(a0, "ClientPort", a1);
         public static int ChilkatSocket_get_LocalPort(ClsSocket* a0) => TcpServerObj.Port((S(a0).Conn ?? S(a0).Listener)?.LocalEndPoint);
-        public static int ChilkatSocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", Native.SocksPort);
-        public static void ChilkatSocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
-        public static int ChilkatSocksClient_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
-        public static void ChilkatSocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
-        public static bool ChilkatSocket_get_TcpNoDelay(ClsSocket* a0) => Native.Prop<bool>((void*)a0, "TcpNoDelay");
-        public static void ChilkatSocket_put_TcpNoDelay(ClsSocket* a0, bool a1) { Native.Set((void*)a0, "TcpNoDelay", a1); Apply(a0); }
-        public static bool ChilkatSocket_get_BigEndian(ClsSocket* a0) => Native.Prop<bool>((void*)a0, "BigEndian");
-        public static void ChilkatSocket_put_BigEndian(ClsSocket* a0, bool a1) => Native.Set((void*)a0, "BigEndian", a1);
+        public static int ChilkatSocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>(a0, "SocksPort", Native.SocksPort);
+        public static void ChilkatSocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set(a0, "SocksPort", a1);
+        public static int ChilkatSocksClient_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>(a0, "SocksVersion");
+        public static void ChilkatSocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set(a0, "SocksVersion", a1);
+        public static bool ChilkatSocket_get_TcpNoDelay(ClsSocket* a0) => Native.Prop<bool>(a0, "TcpNoDelay");
+        public static void ChilkatSocket_put_TcpNoDelay(ClsSocket* a0, bool a1) { Native.Set(a0, "TcpNoDelay", a1); Apply(a0); }
+        public static bool ChilkatSocket_get_BigEndian(ClsSocket* a0) => Native.Prop<bool>(a0, "BigEndian");
+        public static void ChilkatSocket_put_BigEndian(ClsSocket* a0, bool a1) => Native.Set(a0, "BigEndian", a1);
         public static bool ChilkatSocket_PollDataAvailable(ClsSocket* a0)
         {
             TcpSockObj s = S(a0);
             if (s.Stream != null && !s.Receiving) try { s.Read(10); } catch (Exception e) { s.LastError = e.Message; }
             return s.Pending.Count > 0;
         }
-        public static bool ChilkatSocket_get_VerboseLogging(ClsSocket* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
-        public static void ChilkatSocket_put_VerboseLogging(ClsSocket* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
+        public static bool ChilkatSocket_get_VerboseLogging(ClsSocket* a0) => Native.Prop<bool>(a0, "VerboseLogging");
+        public static void ChilkatSocket_put_VerboseLogging(ClsSocket* a0, bool a1) => Native.Set(a0, "VerboseLogging", a1);
         public static bool ChilkatSocket_TakeSocket(ClsSocket* a0, ClsSocket* a1)
         {
             TcpSockObj s = S(a0), t = S(a1);
@@ -392,22 +392,22 @@ namespace Chilkat
             t.Stream = null;
             t.Reading = null;
             t.Pending = new List<byte>();
-            Native.Set((void*)a0, "Ssl", s.Stream is SslStream);
+            Native.Set(a0, "Ssl", s.Stream is SslStream);
             Apply(a0);
             return s.Done(true);
         }
-        public static int ChilkatSocket_get_SelectorIndex(ClsSocket* a0) => Native.Prop<int>((void*)a0, "SelectorIndex");
-        public static void ChilkatSocket_put_SelectorIndex(ClsSocket* a0, int a1) => Native.Set((void*)a0, "SelectorIndex", a1);
-        public static int ChilkatSocket_get_SelectorReadIndex(ClsSocket* a0) => Native.Prop<int>((void*)a0, "SelectorReadIndex");
-        public static void ChilkatSocket_put_SelectorReadIndex(ClsSocket* a0, int a1) => Native.Set((void*)a0, "SelectorReadIndex", a1);
-        public static int ChilkatSocket_get_SelectorWriteIndex(ClsSocket* a0) => Native.Prop<int>((void*)a0, "SelectorWriteIndex");
-        public static void ChilkatSocket_put_SelectorWriteIndex(ClsSocket* a0, int a1) => Native.Set((void*)a0, "SelectorWriteIndex", a1);
+        public static int ChilkatSocket_get_SelectorIndex(ClsSocket* a0) => Native.Prop<int>(a0, "SelectorIndex");
+        public static void ChilkatSocket_put_SelectorIndex(ClsSocket* a0, int a1) => Native.Set(a0, "SelectorIndex", a1);
+        public static int ChilkatSocket_get_SelectorReadIndex(ClsSocket* a0) => Native.Prop<int>(a0, "SelectorReadIndex");
+        public static void ChilkatSocket_put_SelectorReadIndex(ClsSocket* a0, int a1) => Native.Set(a0, "SelectorReadIndex", a1);
+        public static int ChilkatSocket_get_SelectorWriteIndex(ClsSocket* a0) => Native.Prop<int>(a0, "SelectorWriteIndex");
+        public static void ChilkatSocket_put_SelectorWriteIndex(ClsSocket* a0, int a1) => Native.Set(a0, "SelectorWriteIndex", a1);
         // No member of this surface adds a socket to a set.
         public static int ChilkatSocket_get_NumSocketsInSet(ClsSocket* a0) => 0;
         public static void ChilkatSocket_StartTiming(ClsSocket* a0) { S(a0).Timer = Stopwatch.StartNew(); }
         public static uint ChilkatSocket_get_ElapsedSeconds(ClsSocket* a0) => (uint)(S(a0).Timer?.Elapsed.TotalSeconds ?? 0);
-        public static int ChilkatHttpProxyClient_get_HttpProxyPort(ClsHttpProxyClient* a0) => Native.Prop<int>((void*)a0, "HttpProxyPort");
-        public static void ChilkatHttpProxyClient_put_HttpProxyPort(ClsHttpProxyClient* a0, int a1) => Native.Set((void*)a0, "HttpProxyPort", a1);
+        public static int ChilkatHttpProxyClient_get_HttpProxyPort(ClsHttpProxyClient* a0) => Native.Prop<int>(a0, "HttpProxyPort");
+        public static void ChilkatHttpProxyClient_put_HttpProxyPort(ClsHttpProxyClient* a0, int a1) => Native.Set(a0, "HttpProxyPort", a1);
         // No member of this surface adds an acceptable client CA.
         public static int ChilkatSocket_get_NumSslAcceptableClientCAs(ClsSocket* a0) => 0;
         public static int ChilkatSocket_get_ReceivedCount(ClsSocket* a0) => S(a0).Received;
@@ -432,7 +432,7 @@ namespace Chilkat
             X509Certificate2 c = Native.Get<CertObj>(a1)?.Cert;
             if (c == null || !c.HasPrivateKey) { s.LastError = "The certificate has no private key."; return s.Done(false); }
             s.ServerCert = c;
-            Native.Set((void*)a0, "Ssl", true);
+            Native.Set(a0, "Ssl", true);
             return s.Done(true);
         }
         public static int ChilkatSocket_get_ObjectId(ClsSocket* a0) => S(a0).Id;
@@ -451,12 +451,12 @@ namespace Chilkat
             return true;
         }
         public static int ChilkatSocket_get_ConnectFailReason(ClsSocket* a0) => 0; // no member of this surface connects
-        public static int ChilkatSocket_get_HeartbeatMs(ClsSocket* a0) => Native.Prop<int>((void*)a0, "HeartbeatMs");
-        public static void ChilkatSocket_put_HeartbeatMs(ClsSocket* a0, int a1) => Native.Set((void*)a0, "HeartbeatMs", a1);
-        public static int ChilkatSocket_get_MaxSendIdleMs(ClsSocket* a0) => Native.Prop<int>((void*)a0, "MaxSendIdleMs");
-        public static void ChilkatSocket_put_MaxSendIdleMs(ClsSocket* a0, int a1) => Native.Set((void*)a0, "MaxSendIdleMs", a1);
-        public static int ChilkatSocket_get_MaxReadIdleMs(ClsSocket* a0) => Native.Prop<int>((void*)a0, "MaxReadIdleMs");
-        public static void ChilkatSocket_put_MaxReadIdleMs(ClsSocket* a0, int a1) => Native.Set((void*)a0, "MaxReadIdleMs", a1);
+        public static int ChilkatSocket_get_HeartbeatMs(ClsSocket* a0) => Native.Prop<int>(a0, "HeartbeatMs");
+        public static void ChilkatSocket_put_HeartbeatMs(ClsSocket* a0, int a1) => Native.Set(a0, "HeartbeatMs", a1);
+        public static int ChilkatSocket_get_MaxSendIdleMs(ClsSocket* a0) => Native.Prop<int>(a0, "MaxSendIdleMs");
+        public static void ChilkatSocket_put_MaxSendIdleMs(ClsSocket* a0, int a1) => Native.Set(a0, "MaxSendIdleMs", a1);
+        public static int ChilkatSocket_get_MaxReadIdleMs(ClsSocket* a0) => Native.Prop<int>(a0, "MaxReadIdleMs");
+        public static void ChilkatSocket_put_MaxReadIdleMs(ClsSocket* a0, int a1) => Native.Set(a0, "MaxReadIdleMs", a1);
         public static bool ChilkatSocket_get_IsConnected(ClsSocket* a0) => S(a0).Conn?.Connected == true && !S(a0).PeerClosed;
         public static int ChilkatSocket_get_RemotePort(ClsSocket* a0) => TcpServerObj.Port(S(a0).Conn?.RemoteEndPoint);
         public static void ChilkatSocket_AsyncAcceptAbort(ClsSocket* a0) { S(a0).StopListening(); S(a0).StopAll(0); }
@@ -474,10 +474,10 @@ namespace Chilkat
             Apply(p);
             return p;
         }
-        public static int ChilkatSocket_get_SendPacketSize(ClsSocket* a0) => Native.Prop<int>((void*)a0, "SendPacketSize");
-        public static void ChilkatSocket_put_SendPacketSize(ClsSocket* a0, int a1) => Native.Set((void*)a0, "SendPacketSize", a1);
-        public static int ChilkatSocket_get_ReceivePacketSize(ClsSocket* a0) => Native.Prop<int>((void*)a0, "ReceivePacketSize");
-        public static void ChilkatSocket_put_ReceivePacketSize(ClsSocket* a0, int a1) => Native.Set((void*)a0, "ReceivePacketSize", a1);
+        public static int ChilkatSocket_get_SendPacketSize(ClsSocket* a0) => Native.Prop<int>(a0, "SendPacketSize");
+        public static void ChilkatSocket_put_SendPacketSize(ClsSocket* a0, int a1) => Native.Set(a0, "SendPacketSize", a1);
+        public static int ChilkatSocket_get_ReceivePacketSize(ClsSocket* a0) => Native.Prop<int>(a0, "ReceivePacketSize");
+        public static void ChilkatSocket_put_ReceivePacketSize(ClsSocket* a0, int a1) => Native.Set(a0, "ReceivePacketSize", a1);
         public static bool ChilkatSocksProxy_get_AuthenticatedSocks5(ClsSocksProxy* a0) => P(a0).Auth;
         public static bool ChilkatSocksProxy_get_ConnectionPending(ClsSocksProxy* a0) => P(a0).ClientPending;
         public static int ChilkatSocksProxy_get_ClientPort(ClsSocksProxy* a0) => P(a0).ClientPort;
@@ -490,49 +490,49 @@ namespace Chilkat
         public static bool ChilkatSocksProxy_StopAllTunnels(ClsSocksProxy* a0, int a1) { P(a0).StopListening(); return P(a0).StopAll(a1); }
         public static void ChilkatDelete_HCkSocksProxy(ClsSocksProxy* a0) { if (!Native.Live(a0)) return; ChilkatSocksProxy_StopAllTunnels(a0, 0); Native.Free(a0); }
         public static int ChilkatSocksProxy_get_SocksVersion(ClsSocksProxy* a0) => P(a0).Version;
-        public static bool Ssh_get_KeepSessionLog(ClsSsh* a0) => Native.Prop<bool>((void*)a0, "KeepSessionLog");
-        public static void Ssh_put_KeepSessionLog(ClsSsh* a0, bool a1) => Native.Set((void*)a0, "KeepSessionLog", a1);
-        public static int Ssh_get_IdleTimeoutMs(ClsSsh* a0) => Native.Prop<int>((void*)a0, "IdleTimeoutMs");
-        public static void Ssh_put_IdleTimeoutMs(ClsSsh* a0, int a1) => Native.Set((void*)a0, "IdleTimeoutMs", a1);
-        public static int Ssh_get_ConnectTimeoutMs(ClsSsh* a0) => Native.Prop<int>((void*)a0, "ConnectTimeoutMs");
-        public static void Ssh_put_ConnectTimeoutMs(ClsSsh* a0, int a1) => Native.Set((void*)a0, "ConnectTimeoutMs", a1);
+        public static bool Ssh_get_KeepSessionLog(ClsSsh* a0) => Native.Prop<bool>(a0, "KeepSessionLog");
+        public static void Ssh_put_KeepSessionLog(ClsSsh* a0, bool a1) => Native.Set(a0, "KeepSessionLog", a1);
+        public static int Ssh_get_IdleTimeoutMs(ClsSsh* a0) => Native.Prop<int>(a0, "IdleTimeoutMs");
+        public static void Ssh_put_IdleTimeoutMs(ClsSsh* a0, int a1) => Native.Set(a0, "IdleTimeoutMs", a1);
+        public static int Ssh_get_ConnectTimeoutMs(ClsSsh* a0) => Native.Prop<int>(a0, "ConnectTimeoutMs");
+        public static void Ssh_put_ConnectTimeoutMs(ClsSsh* a0, int a1) => Native.Set(a0, "ConnectTimeoutMs", a1);
         // The session state below is what a connection would set; nothing in this surface connects.
-        public static int Ssh_get_ChannelOpenFailCode(ClsSsh* a0) => Native.Prop<int>((void*)a0, "ChannelOpenFailCode");
-        public static int Ssh_get_DisconnectCode(ClsSsh* a0) => Native.Prop<int>((void*)a0, "DisconnectCode");
-        public static int Ssh_get_MaxPacketSize(ClsSsh* a0) => Native.Prop<int>((void*)a0, "MaxPacketSize");
-        public static void Ssh_put_MaxPacketSize(ClsSsh* a0, int a1) => Native.Set((void*)a0, "MaxPacketSize", a1);
+        public static int Ssh_get_ChannelOpenFailCode(ClsSsh* a0) => Native.Prop<int>(a0, "ChannelOpenFailCode");
+        public static int Ssh_get_DisconnectCode(ClsSsh* a0) => Native.Prop<int>(a0, "DisconnectCode");
+        public static int Ssh_get_MaxPacketSize(ClsSsh* a0) => Native.Prop<int>(a0, "MaxPacketSize");
+        public static void Ssh_put_MaxPacketSize(ClsSsh* a0, int a1) => Native.Set(a0, "MaxPacketSize", a1);
         public static int Ssh_get_NumOpenChannels(ClsSsh* a0) => H(a0).Channels.Count;
         public static int Ssh_GetChannelNumber(ClsSsh* a0, int a1) { List<SshChannel> c = H(a0).Channels; return a1 >= 0 && a1 < c.Count ? c[a1].Num : -1; }
         public static bool Ssh_ChannelReceivedEof(ClsSsh* a0, int a1) { return Ch(a0, a1)?.Eof ?? false; }
         public static bool Ssh_ChannelReceivedClose(ClsSsh* a0, int a1) { return Ch(a0, a1)?.Closed ?? false; }
         public static bool Ssh_ChannelIsOpen(ClsSsh* a0, int a1) { return Ch(a0, a1) != null; }
         public static void Ssh_ClearTtyModes(ClsSsh* a0) { H(a0).TtyModes.Clear(); }
-        public static bool Ssh_get_IsConnected(ClsSsh* a0) => Native.Prop<bool>((void*)a0, "IsConnected");
+        public static bool Ssh_get_IsConnected(ClsSsh* a0) => Native.Prop<bool>(a0, "IsConnected");
         public static int Ssh_GetReceivedNumBytes(ClsSsh* a0, int a1) { return Ch(a0, a1)?.Received ?? -1; }
-        public static int Ssh_get_HeartbeatMs(ClsSsh* a0) => Native.Prop<int>((void*)a0, "HeartbeatMs");
-        public static void Ssh_put_HeartbeatMs(ClsSsh* a0, int a1) => Native.Set((void*)a0, "HeartbeatMs", a1);
+        public static int Ssh_get_HeartbeatMs(ClsSsh* a0) => Native.Prop<int>(a0, "HeartbeatMs");
+        public static void Ssh_put_HeartbeatMs(ClsSsh* a0, int a1) => Native.Set(a0, "HeartbeatMs", a1);
         public static bool Ssh_ChannelReceivedExitStatus(ClsSsh* a0, int a1) { return Ch(a0, a1)?.GotExit ?? false; }
         public static int Ssh_GetChannelExitStatus(ClsSsh* a0, int a1) { return Ch(a0, a1)?.Exit ?? -1; }
-        public static int Ssh_get_ReadTimeoutMs(ClsSsh* a0) => Native.Prop<int>((void*)a0, "ReadTimeoutMs");
-        public static void Ssh_put_ReadTimeoutMs(ClsSsh* a0, int a1) => Native.Set((void*)a0, "ReadTimeoutMs", a1);
-        public static bool Ssh_get_TcpNoDelay(ClsSsh* a0) => Native.Prop<bool>((void*)a0, "TcpNoDelay");
-        public static void Ssh_put_TcpNoDelay(ClsSsh* a0, bool a1) => Native.Set((void*)a0, "TcpNoDelay", a1);
-        public static bool Ssh_get_VerboseLogging(ClsSsh* a0) => Native.Prop<bool>((void*)a0, "VerboseLogging");
-        public static void Ssh_put_VerboseLogging(ClsSsh* a0, bool a1) => Native.Set((void*)a0, "VerboseLogging", a1);
-        public static int SocksClient_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksVersion");
-        public static void SocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksVersion", a1);
-        public static int SocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>((void*)a0, "SocksPort", Native.SocksPort);
-        public static void SocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set((void*)a0, "SocksPort", a1);
-        public static int HttpProxyClient_get_HttpProxyPort(ClsHttpProxyClient* a0) => Native.Prop<int>((void*)a0, "HttpProxyPort");
-        public static void HttpProxyClient_put_HttpProxyPort(ClsHttpProxyClient* a0, int a1) => Native.Set((void*)a0, "HttpProxyPort", a1);
-        public static bool Ssh_get_PasswordChangeRequested(ClsSsh* a0) => Native.Prop<bool>((void*)a0, "PasswordChangeRequested");
+        public static int Ssh_get_ReadTimeoutMs(ClsSsh* a0) => Native.Prop<int>(a0, "ReadTimeoutMs");
+        public static void Ssh_put_ReadTimeoutMs(ClsSsh* a0, int a1) => Native.Set(a0, "ReadTimeoutMs", a1);
+        public static bool Ssh_get_TcpNoDelay(ClsSsh* a0) => Native.Prop<bool>(a0, "TcpNoDelay");
+        public static void Ssh_put_TcpNoDelay(ClsSsh* a0, bool a1) => Native.Set(a0, "TcpNoDelay", a1);
+        public static bool Ssh_get_VerboseLogging(ClsSsh* a0) => Native.Prop<bool>(a0, "VerboseLogging");
+        public static void Ssh_put_VerboseLogging(ClsSsh* a0, bool a1) => Native.Set(a0, "VerboseLogging", a1);
+        public static int SocksClient_get_SocksVersion(ClsSocksClient* a0) => Native.Prop<int>(a0, "SocksVersion");
+        public static void SocksClient_put_SocksVersion(ClsSocksClient* a0, int a1) => Native.Set(a0, "SocksVersion", a1);
+        public static int SocksClient_get_SocksPort(ClsSocksClient* a0) => Native.Prop<int>(a0, "SocksPort", Native.SocksPort);
+        public static void SocksClient_put_SocksPort(ClsSocksClient* a0, int a1) => Native.Set(a0, "SocksPort", a1);
+        public static int HttpProxyClient_get_HttpProxyPort(ClsHttpProxyClient* a0) => Native.Prop<int>(a0, "HttpProxyPort");
+        public static void HttpProxyClient_put_HttpProxyPort(ClsHttpProxyClient* a0, int a1) => Native.Set(a0, "HttpProxyPort", a1);
+        public static bool Ssh_get_PasswordChangeRequested(ClsSsh* a0) => Native.Prop<bool>(a0, "PasswordChangeRequested");
         public static void Ssh_C_Dispose(ClsSsh* a0) { Native.Free(a0); }
         public static void SshTunnel_C_Dispose(ClsSshTunnel* a0) { if (!Native.Live(a0)) return; T(a0).StopListening(); T(a0).StopAll(0); Native.Free(a0); }
         // SSH is served on port 22.
-        public static int SshTunnel_get_SshPort(ClsSshTunnel* a0) => Native.Prop<int>((void*)a0, "SshPort", 22);
-        public static void SshTunnel_put_SshPort(ClsSshTunnel* a0, int a1) => Native.Set((void*)a0, "SshPort", a1);
-        public static int SshTunnel_get_DestPort(ClsSshTunnel* a0) => Native.Prop<int>((void*)a0, "DestPort");
-        public static void SshTunnel_put_DestPort(ClsSshTunnel* a0, int a1) => Native.Set((void*)a0, "DestPort", a1);
+        public static int SshTunnel_get_SshPort(ClsSshTunnel* a0) => Native.Prop<int>(a0, "SshPort", 22);
+        public static void SshTunnel_put_SshPort(ClsSshTunnel* a0, int a1) => Native.Set(a0, "SshPort", a1);
+        public static int SshTunnel_get_DestPort(ClsSshTunnel* a0) => Native.Prop<int>(a0, "DestPort");
+        public static void SshTunnel_put_DestPort(ClsSshTunnel* a0, int a1) => Native.Set(a0, "DestPort", a1);
         public static bool SshTunnel_get_IsAccepting(ClsSshTunnel* a0) => T(a0).Listener != null;
         public static bool SshTunnel_StopAllTunnels(ClsSshTunnel* a0, int a1) { return T(a0).StopAll(a1); }
         public static bool SshTunnel_StopAccepting(ClsSshTunnel* a0) { return T(a0).StopListening(); }
@@ -544,14 +544,14 @@ namespace Chilkat
             T(a0).Key = k.Key;
             return true;
         }
-        public static int SshTunnel_get_OutboundBindPort(ClsSshTunnel* a0) => Native.Prop<int>((void*)a0, "OutboundBindPort");
-        public static void SshTunnel_put_OutboundBindPort(ClsSshTunnel* a0, int a1) => Native.Set((void*)a0, "OutboundBindPort", a1);
-        public static int SshTunnel_get_MaxPacketSize(ClsSshTunnel* a0) => Native.Prop<int>((void*)a0, "MaxPacketSize");
-        public static void SshTunnel_put_MaxPacketSize(ClsSshTunnel* a0, int a1) => Native.Set((void*)a0, "MaxPacketSize", a1);
-        public static bool SshTunnel_get_TcpNoDelay(ClsSshTunnel* a0) => Native.Prop<bool>((void*)a0, "TcpNoDelay");
-        public static void SshTunnel_put_TcpNoDelay(ClsSshTunnel* a0, bool a1) => Native.Set((void*)a0, "TcpNoDelay", a1);
-        public static int SshTunnel_get_ConnectTimeoutMs(ClsSshTunnel* a0) => Native.Prop<int>((void*)a0, "ConnectTimeoutMs");
-        public static void SshTunnel_put_ConnectTimeoutMs(ClsSshTunnel* a0, int a1) => Native.Set((void*)a0, "ConnectTimeoutMs", a1);
+        public static int SshTunnel_get_OutboundBindPort(ClsSshTunnel* a0) => Native.Prop<int>(a0, "OutboundBindPort");
+        public static void SshTunnel_put_OutboundBindPort(ClsSshTunnel* a0, int a1) => Native.Set(a0, "OutboundBindPort", a1);
+        public static int SshTunnel_get_MaxPacketSize(ClsSshTunnel* a0) => Native.Prop<int>(a0, "MaxPacketSize");
+        public static void SshTunnel_put_MaxPacketSize(ClsSshTunnel* a0, int a1) => Native.Set(a0, "MaxPacketSize", a1);
+        public static bool SshTunnel_get_TcpNoDelay(ClsSshTunnel* a0) => Native.Prop<bool>(a0, "TcpNoDelay");
+        public static void SshTunnel_put_TcpNoDelay(ClsSshTunnel* a0, bool a1) => Native.Set(a0, "TcpNoDelay", a1);
+        public static int SshTunnel_get_ConnectTimeoutMs(ClsSshTunnel* a0) => Native.Prop<int>(a0, "ConnectTimeoutMs");
+        public static void SshTunnel_put_ConnectTimeoutMs(ClsSshTunnel* a0, int a1) => Native.Set(a0, "ConnectTimeoutMs", a1);
         public static int SshTunnel_get_ListenPort(ClsSshTunnel* a0) => T(a0).ListenPort;
     }
     internal unsafe partial class Module
