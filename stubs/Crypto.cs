@@ -1,7 +1,7 @@
 // Stands in for the native core of the library, which is not available: the crypto entry points
 // that src/ calls, with the caller's types, over the object state of Native.cs. Certificates are
-// X509Certificate2 and keys .NET Framework RSA and DSA keys (a key, private or public, is an
-// SshKeyObj); BouncyCastle checks certificate signatures and makes RSA keys with a chosen exponent,
+// X509Certificate2 and keys .NET Framework RSA and DSA keys (a key, private or public, is a
+// KeyObj); BouncyCastle checks certificate signatures and makes RSA keys with a chosen exponent,
 // DSA keys larger than .NET makes and Diffie-Hellman primes. The CryptoAPI stand-in (Csp,
 // KeyContainer) and the stores that only Windows has are in CryptoApi.cs.
 using System;
@@ -52,7 +52,7 @@ namespace Chilkat
     }
 
     // A DSA key with the hash to sign and the signature to verify.
-    internal class DsaObj : SshKeyObj
+    internal class DsaObj : KeyObj
     {
         public byte[] Hash, Signature;
     }
@@ -68,8 +68,8 @@ namespace Chilkat
         public static X509Certificate2 Cert(void* p) => Native.Get<CertObj>(p)?.Cert;
         public static ClsCert* NewCert(X509Certificate2 c) => c == null ? null : (ClsCert*)Native.Create(new CertObj { Cert = c });
         public static bool Fact(ClsCert* p, Func<X509Certificate2, bool> f) { X509Certificate2 c = Cert(p); return c != null && f(c); }
-        public static SshKeyObj Key(void* p) => Native.Get<SshKeyObj>(p);
-        public static void* NewKey(AsymmetricAlgorithm k, bool isPrivate) => k == null ? null : Native.Create(new SshKeyObj { Key = k, IsPrivate = isPrivate });
+        public static KeyObj Key(void* p) => Native.Get<KeyObj>(p);
+        public static void* NewKey(AsymmetricAlgorithm k, bool isPrivate) => k == null ? null : Native.Create(new KeyObj { Key = k, IsPrivate = isPrivate });
         public static CertStoreObj Store(void* p) => Native.Get<CertStoreObj>(p);
         public static CryptObj Crypt(void* p) => Native.Get<CryptObj>(p);
 
@@ -177,7 +177,7 @@ namespace Chilkat
         public static bool Pair(ClsCert* c, ClsPrivateKey* k, Action<X509Certificate2, AsymmetricAlgorithm> set)
         {
             X509Certificate2 x = Cert(c);
-            SshKeyObj key = Key(k);
+            KeyObj key = Key(k);
             if (x == null || key?.Key == null) return false;
             set(x, key.Key);
             return true;
@@ -252,7 +252,7 @@ namespace Chilkat
         public static bool Hold(void* p, AsymmetricAlgorithm k)
         {
             if (k == null) return false;
-            SshKeyObj o = Pki.Key(p);
+            KeyObj o = Pki.Key(p);
             o.Key = k;
             o.IsPrivate = true;
             return true;
@@ -281,7 +281,7 @@ namespace Chilkat
         public static bool cs_SetCertPrivateKey(ClsCert* a0, ClsPrivateKey* a1)
         {
             CertObj o = Native.Get<CertObj>(a0);
-            SshKeyObj k = Pki.Key(a1);
+            KeyObj k = Pki.Key(a1);
             AsymmetricAlgorithm pub = o?.Cert == null ? null : Pki.PublicKey(o.Cert);
             if (pub == null || k?.Key == null || !k.IsPrivate || pub.ToXmlString(false) != k.Key.ToXmlString(false)) return false;
             o.Cert = k.Key is RSA r ? o.Cert.CopyWithPrivateKey(r) : o.Cert.CopyWithPrivateKey((DSA)k.Key);
@@ -488,8 +488,8 @@ namespace Chilkat
         public static ClsDh* Dh_Create() { return (ClsDh*)Native.Create(new DhObj()); }
         public static ClsDkim* Dkim_Create() { return (ClsDkim*)Native.Create(new NativeObject()); }
         public static ClsDsa* Dsa_Create() { return (ClsDsa*)Native.Create(new DsaObj()); }
-        public static ClsRsa* Chilkat_Rsa_Create() { return (ClsRsa*)Native.Create(new SshKeyObj()); }
-        public static ClsSshKey* SshKey_Create() { return (ClsSshKey*)Native.Create(new SshKeyObj()); }
+        public static ClsRsa* Chilkat_Rsa_Create() { return (ClsRsa*)Native.Create(new KeyObj()); }
+        public static ClsSshKey* SshKey_Create() { return (ClsSshKey*)Native.Create(new KeyObj()); }
         public static void SshKey_Dispose(ClsSshKey* a0) { Native.Free(a0); }
     }
 }

@@ -25,7 +25,7 @@ namespace Chilkat
     {
         public static readonly List<KeyContainerObj> Existing = new List<KeyContainerObj>();
         public readonly string Name = Guid.NewGuid().ToString("B");
-        public SshKeyObj[] Pairs = new SshKeyObj[2];
+        public KeyObj[] Pairs = new KeyObj[2];
         public bool Open;
         public List<string>[] Fetched = { new List<string>(), new List<string>() };
 
@@ -62,14 +62,14 @@ namespace Chilkat
 
         public static KeyContainerObj Kc(void* p) => Native.Get<KeyContainerObj>(p);
         // A pair of the container while it is open; a closed one hands out no keys.
-        public static SshKeyObj Pair(void* p, bool exchange) => Kc(p).Open ? Kc(p).Pairs[exchange ? 1 : 0] : null;
+        public static KeyObj Pair(void* p, bool exchange) => Kc(p).Open ? Kc(p).Pairs[exchange ? 1 : 0] : null;
 
         // Makes the pair hold the key and opens the container, which then exists.
         public static bool Hold(ClsKeyContainer* p, bool exchange, AsymmetricAlgorithm k, bool isPrivate)
         {
             if (k == null) return false;
             KeyContainerObj o = Kc(p);
-            o.Pairs[exchange ? 1 : 0] = new SshKeyObj { Key = k, IsPrivate = isPrivate };
+            o.Pairs[exchange ? 1 : 0] = new KeyObj { Key = k, IsPrivate = isPrivate };
             o.Open = true;
             lock (KeyContainerObj.Existing) if (!KeyContainerObj.Existing.Contains(o)) KeyContainerObj.Existing.Add(o);
             return true;
@@ -109,8 +109,8 @@ namespace Chilkat
         public static bool ayb(ClsCSP* a0) => Capi.Pick(a0, Capi.Providers[1]);
         public static bool ayc(ClsCSP* a0) => Capi.Pick(a0, Capi.Providers[2]);
 
-        public static bool cms(ClsKeyContainer* a0, ClsPublicKey* a1, bool a2) { SshKeyObj k = Pki.Key(a1); return Capi.Hold(a0, a2, k?.Key == null ? null : Pki.PublicOf(k.Key), false); }
-        public static bool cmt(ClsKeyContainer* a0, ClsPrivateKey* a1, bool a2) { SshKeyObj k = Pki.Key(a1); return k != null && k.IsPrivate && Capi.Hold(a0, a2, k.Key, true); }
+        public static bool cms(ClsKeyContainer* a0, ClsPublicKey* a1, bool a2) { KeyObj k = Pki.Key(a1); return Capi.Hold(a0, a2, k?.Key == null ? null : Pki.PublicOf(k.Key), false); }
+        public static bool cmt(ClsKeyContainer* a0, ClsPrivateKey* a1, bool a2) { KeyObj k = Pki.Key(a1); return k != null && k.IsPrivate && Capi.Hold(a0, a2, k.Key, true); }
         public static bool cmu(ClsKeyContainer* a0, bool a1) { Capi.Kc(a0).Fetched[a1 ? 1 : 0] = KeyContainerObj.Names(a1); return true; }
         public static int cmv(ClsKeyContainer* a0, bool a1) => Capi.Kc(a0).Fetched[a1 ? 1 : 0].Count;
         public static bool cmh(ClsKeyContainer* a0) => Capi.Kc(a0).Open;
@@ -120,15 +120,15 @@ namespace Chilkat
         public static bool cmn(ClsKeyContainer* a0)
         {
             KeyContainerObj o = Capi.Kc(a0);
-            o.Pairs = new SshKeyObj[2];
+            o.Pairs = new KeyObj[2];
             o.Open = false;
             lock (KeyContainerObj.Existing) return KeyContainerObj.Existing.Remove(o);
         }
 
         public static void cmo(ClsKeyContainer* a0) { Capi.Kc(a0).Open = false; }
         public static bool cmp(ClsKeyContainer* a0, bool a1, int a2) => Capi.Hold(a0, a1, Pki.NewRsa(a2), true);
-        public static ClsPrivateKey* cmq(ClsKeyContainer* a0, bool a1) { SshKeyObj k = Capi.Pair(a0, a1); return k != null && k.IsPrivate ? (ClsPrivateKey*)Pki.NewKey(k.Key, true) : null; }
-        public static ClsPublicKey* cmr(ClsKeyContainer* a0, bool a1) { SshKeyObj k = Capi.Pair(a0, a1); return k == null ? null : (ClsPublicKey*)Pki.NewKey(Pki.PublicOf(k.Key), false); }
+        public static ClsPrivateKey* cmq(ClsKeyContainer* a0, bool a1) { KeyObj k = Capi.Pair(a0, a1); return k != null && k.IsPrivate ? (ClsPrivateKey*)Pki.NewKey(k.Key, true) : null; }
+        public static ClsPublicKey* cmr(ClsKeyContainer* a0, bool a1) { KeyObj k = Capi.Pair(a0, a1); return k == null ? null : (ClsPublicKey*)Pki.NewKey(Pki.PublicOf(k.Key), false); }
 
         public static ClsCSP* Csp_Create() { return (ClsCSP*)Native.Create(new CspObj()); }
         public static ClsKeyContainer* KeyContainer_Create() { return (ClsKeyContainer*)Native.Create(new KeyContainerObj()); }

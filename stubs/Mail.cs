@@ -749,16 +749,16 @@ namespace Chilkat
         public static X509Certificate2 Cert(void* c) => Pki.Cert(c) is X509Certificate2 x ? new X509Certificate2(x) : null;
 
         // The private key that a PrivateKey's state holds, as BouncyCastle's.
-        static AsymmetricKeyParameter Key(SshKeyObj o)
+        static AsymmetricKeyParameter Key(KeyObj o)
         {
             return o != null && o.IsPrivate && o.Key != null ? DotNetUtilities.GetKeyPair(o.Key).Private : null;
         }
 
         // A signer for the certificate with the key given, else the certificate's own private key;
         // its signature carries the chain given (the certificate first), else the certificate alone.
-        public static CmsSigner Signer(ClsCert* c, ClsPrivateKey* k) => Signer(Cert(c), Native.Get<SshKeyObj>(k));
+        public static CmsSigner Signer(ClsCert* c, ClsPrivateKey* k) => Signer(Cert(c), Native.Get<KeyObj>(k));
 
-        public static CmsSigner Signer(X509Certificate2 x, SshKeyObj k, IEnumerable<X509Certificate2> chain = null)
+        public static CmsSigner Signer(X509Certificate2 x, KeyObj k, IEnumerable<X509Certificate2> chain = null)
         {
             if (x == null) return null;
             try
@@ -815,7 +815,7 @@ namespace Chilkat
                 if (Native.Prop<bool>(p, "SendSigned"))
                 {
                     X509Certificate2 x = Native.Prop<X509Certificate2>(p, "SigningCert");
-                    CmsSigner s = Signer(x, Native.Prop<NativeObject>(p, "SigningKey") as SshKeyObj, Carried(x, mm));
+                    CmsSigner s = Signer(x, Native.Prop<NativeObject>(p, "SigningKey") as KeyObj, Carried(x, mm));
                     if (s == null) return null;
                     m.Body = Sign(m.Body, s, Native.Prop<bool>(mm, "OpaqueSigning"));
                 }

@@ -17,7 +17,7 @@ namespace Chilkat
     }
 
     // States shared between areas: a list of strings, a certificate (with its private key when
-    // it has one), an email, and an SSH key.
+    // it has one), an email, and a key (RSA or DSA, private or public).
     internal class StringArrayObj : NativeObject
     {
         public List<string> Items = new List<string>();
@@ -33,7 +33,7 @@ namespace Chilkat
         public MimeKit.MimeMessage Msg = new MimeKit.MimeMessage();
     }
 
-    internal class SshKeyObj : NativeObject
+    internal class KeyObj : NativeObject
     {
         public System.Security.Cryptography.AsymmetricAlgorithm Key;
         public bool IsPrivate;

@@ -539,7 +539,7 @@ namespace Chilkat
         public static bool SshTunnel_BeginAccepting(ClsSshTunnel* a0, int a1) { SshTunnelObj t = T(a0); return t.Listener == null && t.Listen(a1, (int)SocketOptionName.MaxConnections, t.Serve); }
         public static bool SshTunnel_SetSshAuthenticationKey(ClsSshTunnel* a0, ClsSshKey* a1)
         {
-            SshKeyObj k = Native.Get<SshKeyObj>(a1);
+            KeyObj k = Native.Get<KeyObj>(a1);
             if (k == null || !k.IsPrivate) return false;
             T(a0).Key = k.Key;
             return true;

@@ -14,7 +14,7 @@ public unsafe class CryptoTests
 {
     // The certificate, key or state an object wraps, to check what the library did.
     static X509Certificate2 X(Cert c) => Native.Get<CertObj>(c.GetImplementation()).Cert;
-    static AsymmetricAlgorithm K(void* p) => Native.Get<SshKeyObj>(p).Key;
+    static AsymmetricAlgorithm K(void* p) => Native.Get<KeyObj>(p).Key;
     static T State<T>(object o) where T : class
     {
         // Mono's FieldInfo.GetValue gives no usable pointer, so the field is read by IL.

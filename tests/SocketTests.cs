@@ -238,7 +238,7 @@ public class SocketTests
         var tunnel = new SshTunnel();
         Assert.True(tunnel.BeginAccepting(0));
         using (TcpClient c = Connect(tunnel.ListenPort)) Assert.True(Closed(c));
-        Assert.False(tunnel.SetSshAuthenticationKey(new SshKey(Native.Create(new SshKeyObj { Key = RSA.Create() }))));
+        Assert.False(tunnel.SetSshAuthenticationKey(new SshKey(Native.Create(new KeyObj { Key = RSA.Create() }))));
         tunnel.Dispose();
     }
 
