@@ -128,10 +128,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_maxConnections_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_maxConnections_Get(m_impl);
 
 		}
 	    set
@@ -146,10 +143,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_ntlmAuth_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_ntlmAuth_Get(m_impl);
 
 		}
 	    set
@@ -164,10 +158,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_lastStatus_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_lastStatus_Get(m_impl);
 		}
 	}
 
@@ -175,10 +166,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_saveCookies_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_saveCookies_Get(m_impl);
 
 		}
 	    set
@@ -193,10 +181,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_sendCookies_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_sendCookies_Get(m_impl);
 
 		}
 	    set
@@ -211,10 +196,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_useIEProxy_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_useIEProxy_Get(m_impl);
 
 		}
 	    set
@@ -229,10 +211,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_heartbeatMs_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_heartbeatMs_Get(m_impl);
 
 		}
 	    set
@@ -247,10 +226,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_proxyPort_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_proxyPort_Get(m_impl);
 
 		}
 	    set
@@ -265,10 +241,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_maxUrlLen_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_maxUrlLen_Get(m_impl);
 
 		}
 	    set
@@ -288,11 +261,8 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    UInt32 val;
-		    
-		    val = Module.ChilkatHttp_maxResponseSize_Get(m_impl);
 		    // This unchecked cast wraps the value rather than throwing.
-		    return (int)val;
+		    return (int)Module.ChilkatHttp_maxResponseSize_Get(m_impl);
 
 		}
 	    set
@@ -307,10 +277,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_mimicIE_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_mimicIE_Get(m_impl);
 
 		}
 	    set
@@ -325,10 +292,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_mimicFireFox_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_mimicFireFox_Get(m_impl);
 
 		}
 	    set
@@ -343,10 +307,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_autoAddHostHeader_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_autoAddHostHeader_Get(m_impl);
 
 		}
 	    set
@@ -361,10 +322,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_connectTimeout_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_connectTimeout_Get(m_impl);
 
 		}
 	    set
@@ -379,10 +337,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_readTimeout_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_readTimeout_Get(m_impl);
 
 		}
 	    set
@@ -397,10 +352,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_wasRedirected_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_wasRedirected_Get(m_impl);
 		}
 	}
 
@@ -408,10 +360,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_getFollowRedirects(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_getFollowRedirects(m_impl);
 
 		}
 	    set
@@ -426,10 +375,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_numCacheLevels_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_numCacheLevels_Get(m_impl);
 
 		}
 	    set
@@ -444,10 +390,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_numCacheRoots_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_numCacheRoots_Get(m_impl);
 		}
 	}
 
@@ -455,10 +398,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_updateCache_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_updateCache_Get(m_impl);
 
 		}
 	    set
@@ -473,10 +413,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_fetchFromCache_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_fetchFromCache_Get(m_impl);
 
 		}
 	    set
@@ -491,10 +428,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_ignoreNoCache_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_ignoreNoCache_Get(m_impl);
 
 		}
 	    set
@@ -509,10 +443,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_ignoreMustRevalidate_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_ignoreMustRevalidate_Get(m_impl);
 
 		}
 	    set
@@ -527,10 +458,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_defaultFreshPeriod_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_defaultFreshPeriod_Get(m_impl);
 
 		}
 	    set
@@ -545,10 +473,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_freshnessAlgorithm_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_freshnessAlgorithm_Get(m_impl);
 
 		}
 	    set
@@ -563,10 +488,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_lmFactor_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_lmFactor_Get(m_impl);
 
 		}
 	    set
@@ -581,10 +503,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_maxFreshPeriod_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_maxFreshPeriod_Get(m_impl);
 
 		}
 	    set
@@ -599,10 +518,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_minFreshPeriod_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_minFreshPeriod_Get(m_impl);
 
 		}
 	    set
@@ -625,10 +541,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_sendBufferSize_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_sendBufferSize_Get(m_impl);
 
 		}
 	    set
@@ -643,10 +556,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_negotiateAuth_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_negotiateAuth_Get(m_impl);
 
 		}
 	    set
@@ -661,10 +571,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_socksVersion_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_socksVersion_Get(m_impl);
 
 		}
 	    set
@@ -679,10 +586,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttp_socksPort_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_socksPort_Get(m_impl);
 
 		}
 	    set
@@ -697,10 +601,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_proxyPartialUrl_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_proxyPartialUrl_Get(m_impl);
 
 		}
 	    set
@@ -715,10 +616,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_digestAuth_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_digestAuth_Get(m_impl);
 
 		}
 	    set
@@ -733,10 +631,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_getVerboseLogging(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_getVerboseLogging(m_impl);
 
 		}
 	    set
@@ -763,10 +658,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatBgTask_getResultInt( (ClsBgTask*)((IntPtr)m_impl + 296));
-		    return val;
+		    return Module.ChilkatBgTask_getResultInt( (ClsBgTask*)((IntPtr)m_impl + 296));
 		}
 	}
 
@@ -774,10 +666,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatBgTask_getFinished( (ClsBgTask*)((IntPtr)m_impl + 296));
-		    return val;
+		    return Module.ChilkatBgTask_getFinished( (ClsBgTask*)((IntPtr)m_impl + 296));
 		}
 	}
 
@@ -785,10 +674,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatBgTask_getRunning( (ClsBgTask*)((IntPtr)m_impl + 296));
-		    return val;
+		    return Module.ChilkatBgTask_getRunning( (ClsBgTask*)((IntPtr)m_impl + 296));
 		}
 	}
 
@@ -796,10 +682,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatBgTask_getSuccess( (ClsBgTask*)((IntPtr)m_impl + 296));
-		    return val;
+		    return Module.ChilkatBgTask_getSuccess( (ClsBgTask*)((IntPtr)m_impl + 296));
 		}
 	}
 
@@ -807,10 +690,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatBgTask_getEventLogCount( (ClsBgTask*)((IntPtr)m_impl + 296));
-		    return val;
+		    return Module.ChilkatBgTask_getEventLogCount( (ClsBgTask*)((IntPtr)m_impl + 296));
 		}
 	}
 
@@ -818,10 +698,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatBgTask_getKeepEventLog( (ClsBgTask*)((IntPtr)m_impl + 296));
-		    return val;
+		    return Module.ChilkatBgTask_getKeepEventLog( (ClsBgTask*)((IntPtr)m_impl + 296));
 
 		}
 	    set
@@ -836,10 +713,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatBgTask_getUseBgThread( (ClsBgTask*)((IntPtr)m_impl + 296));
-		    return val;
+		    return Module.ChilkatBgTask_getUseBgThread( (ClsBgTask*)((IntPtr)m_impl + 296));
 
 		}
 	    set
@@ -883,10 +757,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttp_allowGzip_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttp_allowGzip_Get(m_impl);
 
 		}
 	    set
@@ -901,10 +772,7 @@ public class Http : IDisposable
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatBgTask_getBgPercentDone( (ClsBgTask*)((IntPtr)m_impl + 296));
-		    return val;
+		    return Module.ChilkatBgTask_getBgPercentDone( (ClsBgTask*)((IntPtr)m_impl + 296));
 		}
 	}
 

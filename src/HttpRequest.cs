@@ -45,10 +45,7 @@ public class HttpRequest
 	{
 	    get
 		{
-		    bool val;
-		    
-		    val = Module.ChilkatHttpRequest_sendCharset_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttpRequest_sendCharset_Get(m_impl);
 
 		}
 	    set
@@ -63,10 +60,7 @@ public class HttpRequest
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttpRequest_numHeaderFields_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttpRequest_numHeaderFields_Get(m_impl);
 		}
 	}
 
@@ -74,10 +68,7 @@ public class HttpRequest
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttpRequest_numParams_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttpRequest_numParams_Get(m_impl);
 		}
 	}
 

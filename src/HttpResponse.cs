@@ -18,10 +18,7 @@ public class HttpResponse
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttpResponse_statusCode_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttpResponse_statusCode_Get(m_impl);
 		}
 	}
 
@@ -33,10 +30,7 @@ public class HttpResponse
 	{
 	    get
 		{
-		    UInt32 val;
-		    
-		    val = Module.ChilkatHttpResponse_contentLength_Get(m_impl);
-		    return (int)val;
+		    return (int)Module.ChilkatHttpResponse_contentLength_Get(m_impl);
 		}
 	}
 
@@ -44,10 +38,7 @@ public class HttpResponse
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttpResponse_numHeaderFields_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttpResponse_numHeaderFields_Get(m_impl);
 		}
 	}
 
@@ -55,10 +46,7 @@ public class HttpResponse
 	{
 	    get
 		{
-		    int val;
-		    
-		    val = Module.ChilkatHttpResponse_numCookies_Get(m_impl);
-		    return val;
+		    return Module.ChilkatHttpResponse_numCookies_Get(m_impl);
 		}
 	}
 	}
