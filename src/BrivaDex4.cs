@@ -38,6 +38,8 @@ namespace Chilkat {
 			  lock (m_lockObject) {
 				// Returns null when no wrapper is registered under this hash code, for example
 				// after Dispose has removed it.
+				// Boxing the int gives a key that Hashtable compares by value. A lookup with the
+				// same number finds the entry even though the boxed object is a new one.
 				retObj = (Ssh)m_objects[hashCode];
 			  }
 			  return retObj;

@@ -40,6 +40,7 @@ namespace Chilkat {
 			// Same lock discipline as Imap. An exception before Exit leaves the lock held.
 			System.Threading.Monitor.Enter(Chilkat.SshKey.m_lockObject);
 
+			// Boxed so the key matches the boxed int that Dispose builds for removal.
 			retObj = (Chilkat.SshKey)Chilkat.SshKey.m_objects[hashCode];
 
 			System.Threading.Monitor.Exit(Chilkat.SshKey.m_lockObject);
